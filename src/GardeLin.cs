@@ -1,0 +1,66 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using SevenZip;
+using MRG.Controls.UI;
+using BrightIdeasSoftware;
+using Microsoft.Exchange.WebServices.Data;
+using MarkupConverter;
+using Aspose.Email.Mapi;
+
+namespace GardeLin
+{
+	public partial class Form1 : Form
+	{
+		private delegate bool IsWow64ProcessDelegate([In] IntPtr handle, out bool isWow64Process);
+
+		private sealed partial class af
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			public void ShowSubject()
+			{
+				fm.qOK1cSxgYH.Text = msg.szSubject;
+			}
+		}
+
+		private sealed class SubjectDisplayState
+		{
+			public clsMessageHeader msg;
+
+			public Form1 form;
+
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			public SubjectDisplayState()
+			{
+				gKBS1CegPRg046Z8e5.ANb1asKW3O8NQauRvS.KSWRrekzgjUkn();
+			}
+
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			public void ShowSubject()
+			{
+				form.qOK1cSxgYH.Text = msg.szSubject;
+			}
+		}
+
+		private sealed class AttachmentDisplayState
+		{
+			public string attachmentName;
+
+			public string destinationPath;
+
+			public Form1 form;
+
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			public AttachmentDisplayState()
+			{
+				gKBS1CegPRg046Z8e5.ANb1asKW3O8NQauRvS.KSWRrekzgjUkn();
+			}
+
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			public void AddAttachmentItem()
+			{
+				form.a4d1haUjC6.Items.Add(attachmentName, form.wU6agRJ3Tg.AddFileIcon(destinationPath));
+			}
+		}
+	}
+}

@@ -1,0 +1,860 @@
+using Microsoft.Exchange.WebServices.Data;
+using Aspose.Email.Exchange;
+using Aspose.Email.Storage.Pst;
+using Aspose.Email.Mapi;
+using SD = System.Data;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Reflection;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Runtime.CompilerServices;
+namespace GardeLin
+{
+    public partial class SaveData : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LoadData(object sender, DoWorkEventArgs doWorkEventArgs)
+        {
+            bool IsDateFilterApply;
+            if (System.IO.File.Exists(SourceOLMPath))
+            {
+                try
+                {
+                    int textFileSize1 = 1;
+                    if (btnConvert.InvokeRequired)
+                        btnConvert.Invoke((MethodInvoker)delegate
+                        {
+                            btnConvert.Enabled = false;
+                            btnCheckAll.Enabled = false;
+                            btnSelectSourceOLM.Enabled = false;
+                            btnDestinationFolder.Enabled = false;
+                            textFileSize1 = Convert.ToInt32(txtOLMFileSize.Text);
+                            pctWaitingProgress.Visible = true;
+                            progressSpinner1.Active = true;
+                        });
+                    else
+                    {
+                        btnConvert.Enabled = false;
+                        btnCheckAll.Enabled = false;
+                        btnSelectSourceOLM.Enabled = false;
+                        btnDestinationFolder.Enabled = false;
+                        textFileSize1 = Convert.ToInt32(txtOLMFileSize.Text);
+                        pctWaitingProgress.Visible = true;
+                        progressSpinner1.Active = true;
+                    }
+                    if (DestinationOptions == ".pst")
+                    {
+                        CreatePST(getPSTPath(DestinationDrive), DestinationStoreName);
+                        foreach (OLMFolderInfo _current in olmfolderInfo)
+                        {
+                            try
+                            {
+                                _current.TreeNode.Checked = isParentFolderChecked(_current.TreeNode);
+                            }
+                            catch { }
+
+                            if (_current.TreeNode.Checked)
+                            {
+                                try
+                                {
+                                    string path = _current.FolderTreePath;
+                                    path = path.Replace("ARCHIVE", "");
+                                    path = path.Replace("mailbox@mail.example", "");
+                                    path = path.Replace("USB_Dump", "");
+                                    path = path.Replace("[Archive]", "");
+                                    path = path.Replace("[SOTO-LOCALE]", "");
+                                    path = path.Replace("archive.user@records.example", "");
+                                    path = path.Replace("  ", "");
+                                    if (!_current.FolderPath.Contains("olm_recently_deleted") & !string.IsNullOrEmpty(path))
+                                    {
+                                        AddFolder(path, "");
+                                        pst = getFolder(path.ToString());
+
+                                        try
+                                        {
+                                            if (progBar.InvokeRequired)
+                                                progBar.Invoke((MethodInvoker)delegate
+                                                {
+                                                    LBLTotalNumberOfFiles.Text = "Creating Folder";
+                                                    LBLTotalNumberOfFiles.Text = "Adding Folder: " + path + "<BR>";
+                                                });
+                                            else
+                                            {
+                                                LBLTotalNumberOfFiles.Text = "Creating Folder";
+                                                LBLTotalNumberOfFiles.Text = "Adding Folder: " + path + "<BR>";
+                                                LBLTotalNumberOfFiles.Refresh();
+                                            };
+                                            mailFolder = _current.FolderPath;
+
+                                            List<SevenZip.ArchiveFileInfo> MsgFileList = new List<SevenZip.ArchiveFileInfo>();
+                                            MsgFileList = GetMsgFiles(mailFolder);
+                                            int i = 0;
+
+                                            if (progBar.InvokeRequired)
+                                            {
+                                                progBar.Invoke((MethodInvoker)delegate {
+                                                    progBar.Maximum = MsgFileList.Count + 2;
+                                                });
+                                            }
+                                            else
+                                            {
+                                                progBar.Maximum = MsgFileList.Count + 2;
+                                            }
+
+                                            foreach (SevenZip.ArchiveFileInfo msgFile in MsgFileList)
+                                            {
+                                                OLMMessageInfo tempMessage = olmReader.ReadMapiInformation(msgFile, msgFile.FileName);
+                                                if (tempMessage.messagetype == "message")
+                                                {
+                                                    if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                    {
+                                                        break;
+                                                    }
+                                                    else
+                                                    {
+                                                        MapiMessage Msg = olmReader.ConvertMessage(tempMessage);
+
+                                                        IsDateFilterApply = false;
+
+                                                        if (rdoDateBetween.Checked)
+                                                        {
+                                                            if (isValudeTime(Msg.DeliveryTime, dtpFrom.Value, dtpTo.Value))
+                                                            {
+                                                                IsDateFilterApply = false;
+                                                            }
+                                                            else
+                                                            {
+                                                                IsDateFilterApply = true;
+                                                            }
+                                                        }
+                                                        if (!IsDateFilterApply)
+                                                        {
+                                                            pst.AddMessage(Msg);
+                                                        }
+
+                                                        i++;
+
+                                                        if (LBLCurrentEvent.InvokeRequired)
+                                                            LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                            {
+                                                                if (Msg.Subject != null)
+                                                                    if (Msg.Subject.ToString() != null)
+                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                            });
+                                                        else if (Msg.Subject != null)
+                                                        {
+                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                        }
+                                                    }
+                                                }
+                                                else if (tempMessage.messagetype == "contact")
+                                                {
+                                                    i = 0;
+                                                    if (LBLCurrentEvent.InvokeRequired)
+                                                        LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                        {
+                                                            progBar.Maximum = tempMessage.ContactInfo.Count;
+                                                        });
+                                                    else
+                                                    {
+                                                        progBar.Maximum = tempMessage.ContactInfo.Count;
+                                                    }
+                                                    if (tempMessage.ContactInfo != null)
+                                                    {
+                                                        if (pst.ContainerClass != "IPF.Contact")
+                                                        {
+                                                            path = path + "/Contacts";
+                                                            AddFolder(path, "contact");
+                                                            pst = getFolder(path.ToString());
+                                                        }
+                                                        foreach (ContactInfoData clsVariable in tempMessage.ContactInfo)
+                                                        {
+                                                            if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                            {
+                                                                break;
+                                                            }
+                                                            else
+                                                            {
+                                                                MapiContact Msg = olmReader.ConvertToVCard(clsVariable);
+                                                                pst.AddMapiMessageItem(Msg);
+                                                                i++;
+
+                                                                if (LBLCurrentEvent.InvokeRequired)
+                                                                    LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                                    {
+                                                                        progBar.Value = i;
+                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    });
+                                                                else
+                                                                {
+                                                                    progBar.Value = i;
+                                                                    if (Msg.Subject != null)
+                                                                    {
+                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    }
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                                else if (tempMessage.messagetype == "appointment")
+                                                {
+                                                    i = 0;
+                                                    if (pst.ContainerClass != "IPF.Appointment")
+                                                    {
+                                                        path = path + "/Calendar";
+                                                        AddFolder(path, "appointment");
+                                                        pst = getFolder(path.ToString());
+                                                    }
+                                                    if ((tempMessage.appointmentList) != null)
+                                                    {
+                                                        if (LBLCurrentEvent.InvokeRequired)
+                                                            LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                            {
+                                                                try
+                                                                {
+                                                                    progBar.Maximum = tempMessage.appointmentList.Count;
+                                                                }
+                                                                catch { }
+                                                            });
+                                                        else
+                                                        {
+                                                            try
+                                                            {
+                                                                progBar.Maximum = tempMessage.appointmentList.Count;
+                                                            }
+                                                            catch { }
+                                                        }
+                                                        foreach (AppointmentInfoData clsVariable in tempMessage.appointmentList)
+                                                        {
+                                                            if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                            {
+                                                                break;
+                                                            }
+                                                            else
+                                                            {
+                                                                MapiCalendar Msg = olmReader.ConvertToaspose(clsVariable);
+                                                                pst.AddMapiMessageItem(Msg);
+                                                                i++;
+                                                                if (LBLCurrentEvent.InvokeRequired)
+                                                                    LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                                    {
+                                                                        try
+                                                                        {
+                                                                            progBar.Value = i;
+
+                                                                            if (Msg.Subject != null)
+                                                                            {
+                                                                                LBLCurrentEvent.Text = "Appointment " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                            }
+                                                                        }
+                                                                        catch { }
+                                                                    });
+                                                                else
+                                                                {
+                                                                    try
+                                                                    {
+                                                                        progBar.Value = i;
+
+                                                                        if (Msg.Subject != null)
+                                                                        {
+                                                                            LBLCurrentEvent.Text = "Appointment " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        }
+                                                                    }
+                                                                    catch { }
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                                else if (tempMessage.messagetype == "contacttask")
+                                                {
+                                                    i = 0;
+                                                    if ((tempMessage.taskList) != null)
+                                                    {
+                                                        foreach (TaskInfoData clsVariable in tempMessage.taskList)
+                                                        {
+                                                            if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                            {
+                                                                break;
+                                                            }
+                                                            else
+                                                            {
+                                                                MapiTask Msg = olmReader.ConvertToTask(clsVariable);
+                                                                pst.AddMapiMessageItem(Msg);
+                                                                i++;
+                                                                if (LBLCurrentEvent.InvokeRequired)
+                                                                    LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                                    {
+                                                                        progBar.Value = i;
+                                                                        LBLCurrentEvent.Text = "Task " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    });
+                                                                else
+                                                                {
+                                                                    progBar.Value = i;
+                                                                    if (Msg.Subject != null)
+                                                                    {
+                                                                        LBLCurrentEvent.Text = "Task " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    }
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+
+                                                }
+                                                else if (tempMessage.messagetype == "stickynote")
+                                                {
+                                                    i = 0;
+                                                    if ((tempMessage.noteList) != null)
+                                                    {
+                                                        foreach (NoteInfoData clsVariable in tempMessage.noteList)
+                                                        {
+                                                            if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                            {
+                                                                break;
+                                                            }
+                                                            else
+                                                            {
+                                                                MapiNote Msg = olmReader.ConvertToNote(clsVariable);
+                                                                pst.AddMapiMessageItem(Msg);
+                                                                i++;
+
+                                                                if (LBLCurrentEvent.InvokeRequired)
+                                                                    LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                                    {
+                                                                        progBar.Value = i;
+                                                                        LBLCurrentEvent.Text = "Note " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    });
+                                                                else
+                                                                {
+                                                                    progBar.Value = i;
+                                                                    if (Msg.Subject != null)
+                                                                    {
+                                                                        LBLCurrentEvent.Text = "Note " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    }
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                                tempMessage = null;
+                                            }
+                                        }
+                                        catch { }
+                                    }
+                                }
+                                catch
+                                { }
+                            }
+                        }
+                    }
+                    if (DestinationOptions == ".msg" | DestinationOptions == ".vcf" | DestinationOptions == ".ics" | DestinationOptions == ".eml" | DestinationOptions == ".emlx" | DestinationOptions == ".html" | DestinationOptions == ".mhtml")
+                    {
+                        foreach (OLMFolderInfo _current in olmfolderInfo)
+                        {
+                            if (_current.TreeNode.Checked)
+                            {
+                                try
+                                {
+                                    string path = _current.FolderTreePath;
+                                    path = path.Replace("ARCHIVE", "");
+                                    path = path.Replace("mailbox@mail.example", "");
+                                    path = path.Replace("USB_Dump", "");
+                                    path = path.Replace("[Archive]", "");
+                                    path = path.Replace("[SOTO-LOCALE]", "");
+                                    path = path.Replace("archive.user@records.example", "");
+                                    path = path.Replace("  ", "");
+                                    if (!_current.FolderPath.Contains("olm_recently_deleted") & !string.IsNullOrEmpty(path))
+                                    {
+
+                                        string orgpath;
+                                        orgpath = DestinationDrive + "\\" + getFolerName(path);
+                                        Directory.CreateDirectory(orgpath);
+                                        try
+                                        {
+                                            if (progBar.InvokeRequired)
+                                                progBar.Invoke((MethodInvoker)delegate
+                                                {
+                                                    LBLTotalNumberOfFiles.Text = "Creating Folder";
+                                                    LBLTotalNumberOfFiles.Text = "Adding Folder: " + path + "<BR>";
+                                                });
+                                            else
+                                            {
+                                                LBLTotalNumberOfFiles.Text = "Creating Folder";
+                                                LBLTotalNumberOfFiles.Text = "Adding Folder: " + path + "<BR>";
+                                                LBLTotalNumberOfFiles.Refresh();
+                                            };
+                                            mailFolder = _current.FolderPath;
+
+                                            List<SevenZip.ArchiveFileInfo> MsgFileList = new List<SevenZip.ArchiveFileInfo>();
+                                            MsgFileList = GetMsgFiles(mailFolder);
+                                            int i = 0;
+
+                                            if (progBar.InvokeRequired)
+                                            {
+                                                progBar.Invoke((MethodInvoker)delegate {
+                                                    progBar.Maximum = MsgFileList.Count + 2;
+                                                });
+                                            }
+                                            else
+                                            {
+                                                progBar.Maximum = MsgFileList.Count + 2;
+                                            }
+
+                                            foreach (SevenZip.ArchiveFileInfo msgFile in MsgFileList)
+                                            {
+                                                OLMMessageInfo tempMessage = olmReader.ReadMapiInformation(msgFile, msgFile.FileName);
+                                                if (tempMessage.messagetype == "message")
+                                                {
+                                                    if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                    {
+                                                        break;
+                                                    }
+                                                    else
+                                                    {
+                                                        MapiMessage Msg = olmReader.ConvertMessage(tempMessage);
+
+                                                        IsDateFilterApply = false;
+
+                                                        if (rdoDateBetween.Checked)
+                                                        {
+                                                            if (isValudeTime(Msg.DeliveryTime, dtpFrom.Value, dtpTo.Value))
+                                                            {
+                                                                IsDateFilterApply = false;
+                                                            }
+                                                            else
+                                                            {
+                                                                IsDateFilterApply = true;
+                                                            }
+                                                        }
+                                                        if (!IsDateFilterApply)
+                                                        {
+                                                            if (DestinationOptions == ".msg")
+                                                            {
+                                                                Msg.Save(orgpath + "\\" + i + ".msg");
+                                                                i++;
+                                                            }
+                                                            else if (DestinationOptions == ".eml")
+                                                            {
+                                                                Msg.Save(orgpath + "\\" + i + ".eml", Aspose.Email.SaveOptions.DefaultEml);
+                                                                i++;
+                                                            }
+                                                            else if (DestinationOptions == ".emlx")
+                                                            {
+                                                                Msg.Save(orgpath + "\\" + i + ".emlx", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.EmlxFormat));
+                                                                i++;
+                                                            }
+                                                            else if (DestinationOptions == ".html")
+                                                            {
+                                                                Msg.Save(orgpath + "\\" + i + ".html", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.HtmlFormat));
+                                                                i++;
+                                                            }
+                                                            else if (DestinationOptions == ".mhtml")
+                                                            {
+                                                                Msg.Save(orgpath + "\\" + i + ".mhtml", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.MHtmlFormat));
+                                                                i++;
+                                                            }
+                                                        }
+
+                                                        if (LBLCurrentEvent.InvokeRequired)
+                                                            LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                            {
+                                                                if (Msg.Subject != null)
+                                                                    LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                            });
+                                                        else if (Msg.Subject != null)
+                                                        {
+                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                        }
+                                                    }
+                                                }
+                                                else if (tempMessage.messagetype == "contact")
+                                                {
+                                                    if (LBLCurrentEvent.InvokeRequired)
+                                                        LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                        {
+                                                            progBar.Maximum = tempMessage.ContactInfo.Count;
+                                                        });
+                                                    else
+                                                    {
+                                                        progBar.Maximum = tempMessage.ContactInfo.Count;
+                                                    }
+                                                    if (tempMessage.ContactInfo != null)
+                                                    {
+                                                        i = 0;
+                                                        foreach (ContactInfoData clsVariable in tempMessage.ContactInfo)
+                                                        {
+                                                            if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                            {
+                                                                break;
+                                                            }
+                                                            else
+                                                            {
+                                                                MapiContact Msg = olmReader.ConvertToVCard(clsVariable);
+                                                                if (DestinationOptions == ".msg")
+                                                                {
+                                                                    Msg.Save(orgpath + "\\" + i + ".msg", ContactSaveFormat.Msg);
+                                                                    i++;
+                                                                }
+                                                                else if (DestinationOptions == ".vcf")
+                                                                {
+                                                                    Msg.Save(orgpath + "\\" + i + ".vcf", ContactSaveFormat.VCard);
+                                                                    i++;
+                                                                }
+                                                                if (LBLCurrentEvent.InvokeRequired)
+                                                                    LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                                    {
+                                                                        try
+                                                                        {
+                                                                            progBar.Value = i;
+                                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        }
+                                                                        catch { }
+                                                                    });
+                                                                else
+                                                                {
+                                                                    try
+                                                                    {
+                                                                        progBar.Value = i;
+                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    }
+                                                                    catch { }
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                                else if (tempMessage.messagetype == "appointment")
+                                                {
+                                                    if ((tempMessage.appointmentList) != null)
+                                                    {
+                                                        foreach (AppointmentInfoData clsVariable in tempMessage.appointmentList)
+                                                        {
+                                                            if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                            {
+                                                                break;
+                                                            }
+                                                            else
+                                                            {
+                                                                MapiCalendar Msg = olmReader.ConvertToaspose(clsVariable);
+                                                                if (DestinationOptions == ".msg")
+                                                                {
+                                                                    Msg.Save(orgpath + "\\" + i + ".msg", Aspose.Email.Calendar.AppointmentSaveFormat.Msg);
+                                                                    i++;
+                                                                }
+                                                                else if (DestinationOptions == ".ics")
+                                                                {
+                                                                    Msg.Save(orgpath + "\\" + i + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
+                                                                    i++;
+                                                                }
+                                                                if (LBLCurrentEvent.InvokeRequired)
+                                                                    LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                                    {
+                                                                        try
+                                                                        {
+                                                                            progBar.Value = i;
+
+                                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        }
+                                                                        catch { }
+                                                                    });
+                                                                else
+                                                                {
+                                                                    try
+                                                                    {
+                                                                        progBar.Value = i;
+
+                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    }
+                                                                    catch { }
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                                else if (tempMessage.messagetype == "contacttask")
+                                                {
+                                                    if ((tempMessage.taskList) != null)
+                                                    {
+                                                        foreach (TaskInfoData clsVariable in tempMessage.taskList)
+                                                        {
+                                                            if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                            {
+                                                                break;
+                                                            }
+                                                            else
+                                                            {
+                                                                MapiTask Msg = olmReader.ConvertToTask(clsVariable);
+                                                                if (DestinationOptions == ".msg")
+                                                                {
+                                                                    Msg.Save(orgpath + "\\" + i + ".msg", TaskSaveFormat.Msg);
+                                                                    i++;
+                                                                }
+                                                                if (LBLCurrentEvent.InvokeRequired)
+                                                                    LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                                    {
+                                                                        try
+                                                                        {
+                                                                            progBar.Value = i;
+                                                                            LBLCurrentEvent.Text = "TASK" + i.ToString();
+                                                                        }
+                                                                        catch { }
+                                                                    });
+                                                                else
+                                                                {
+                                                                    try
+                                                                    {
+                                                                        progBar.Value = i;
+                                                                        LBLCurrentEvent.Text = "TASK" + i.ToString();
+                                                                    }
+                                                                    catch { }
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                                else if (tempMessage.messagetype == "stickynote")
+                                                {
+                                                    if ((tempMessage.noteList) != null)
+                                                    {
+                                                        foreach (NoteInfoData clsVariable in tempMessage.noteList)
+                                                        {
+                                                            if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                            {
+                                                                break;
+                                                            }
+                                                            else
+                                                            {
+                                                                MapiNote Msg = olmReader.ConvertToNote(clsVariable);
+                                                                if (DestinationOptions == ".msg")
+                                                                {
+                                                                    Msg.Save(orgpath + "\\" + i + ".msg", NoteSaveFormat.Msg);
+                                                                    i++;
+                                                                }
+                                                                if (LBLCurrentEvent.InvokeRequired)
+                                                                    LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                                    {
+                                                                        try
+                                                                        {
+                                                                            progBar.Value = i;
+                                                                            LBLCurrentEvent.Text = "NOTE" + i.ToString();
+                                                                        }
+                                                                        catch { }
+                                                                    });
+                                                                else
+                                                                {
+                                                                    try
+                                                                    {
+                                                                        progBar.Value = i;
+                                                                        LBLCurrentEvent.Text = "NOTE" + i.ToString();
+                                                                    }
+                                                                    catch { }
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                                tempMessage = null;
+                                            }
+                                        }
+                                        catch
+                                        {
+                                        }
+                                        try
+                                        {
+                                            int fileCount2 = Directory.GetFiles(orgpath, "*.*", SearchOption.AllDirectories).Length;
+                                            if (fileCount2 == 0)
+                                            {
+                                                if (Directory.Exists(orgpath))
+                                                {
+                                                    Directory.Delete(orgpath);
+                                                }
+
+                                            }
+                                        }
+                                        catch { }
+
+                                    }
+                                }
+                                catch { }
+                            }
+                        }
+                    }
+                    if (DestinationOptions == ".mbox")
+                    {
+                        string MBoxFile = DestinationDrive + "\\" + "mdoc.mbox";
+
+                        Aspose.Email.Storage.Mbox.MboxStorageWriter writerMbox = null;
+                        if (chkMerge.Checked)
+                        {
+                            writerMbox = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(MBoxFile, false);
+                        }
+                        foreach (OLMFolderInfo _current in olmfolderInfo)
+                        {
+                            if (_current.TreeNode.Checked)
+                            {
+                                try
+                                {
+                                    string path = _current.FolderTreePath;
+                                    path = path.Replace("ARCHIVE", "");
+                                    path = path.Replace("mailbox@mail.example", "");
+                                    path = path.Replace("USB_Dump", "");
+                                    path = path.Replace("[Archive]", "");
+                                    path = path.Replace("[SOTO-LOCALE]", "");
+                                    path = path.Replace("archive.user@records.example", "");
+                                    path = path.Replace("  ", "");
+                                    if (!_current.FolderPath.Contains("olm_recently_deleted") & !string.IsNullOrEmpty(path))
+                                    {
+                                        string orgpath;
+                                        orgpath = DestinationDrive + "\\" + path;
+                                        Directory.CreateDirectory(orgpath);
+                                        string dirName = new DirectoryInfo(orgpath).Name;
+                                        MBoxFile = orgpath + "\\" + dirName + ".mbox";
+                                        if (!chkMerge.Checked)
+                                        {
+                                            writerMbox = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(MBoxFile, false);
+                                        }
+
+                                        try
+                                        {
+                                            if (progBar.InvokeRequired)
+                                                progBar.Invoke((MethodInvoker)delegate
+                                                {
+                                                    LBLTotalNumberOfFiles.Text = "Creating Folder";
+                                                    LBLTotalNumberOfFiles.Text = "Adding Folder: " + path + "<BR>";
+                                                });
+                                            else
+                                            {
+                                                LBLTotalNumberOfFiles.Text = "Creating Folder";
+                                                LBLTotalNumberOfFiles.Text = "Adding Folder: " + path + "<BR>";
+                                                LBLTotalNumberOfFiles.Refresh();
+                                            };
+                                            mailFolder = _current.FolderPath;
+
+                                            List<SevenZip.ArchiveFileInfo> MsgFileList = new List<SevenZip.ArchiveFileInfo>();
+                                            MsgFileList = GetMsgFiles(mailFolder);
+                                            int i = 0;
+
+                                            if (progBar.InvokeRequired)
+                                                progBar.Invoke((MethodInvoker)delegate
+                                                {
+                                                    progBar.Maximum = MsgFileList.Count + 2;
+                                                });
+                                            else
+                                            {
+                                                progBar.Maximum = MsgFileList.Count + 2;
+                                            }
+
+                                            foreach (SevenZip.ArchiveFileInfo msgFile in MsgFileList)
+                                            {
+                                                OLMMessageInfo clsmsg = olmReader.ReadMapiInformation(msgFile, msgFile.FileName);
+                                                if (clsmsg.messagetype == "message")
+                                                {
+                                                    if (SoftwareAs.ToLower() != "premium" && i > 29)
+                                                    {
+                                                        break;
+                                                    }
+                                                    else
+                                                    {
+                                                        try
+                                                        {
+                                                            MapiMessage Msg = olmReader.ConvertMessage(clsmsg);
+                                                            IsDateFilterApply = false;
+
+                                                            if (rdoDateBetween.Checked)
+                                                            {
+                                                                if (isValudeTime(Msg.DeliveryTime, dtpFrom.Value, dtpTo.Value))
+                                                                {
+                                                                    IsDateFilterApply = false;
+                                                                }
+                                                                else
+                                                                {
+                                                                    IsDateFilterApply = true;
+                                                                }
+                                                            }
+                                                            if (!IsDateFilterApply)
+                                                            {
+                                                                string tempFile = tempPath + "\\" + i + ".eml";
+                                                                Msg.Save(tempFile, Aspose.Email.SaveOptions.DefaultEml);
+                                                                writerMbox.WriteMessage(Aspose.Email.MailMessage.Load(tempFile));
+                                                                File.Delete(tempFile);
+                                                            }
+                                                            i++;
+
+                                                            if (LBLCurrentEvent.InvokeRequired)
+                                                                LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                                {
+                                                                    if (Msg.Subject != null)
+                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                });
+                                                            else if (Msg.Subject != null)
+                                                            {
+                                                                LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                            }
+                                                        }
+                                                        catch { }
+                                                    }
+                                                }
+                                                clsmsg = null;
+                                            }
+                                        }
+                                        catch
+                                        {
+                                        }
+                                        if (!chkMerge.Checked)
+                                        {
+                                            writerMbox.Dispose();
+                                        }
+                                    }
+                                }
+                                catch { }
+                            }
+                        }
+                        if (chkMerge.Checked)
+                        {
+                            writerMbox.Dispose();
+                        }
+                    }
+                    if (btnConvert.InvokeRequired)
+                        btnConvert.Invoke((MethodInvoker)delegate
+                        {
+                            btnConvert.Enabled = true;
+                            btnCheckAll.Enabled = true;
+                            btnSelectSourceOLM.Enabled = true;
+                            btnDestinationFolder.Enabled = true;
+                            progBar.Value = 0;
+                            LBLTotalNumberOfFiles.Text = "";
+                            pctWaitingProgress.Visible = false;
+                            progressSpinner1.Active = false;
+                            LBLCurrentEvent.Text = "Process Completed.";
+                            MessageBox.Show("Process Completed.", pd.pd_title);
+                            Process.Start(DestinationDrive);
+                        });
+                    else
+                    {
+                        btnConvert.Enabled = true;
+                        btnCheckAll.Enabled = true;
+                        btnSelectSourceOLM.Enabled = true;
+                        btnDestinationFolder.Enabled = true;
+                        progBar.Value = 0;
+                        LBLTotalNumberOfFiles.Text = "";
+                        pctWaitingProgress.Visible = false;
+                        progressSpinner1.Active = false;
+                        LBLCurrentEvent.Text = "Process Completed.";
+                        MessageBox.Show("Process Completed.", pd.pd_title);
+                        Process.Start(DestinationDrive);
+                    }
+                    ReleaseStore();
+                }
+                catch
+                {
+                }
+
+            }
+        }
+    }
+}

@@ -1,0 +1,538 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Aspose.Email.Storage.Pst;
+using Aspose.Email;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.IO;
+
+namespace GardeLin
+{
+	public partial class SaveData : Form
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private int GetLength(string text)
+		{
+			int i = 0;
+			try
+			{
+				i = text.Length;
+			}
+			catch
+			{
+			}
+			return i;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private string RemoveCharacters(string text)
+		{
+			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1632), "");
+			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638), "");
+			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), "");
+			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1632), "");
+			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1650), "");
+			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1656), "");
+			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1662), "");
+			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1668), "");
+			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1458), "");
+			return text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674), string.Empty);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public bool ByteArrayToFile(string _FileName, byte[] _ByteArray)
+		{
+			bool result;
+			FileStream fileStream;
+			try
+			{
+				fileStream = new System.IO.FileStream(_FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+				fileStream.Write(_ByteArray, 0, _ByteArray.Length);
+				fileStream.Close();
+				result = true;
+			}
+			catch (System.Exception exception)
+			{
+				Console.WriteLine(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1680), exception.ToString());
+				return false;
+			}
+			return result;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private FolderInfo GetOrCreateFolder(string folderPath)
+		{
+			try
+			{
+				string[] array = folderPath.Split(new char[]
+				{
+					System.IO.Path.DirectorySeparatorChar
+				});
+				FolderInfo folderInfo = this.SOACYKxE9.RootFolder;
+				string[] array2 = array;
+				for (int i = 0; i < array2.Length; i++)
+				{
+					string a = array2[i];
+					if (this.SOACYKxE9 != null)
+					{
+						try
+						{
+							IEnumerable<FolderInfo> folders = folderInfo.EnumerateFolders();
+							bool flag = false;
+							foreach (FolderInfo current in folders)
+							{
+								if (current.DisplayName == a)
+								{
+									flag = true;
+									folderInfo = current;
+								}
+							}
+							if (!flag)
+							{
+								folderInfo = folderInfo.AddSubFolder(a);
+							}
+						}
+						catch
+						{
+						}
+					}
+				}
+				this.pp3oDshfo = folderInfo;
+			}
+			catch
+			{
+			}
+			return this.pp3oDshfo;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void CreatePST(string Path, string PSTStoreName)
+		{
+			if (this.USdbWrapyh.Checked)
+			{
+				PSTStoreName = this.CXhHKcvuK;
+			}
+			else
+			{
+				PSTStoreName = this.CXhHKcvuK;
+			}
+			if (!System.IO.File.Exists(Path))
+			{
+				this.SOACYKxE9 = PersonalStorage.Create(Path, FileFormatVersion.Unicode);
+			}
+			else
+			{
+				this.SOACYKxE9 = PersonalStorage.FromFile(Path, true);
+			}
+			if (PSTStoreName != "")
+			{
+				this.SOACYKxE9.Store.ChangeDisplayName(PSTStoreName);
+				try
+				{
+					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1748), StandardIpmFolder.Contacts);
+					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1768), StandardIpmFolder.Tasks);
+					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1788), StandardIpmFolder.Appointments);
+					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1806), StandardIpmFolder.Inbox);
+					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1820), StandardIpmFolder.DeletedItems);
+					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1836), StandardIpmFolder.JunkEmail);
+					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1860), StandardIpmFolder.JournalEntries);
+				}
+				catch
+				{
+				}
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void ReleaseStore()
+		{
+			try
+			{
+				this.SOACYKxE9.Dispose();
+			}
+			catch
+			{
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public string AddFolder(string folderPath, string FolderType)
+		{
+			string[] array = folderPath.Split(new char[]
+			{
+				System.IO.Path.DirectorySeparatorChar
+			});
+			if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1876) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1902) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(932))
+			{
+				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(958);
+			}
+			else if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1922) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1942))
+			{
+				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1960);
+			}
+			else if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1988) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1066))
+			{
+				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2000);
+			}
+			else if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2020) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1106))
+			{
+				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2034);
+			}
+			else if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2066) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(858))
+			{
+				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(876);
+			}
+			FolderInfo folderInfo = this.SOACYKxE9.RootFolder;
+			string[] array2 = array;
+			for (int i = 0; i < array2.Length; i++)
+			{
+				string text = array2[i];
+				if (this.SOACYKxE9 != null)
+				{
+					try
+					{
+						IEnumerable<FolderInfo> folders = folderInfo.EnumerateFolders();
+						bool flag = false;
+						foreach (FolderInfo current in folders)
+						{
+							if (current.DisplayName == text)
+							{
+								flag = true;
+								folderInfo = current;
+							}
+						}
+						if (!flag)
+						{
+							if (FolderType == "")
+							{
+								if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1806))
+								{
+									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
+								}
+								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1768))
+								{
+									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(876);
+								}
+								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2104))
+								{
+									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(876);
+								}
+								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1748))
+								{
+									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(958);
+								}
+								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1788))
+								{
+									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1960);
+								}
+								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2020))
+								{
+									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2034);
+								}
+								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2132))
+								{
+									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2000);
+								}
+								else
+								{
+									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
+								}
+							}
+							folderInfo = folderInfo.AddSubFolder(text, FolderType);
+						}
+					}
+					catch
+					{
+					}
+				}
+			}
+			return this.SOACYKxE9.RootFolder.RetrieveFullPath();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private string CreateMimeFile(string fileName, string reserved, string body, string bodyFormat, string attachments, string from, string to, string cc, string bcc, string date, string subject)
+		{
+			string @in = "";
+			try
+			{
+				Mime mime = new Mime();
+				MimeEntity mainEntity = mime.MainEntity;
+				mainEntity.To = new AddressList();
+				to.Trim();
+				if (to != "")
+				{
+					try
+					{
+						string[] array = Regex.Split(to, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(150));
+						for (int j = 0; j < array.Length; j++)
+						{
+							string text = array[j];
+							if (!(text == ""))
+							{
+								string[] array2 = Regex.Split(text, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638));
+								int num = 0;
+								string text2 = "";
+								string text3 = "";
+								num = array2.Length;
+								if (num == 1)
+								{
+									mainEntity.To.Add(new MailboxAddress(text));
+								}
+								else
+								{
+									if (num > 1)
+									{
+										text2 = array2[0];
+										text3 = array2[1];
+										string text4 = text3.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674));
+										text3 = text4;
+									}
+									if (text2 == text3)
+									{
+										mainEntity.To.Add(new MailboxAddress(text2));
+									}
+									else
+									{
+										mainEntity.To.Add(new MailboxAddress(text2, text3));
+									}
+								}
+							}
+						}
+					}
+					catch
+					{
+					}
+				}
+				if (from != "")
+				{
+					try
+					{
+						mainEntity.From = new AddressList();
+						from.Trim();
+						string[] array3 = Regex.Split(from, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(150));
+						for (int j = 0; j < array3.Length; j++)
+						{
+							string text5 = array3[j];
+							if (!(text5 == ""))
+							{
+								string[] array4 = Regex.Split(text5, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638));
+								int num2 = 0;
+								num2 = array4.Length;
+								if (num2 == 1)
+								{
+									mainEntity.From.Add(new MailboxAddress(text5));
+								}
+								else
+								{
+									string text7 = "";
+									string text8 = "";
+									if (num2 > 1)
+									{
+										text7 = array4[0];
+										text8 = array4[1];
+										string text4 = text8.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674));
+										text8 = text4;
+									}
+									if (text7 == text8)
+									{
+										mainEntity.From.Add(new MailboxAddress(text7));
+									}
+									else
+									{
+										mainEntity.From.Add(new MailboxAddress(text7, text8));
+									}
+								}
+							}
+						}
+					}
+					catch
+					{
+					}
+				}
+				if (cc != "")
+				{
+					try
+					{
+						mainEntity.Cc = new AddressList();
+						cc.Trim();
+						string[] array5 = Regex.Split(cc, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(150));
+						for (int j = 0; j < array5.Length; j++)
+						{
+							string text10 = array5[j];
+							if (!(text10 == ""))
+							{
+								string[] array6 = Regex.Split(text10, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638));
+								int num3 = 0;
+								num3 = array6.Length;
+								if (num3 == 1)
+								{
+									mainEntity.Cc.Add(new MailboxAddress(text10));
+								}
+								else
+								{
+									string text12 = "";
+									string text13 = "";
+									if (num3 > 1)
+									{
+										text12 = array6[0];
+										text13 = array6[1];
+										string text4 = text13.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674));
+										text13 = text4;
+									}
+									if (text12 == text13)
+									{
+										mainEntity.Cc.Add(new MailboxAddress(text12));
+									}
+									else
+									{
+										mainEntity.Cc.Add(new MailboxAddress(text12, text13));
+									}
+								}
+							}
+						}
+					}
+					catch
+					{
+					}
+				}
+				if (bcc != "")
+				{
+					try
+					{
+						mainEntity.Bcc = new AddressList();
+						bcc.Trim();
+						string[] array7 = Regex.Split(bcc, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(150));
+						for (int j = 0; j < array7.Length; j++)
+						{
+							string text15 = array7[j];
+							if (!(text15 == ""))
+							{
+								string[] array8 = Regex.Split(text15, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638));
+								int num4 = 0;
+								num4 = array8.Length;
+								if (num4 == 1)
+								{
+									mainEntity.Bcc.Add(new MailboxAddress(text15));
+								}
+								else
+								{
+									string text17 = "";
+									string text18 = "";
+									if (num4 > 1)
+									{
+										text17 = array8[0];
+										text18 = array8[1];
+										string text4 = text18.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674));
+										text18 = text4;
+									}
+									if (text17 == text18)
+									{
+										mainEntity.Bcc.Add(new MailboxAddress(text17));
+									}
+									else
+									{
+										mainEntity.Bcc.Add(new MailboxAddress(text17, text18));
+									}
+								}
+							}
+						}
+					}
+					catch
+					{
+					}
+				}
+				try
+				{
+					if (date != null)
+					{
+						if (date != "")
+						{
+							mainEntity.Date = DateTime.Parse(date);
+						}
+					}
+				}
+				catch
+				{
+				}
+				if (subject != null)
+				{
+					mainEntity.Subject = subject;
+				}
+				try
+				{
+					mainEntity.ContentType = MediaType_enum.Multipart_mixed;
+					if (attachments != "")
+					{
+						string[] array9 = Regex.Split(attachments, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2146));
+						for (int j = 0; j < array9.Length; j++)
+						{
+							string text20 = array9[j];
+							if (text20 != "")
+							{
+								@in = Path.GetFileName(text20);
+								MimeEntity mimeEntity = mainEntity.ChildEntities.Add();
+								mimeEntity.ContentType = MediaType_enum.Application_octet_stream;
+								mimeEntity.ContentDisposition = ContentDisposition_enum.Attachment;
+								mimeEntity.ContentTransferEncoding = ContentTransferEncoding_enum.Base64;
+								mimeEntity.ContentDisposition_FileName = @in;
+								mimeEntity.DataFromFile(text20);
+							}
+						}
+					}
+				}
+				catch
+				{
+				}
+				try
+				{
+					MimeEntity mimeEntity2 = mainEntity.ChildEntities.Add();
+					if (bodyFormat == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2152))
+					{
+						mimeEntity2.ContentType = MediaType_enum.Text_plain;
+						mimeEntity2.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+						mimeEntity2.ContentDisposition = ContentDisposition_enum.Inline;
+						mimeEntity2.DataText = body;
+					}
+					else if (bodyFormat == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1200))
+					{
+						mimeEntity2.ContentType = MediaType_enum.Text_html;
+						mimeEntity2.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+						mimeEntity2.ContentDisposition = ContentDisposition_enum.Inline;
+						mimeEntity2.DataText = body;
+					}
+				}
+				catch
+				{
+				}
+				mime.ToFile(fileName);
+			}
+			catch
+			{
+			}
+			return fileName;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static string ReadFileText(string path)
+		{
+			string text = "";
+			char value = '\0';
+			int num = 0;
+			StreamReader streamReader = new System.IO.StreamReader(path, System.Text.Encoding.UTF8, true);
+			do
+			{
+				value = (char)streamReader.Read();
+				if (System.Convert.ToInt32(value) != 0)
+				{
+					text += value;
+				}
+				num++;
+			}
+			while (!streamReader.EndOfStream);
+			streamReader.Close();
+			streamReader.Dispose();
+			return text;
+		}
+	}
+}
