@@ -21,7 +21,7 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void olvAttachments1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            riFaNa7UDM.GenerateNormalMsgFolder(olmfolderInfo);
+            riFaNa7UDM.SetFolderInfoListEx(olmfolderInfo);
             riFaNa7UDM.DisposeAll(HLIaU7BMaK);
             object o = this.DZD126nHMn.SelectedObject;
             if (o == null)

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using SevenZip;
 using MRG.Controls.UI;
 using BrightIdeasSoftware;
-using Microsoft.Exchange.WebServices.Data;
 using MarkupConverter;
 using Aspose.Email.Mapi;
 
@@ -32,7 +31,6 @@ namespace GardeLin
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public SubjectDisplayState()
 			{
-				gKBS1CegPRg046Z8e5.ANb1asKW3O8NQauRvS.KSWRrekzgjUkn();
 			}
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -53,7 +51,6 @@ namespace GardeLin
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public AttachmentDisplayState()
 			{
-				gKBS1CegPRg046Z8e5.ANb1asKW3O8NQauRvS.KSWRrekzgjUkn();
 			}
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

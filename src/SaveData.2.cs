@@ -31,11 +31,11 @@ namespace GardeLin
             this.vLNbfm59wj.Enabled = true;
             this.x3yb5Xw8qp.Enabled = true;
             this.bVxbYOy9SJ.Enabled = true;
-            this.hDjb9cR49S.Value = 0;
-            this.NvPbKXjiHb.Text = "";
-            this.TgMbSkjBRy.Visible = false;
-            this.x4FbmRls1x.Active = false;
-            this.PtGblAWeOw.Text = "Timer Reseted";
+            this.progBar.Value = 0;
+            this.LBLTotalNumberOfFiles.Text = "";
+            this.pctWaitingProgress.Visible = false;
+            this.progressSpinner1.Active = false;
+            this.LBLCurrentEvent.Text = "Timer Reseted";
             MessageBox.Show("Timer Reseted", pd.pd_title);
             Process.Start(o0XNRWl8i);
         }

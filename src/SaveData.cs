@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SevenZip;
 using OutlookConvertorLib;
-using Paravit;
+using BrightIdeasSoftware;
 
 namespace GardeLin
 {
@@ -32,7 +32,7 @@ namespace GardeLin
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
-                                imageindex = ReturnImageindex(str, fd.type);
+                                imageindex = Form1.GetFolderImageIndex(str, fd.type);
                                 TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
@@ -74,7 +74,7 @@ namespace GardeLin
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
-                                imageindex = ReturnImageindex(str, fd.type);
+                                imageindex = Form1.GetFolderImageIndex(str, fd.type);
                                 TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
@@ -115,7 +115,7 @@ namespace GardeLin
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
-                                imageindex = ReturnImageindex(str, fd.type);
+                                imageindex = Form1.GetFolderImageIndex(str, fd.type);
                                 TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
@@ -156,7 +156,7 @@ namespace GardeLin
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
-                                imageindex = ReturnImageindex(str, fd.type);
+                                imageindex = Form1.GetFolderImageIndex(str, fd.type);
                                 TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
@@ -197,7 +197,7 @@ namespace GardeLin
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
-                                imageindex = ReturnImageindex(str, fd.type);
+                                imageindex = Form1.GetFolderImageIndex(str, fd.type);
                                 TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
@@ -238,7 +238,7 @@ namespace GardeLin
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
-                                imageindex = ReturnImageindex(str, fd.type);
+                                imageindex = Form1.GetFolderImageIndex(str, fd.type);
                                 TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
@@ -353,7 +353,6 @@ namespace GardeLin
             CKAbX2Da75.AddObjects(RJdbFyaOx4);
             CKAbX2Da75.SelectedIndex = 0;
             yviypQUhw = "email";
-            LoadSourceEmails("mail");
             vLNbfm59wj.ExpandAll();
 
         }

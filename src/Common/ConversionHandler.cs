@@ -9,9 +9,6 @@ using System.IO;
 using System.Management;
 using System.Runtime.CompilerServices;
 using MRG.Controls.UI;
-using Aspose.Email.Exchange;
-using Aspose.Email.Outlook;
-using Microsoft.Exchange.WebServices.Data;
 using System.Xml.Linq;
 
 namespace GardeLin
@@ -260,7 +257,7 @@ namespace GardeLin
                 this.CXhHKcvuK = this.DestinationStoreName;
                 this.CXhHKcvuK = this.CXhHKcvuK.Replace("🗑️", "");
                 this.CXhHKcvuK = this.CXhHKcvuK.Replace("📂", "");
-                this.CXhHKcvuK = this.CXhHKcvuK + "_" + this.El2BmIcdc.ToString() + ".pst";
+                this.CXhHKcvuK = this.CXhHKcvuK + "_" + this.El2BmIcdc.ToString();
                 this.El2BmIcdc++;
             }
             else

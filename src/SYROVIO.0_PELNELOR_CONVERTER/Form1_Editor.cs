@@ -1,10 +1,5 @@
-using SabTH0Cp9OcFUMvvMe;
-using Aspose.Email.Exchange;
 using Aspose.Email.Mapi;
 using MRG.Controls.UI;
-using Microsoft.Exchange.WebServices.Autodiscover;
-using Microsoft.Exchange.WebServices.Data;
-using Paravit;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -90,7 +85,7 @@ namespace GardeLin
             this.OLMFile(fileName);
             this.ReadOLMFile();
             this.ExtractFolderInfo(rootNode);
-            this.riFaNa7UDM.nEcF7n8Xqy(this.HLIaU7BMaK);
+            this.riFaNa7UDM.SetZipFile(this.HLIaU7BMaK);
             this.UT1a4LpuJW = true;
         }
 
@@ -106,14 +101,14 @@ namespace GardeLin
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Form1.MMxEcT7JQIlOPCpia7 GetIsWow64ProcessDelegate()
+        private static Form1.IsWow64ProcessDelegate GetIsWow64ProcessDelegate()
         {
             IntPtr hModule = Form1.LoadLibrary(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12548));
             if (hModule != IntPtr.Zero)
             {
                 IntPtr procAddress = Form1.GetProcAddress(hModule, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12568));
                 if (procAddress != IntPtr.Zero)
-                    return (Form1.MMxEcT7JQIlOPCpia7)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(Form1.MMxEcT7JQIlOPCpia7));
+                    return (Form1.IsWow64ProcessDelegate)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(Form1.IsWow64ProcessDelegate));
             }
             return null;
         }
@@ -121,7 +116,7 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsWow64Process()
         {
-            Form1.MMxEcT7JQIlOPCpia7 isWow64Process = Form1.GetIsWow64ProcessDelegate();
+            Form1.IsWow64ProcessDelegate isWow64Process = Form1.GetIsWow64ProcessDelegate();
             if (isWow64Process == null)
                 return false;
             bool Wow64Process;
@@ -290,7 +285,7 @@ namespace GardeLin
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int GetFolderImageIndex(string folderName, string folderPath)
+        internal static int GetFolderImageIndex(string folderName, string folderPath)
         {
             int num = 0;
             if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3518) || folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3532))
@@ -382,7 +377,7 @@ namespace GardeLin
                     return;
 
                 this.IS7aniAbOk = Path.GetTempPath() + t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18260);
-                this.riFaNa7UDM.pGGFK3vCyE(this.IS7aniAbOk);
+                this.riFaNa7UDM.SetTempPath(this.IS7aniAbOk);
                 this.uG9a2fN0ZG = openFileDialog.FileName;
                 this.CbUaZ7Y8GT = Path.GetFileName(this.uG9a2fN0ZG);
                 this.CbUaZ7Y8GT = this.CbUaZ7Y8GT.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18270), "");

@@ -6,6 +6,7 @@ using Aspose.Email;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.IO;
+using LumiSoft.Net.Mime;
 
 namespace GardeLin
 {

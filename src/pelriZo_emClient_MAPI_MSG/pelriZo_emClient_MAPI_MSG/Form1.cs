@@ -3,7 +3,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Text;
 using System.IO;
-using OutlookMessage = Aspose.Email.Outlook.MapiMessage;
 using System.Security.Cryptography;
 using System.Runtime.CompilerServices;
 using Microsoft.Win32;

@@ -16,15 +16,13 @@ using Aspose.Email.Mapi;
 using Aspose.Email.Storage.Pst;
 using Aspose.Email;
 using Aspose.Email.Calendar;
-using Aspose.Email.Storage;
-using Paravit;
+using BrightIdeasSoftware;
 using SevenZip;
 using Object = System.Object;
 using Environment = System.Environment;
 using Timer = System.Windows.Forms.Timer;
 using ListView = System.Windows.Forms.ListView;
 using System.Threading;
-using Aspose.Email.Clients;
 using System.Globalization;
 using Aspose.Email.Storage.Mbox;
 
@@ -50,7 +48,7 @@ namespace GardeLin
         ThreadStart start;
         FolderInfo rootobj;
         PersonalStorage storeinfo;
-        catchemall CatchData;
+        OutlookConvertorLib.OlmConvertor CatchData;
         int CancelFlag;
         #endregion
 
@@ -181,11 +179,11 @@ namespace GardeLin
                                     foreach (int j in ExportItemIndex)
                                     {
                                         ArchiveFileInfo fileInfo = FileList[j];
-                                        OLMMessageInfo TempMessage = CatchData.studytable(fileInfo, fileInfo.FileName);
-                                        if (TempMessage.messagetype == "1")
+                                        OLMMessageInfo TempMessage = CatchData.ReadMapiInformation(fileInfo, fileInfo.FileName);
+                                        if (TempMessage.messagetype == "message")
                                         {
                                             if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                            MapiMessage message = CatchData.convert_to_email(TempMessage);
+                                            MapiMessage message = CatchData.ConvertMessage(TempMessage);
                                             rootobj.AddMessage(message);
                                             i++;
                                             if (lblinfo.InvokeRequired)
@@ -204,7 +202,7 @@ namespace GardeLin
                                                 lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
                                             }
                                         }
-                                        else if (TempMessage.messagetype == "3")
+                                        else if (TempMessage.messagetype == "contact")
                                         {
                                             i = 0;
                                             if (progressBar2.InvokeRequired)
@@ -223,7 +221,7 @@ namespace GardeLin
                                                 foreach (ContactInfoData ContactInfo in TempMessage.ContactInfo)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    Aspose.Email.Mapi.MapiContact message = CatchData.convert_to_contact(ContactInfo);
+                                                    Aspose.Email.Mapi.MapiContact message = CatchData.ConvertToVCard(ContactInfo);
                                                     rootobj.AddMapiMessageItem(message);
                                                     i++;
                                                     if (progressBar2.InvokeRequired)
@@ -242,7 +240,7 @@ namespace GardeLin
                                                 }
                                             }
                                         }
-                                        else if (TempMessage.messagetype == "4")
+                                        else if (TempMessage.messagetype == "appointment")
                                         {
                                             i = 0;
                                             if (TempMessage.appointmentList != null)
@@ -250,7 +248,7 @@ namespace GardeLin
                                                 foreach (AppointmentInfoData appointment in TempMessage.appointmentList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    Aspose.Email.Mapi.MapiCalendar message = CatchData.convert_to_calendar(appointment);
+                                                    Aspose.Email.Mapi.MapiCalendar message = CatchData.ConvertToaspose(appointment);
                                                     rootobj.AddMapiMessageItem(message);
                                                     i++;
                                                     if (progressBar2.InvokeRequired)
@@ -269,7 +267,7 @@ namespace GardeLin
                                                 }
                                             }
                                         }
-                                        else if (TempMessage.messagetype == "5")
+                                        else if (TempMessage.messagetype == "contacttask")
                                         {
                                             i = 0;
                                             if (TempMessage.taskList != null)
@@ -277,7 +275,7 @@ namespace GardeLin
                                                 foreach (TaskInfoData tasklist in TempMessage.taskList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    var message = CatchData.convert_to_task(tasklist);
+                                                    var message = CatchData.ConvertToTask(tasklist);
                                                     rootobj.AddMapiMessageItem(message);
                                                     i++;
                                                     if (progressBar2.InvokeRequired)
@@ -296,7 +294,7 @@ namespace GardeLin
                                                 }
                                             }
                                         }
-                                        else if (TempMessage.messagetype == "6")
+                                        else if (TempMessage.messagetype == "stickynote")
                                         {
                                             i = 0;
                                             if (TempMessage.noteList != null)
@@ -304,7 +302,7 @@ namespace GardeLin
                                                 foreach (NoteInfoData notelist in TempMessage.noteList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    var message = CatchData.convert_to_note(notelist);
+                                                    var message = CatchData.ConvertToNote(notelist);
                                                     rootobj.AddMapiMessageItem(message);
                                                     i++;
                                                     if (progressBar2.InvokeRequired)
@@ -383,14 +381,14 @@ namespace GardeLin
                                     foreach (int j in ExportItemIndex)
                                     {
                                         ArchiveFileInfo fileInfo = FileList[j];
-                                        OLMMessageInfo TempMessage = CatchData.studytable(fileInfo, fileInfo.FileName);                                       
-                                        if (TempMessage.messagetype == "1")
+                                        OLMMessageInfo TempMessage = CatchData.ReadMapiInformation(fileInfo, fileInfo.FileName);                                       
+                                        if (TempMessage.messagetype == "message")
                                         {                                            
                                             MapiMessage message;
 
                                             if (SoftwareAs.ToLower() != "scan" && i > 29) break;
 
-                                            message = CatchData.convert_to_email(TempMessage);
+                                            message = CatchData.ConvertMessage(TempMessage);
                                             if (SelectedExtension == "MSG")
                                             {
                                                 message.Save(extractFolder + "\\" + i.ToString() + ".msg");
@@ -435,7 +433,7 @@ namespace GardeLin
                                                 }
                                             }
                                         }
-                                        else if (TempMessage.messagetype == "3")
+                                        else if (TempMessage.messagetype == "contact")
                                         {
                                             if (progressBar2.InvokeRequired)
                                             {
@@ -456,7 +454,7 @@ namespace GardeLin
                                                     
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
 
-                                                    Aspose.Email.Mapi.MapiContact message = CatchData.convert_to_contact(ContactInfo);
+                                                    Aspose.Email.Mapi.MapiContact message = CatchData.ConvertToVCard(ContactInfo);
                                                     if (SelectedExtension == "MSG")
                                                     {
                                                         message.Save(extractFolder + "\\" + i.ToString() + ".msg", ContactSaveFormat.Msg);
@@ -491,14 +489,14 @@ namespace GardeLin
                                                 }
                                             }
                                         }
-                                        else if (TempMessage.messagetype == "4")
+                                        else if (TempMessage.messagetype == "appointment")
                                         {
                                             if (TempMessage.appointmentList != null)
                                             {
                                                 foreach (AppointmentInfoData appointment in TempMessage.appointmentList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    Aspose.Email.Mapi.MapiCalendar message = CatchData.convert_to_calendar(appointment);
+                                                    Aspose.Email.Mapi.MapiCalendar message = CatchData.ConvertToaspose(appointment);
                                                     if (SelectedExtension == "MSG")
                                                     {
                                                         message.Save(extractFolder + "\\" + i.ToString() + ".msg", AppointmentSaveFormat.Msg);
@@ -533,14 +531,14 @@ namespace GardeLin
                                                 }
                                             }
                                         }
-                                        else if (TempMessage.messagetype == "5")
+                                        else if (TempMessage.messagetype == "contacttask")
                                         {
                                             if (TempMessage.taskList != null)
                                             {
                                                 foreach (TaskInfoData tasklist in TempMessage.taskList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    var message = CatchData.convert_to_task(tasklist);
+                                                    var message = CatchData.ConvertToTask(tasklist);
                                                     if (SelectedExtension == "MSG")
                                                     {
                                                         message.Save(extractFolder + "\\" + i.ToString() + ".msg", TaskSaveFormat.Msg);
@@ -570,14 +568,14 @@ namespace GardeLin
                                                 }
                                             }
                                         }
-                                        else if (TempMessage.messagetype == "6")
+                                        else if (TempMessage.messagetype == "stickynote")
                                         {
                                             if (TempMessage.noteList != null)
                                             {
                                                 foreach (NoteInfoData notelist in TempMessage.noteList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    var message = CatchData.convert_to_note(notelist);
+                                                    var message = CatchData.ConvertToNote(notelist);
                                                     if (SelectedExtension == "MSG")
                                                     {
                                                         message.Save(extractFolder + "\\" + i.ToString() + ".msg", NoteSaveFormat.Msg);
@@ -686,15 +684,15 @@ namespace GardeLin
                                     foreach (int j in ExportItemIndex)
                                     {
                                         ArchiveFileInfo fileInfo = FileList[j];
-                                        OLMMessageInfo TempMessage = CatchData.studytable(fileInfo, fileInfo.FileName);
+                                        OLMMessageInfo TempMessage = CatchData.ReadMapiInformation(fileInfo, fileInfo.FileName);
 
-                                        if (TempMessage.messagetype == "1")
+                                        if (TempMessage.messagetype == "message")
                                         {
                                             if (SoftwareAs.ToLower() != "scan" && i > 29) break;
                                         
                                             try
                                             {
-                                                MapiMessage message = CatchData.convert_to_email(TempMessage);
+                                                MapiMessage message = CatchData.ConvertMessage(TempMessage);
                                            
                                                 string rootDir = tempPath + "\\" + i.ToString() + ".eml";
 
@@ -1253,11 +1251,11 @@ namespace GardeLin
                 }
             }
             ExportItemIndex = ExportItems;
-            CatchData = new catchemall();
-            CatchData.outsideprocess(tempPath);
-            CatchData.OLMfilesInfo(olmfileInfo);
-            CatchData.OLMFolderInfo(olmfolderInfo);
-            CatchData.zipinfo(zipfile);
+            CatchData = new OutlookConvertorLib.OlmConvertor();
+            CatchData.SetTempPath(tempPath);
+            CatchData.SetFileInfoListEx(olmfileInfo);
+            CatchData.SetFolderInfoListEx(olmfolderInfo);
+            CatchData.SetZipFile(zipfile);
         }
         public string tempPath { get; set; }
 

@@ -1,5 +1,3 @@
-using Microsoft.Exchange.WebServices.Data;
-using Aspose.Email.Exchange;
 using Aspose.Email.Storage.Pst;
 using Aspose.Email.Mapi;
 using SD = System.Data;
@@ -72,7 +70,7 @@ namespace GardeLin
                                     if (!_current.FolderPath.Contains("olm_recently_deleted") & !string.IsNullOrEmpty(path))
                                     {
                                         AddFolder(path, "");
-                                        pst = getFolder(path.ToString());
+                                        pst = GetOrCreateFolder(path.ToString());
 
                                         try
                                         {
@@ -169,7 +167,7 @@ namespace GardeLin
                                                         {
                                                             path = path + "/Contacts";
                                                             AddFolder(path, "contact");
-                                                            pst = getFolder(path.ToString());
+                                                            pst = GetOrCreateFolder(path.ToString());
                                                         }
                                                         foreach (ContactInfoData clsVariable in tempMessage.ContactInfo)
                                                         {
@@ -208,7 +206,7 @@ namespace GardeLin
                                                     {
                                                         path = path + "/Calendar";
                                                         AddFolder(path, "appointment");
-                                                        pst = getFolder(path.ToString());
+                                                        pst = GetOrCreateFolder(path.ToString());
                                                     }
                                                     if ((tempMessage.appointmentList) != null)
                                                     {
@@ -372,7 +370,7 @@ namespace GardeLin
                                     {
 
                                         string orgpath;
-                                        orgpath = DestinationDrive + "\\" + getFolerName(path);
+                                        orgpath = DestinationDrive + "\\" + RemoveCharacters(path);
                                         Directory.CreateDirectory(orgpath);
                                         try
                                         {
