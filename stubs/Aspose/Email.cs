@@ -39,9 +39,12 @@ namespace Aspose.Email
     /// <summary>An RFC 822 message read from an EML file.</summary>
     public class MailMessage
     {
+        /// <summary>The message as MimeKit read it.</summary>
+        internal MimeKit.MimeMessage Mime { get; private set; }
+
         public static MailMessage Load(string fileName)
         {
-            throw new NotImplementedException();
+            return new MailMessage { Mime = MimeKit.MimeMessage.Load(fileName) };
         }
     }
 }
