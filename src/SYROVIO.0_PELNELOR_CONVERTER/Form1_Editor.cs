@@ -253,7 +253,7 @@ namespace GardeLin
                         {
                             if (ab.lastNode == null)
                             {
-                                int Imgindex = this.GetFolderImageIndex(str, str);
+                                int Imgindex = GetFolderImageIndex(str, str);
                                 TreeNode treeNode = ab.treeView.Nodes.Add(ab.subPathAgg, str, Imgindex, Imgindex);
                                 treeNode.Checked = true;
                                 ab.lastNode = treeNode;
@@ -265,7 +265,7 @@ namespace GardeLin
                             }
                             else
                             {
-                                int Imgindex = this.GetFolderImageIndex(str, str);
+                                int Imgindex = GetFolderImageIndex(str, str);
                                 TreeNode treeNode = ab.lastNode.Nodes.Add(ab.subPathAgg, str, Imgindex, Imgindex);
                                 treeNode.Checked = true;
                                 ab.lastNode = treeNode;

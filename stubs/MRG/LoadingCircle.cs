@@ -19,6 +19,7 @@ namespace MRG.Controls.UI
         public LoadingCircle()
         {
             DoubleBuffered = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Color = Color.DarkGray;
             InnerCircleRadius = 8;
             OuterCircleRadius = 10;
