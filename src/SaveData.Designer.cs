@@ -57,8 +57,8 @@ namespace GardeLin
         private RadioButton NewRadioButton(Control parent, string name, string text, int x, int y, System.EventHandler checkedChanged)
         {
             RadioButton radioButton = new RadioButton();
-            radioButton.AutoSize = true;
             radioButton.Location = new Point(x, y);
+            radioButton.Size = new Size(94, 22);
             radioButton.Name = name;
             radioButton.Text = text;
             radioButton.CheckedChanged += checkedChanged;
@@ -132,15 +132,15 @@ namespace GardeLin
             this.GjVbECNKXk.Name = "GjVbECNKXk";
             this.GjVbECNKXk.Size = new Size(490, 72);
             this.GjVbECNKXk.Text = "Split";
-            this.rbExport = NewRadioButton(this.GjVbECNKXk, "rbExport", "Export", 8, 18, this.Export_CheckedChanged);
-            this.rbSplitByNone = NewRadioButton(this.GjVbECNKXk, "rbSplitByNone", "No split", 90, 18, this.rbSplitByNone_CheckedChanged);
-            this.rbSplitByFolder = NewRadioButton(this.GjVbECNKXk, "rbSplitByFolder", "By folder", 180, 18, this.rbSplitByFolder_CheckedChanged);
-            this.rbSplitByYear = NewRadioButton(this.GjVbECNKXk, "rbSplitByYear", "By year", 280, 18, this.rbSplitByYear_CheckedChanged);
-            this.rbSplitByYearMonth = NewRadioButton(this.GjVbECNKXk, "rbSplitByYearMonth", "By year and month", 370, 18, this.rbSplitByYearMonth_CheckedChanged_1);
-            this.rbSplitbymail = NewRadioButton(this.GjVbECNKXk, "rbSplitbymail", "Mail", 8, 44, this.rbSplitbymail_CheckedChanged);
-            this.rbSplitBYContact = NewRadioButton(this.GjVbECNKXk, "rbSplitBYContact", "Contacts", 90, 44, this.rbSplitBYContact_CheckedChanged);
-            this.rbSplitbyTask = NewRadioButton(this.GjVbECNKXk, "rbSplitbyTask", "Tasks", 180, 44, this.rbSplitbyTask_CheckedChanged);
-            this.rbSplitByNotes = NewRadioButton(this.GjVbECNKXk, "rbSplitByNotes", "Notes", 280, 44, this.rbSplitByNotes_CheckedChanged);
+            this.rbExport = NewRadioButton(this.GjVbECNKXk, "rbExport", "Export", 8, 16, this.Export_CheckedChanged);
+            this.rbSplitByNone = NewRadioButton(this.GjVbECNKXk, "rbSplitByNone", "No split", 104, 16, this.rbSplitByNone_CheckedChanged);
+            this.rbSplitByFolder = NewRadioButton(this.GjVbECNKXk, "rbSplitByFolder", "By folder", 200, 16, this.rbSplitByFolder_CheckedChanged);
+            this.rbSplitByYear = NewRadioButton(this.GjVbECNKXk, "rbSplitByYear", "By year", 296, 16, this.rbSplitByYear_CheckedChanged);
+            this.rbSplitByYearMonth = NewRadioButton(this.GjVbECNKXk, "rbSplitByYearMonth", "Year/month", 392, 16, this.rbSplitByYearMonth_CheckedChanged_1);
+            this.rbSplitbymail = NewRadioButton(this.GjVbECNKXk, "rbSplitbymail", "Mail", 8, 42, this.rbSplitbymail_CheckedChanged);
+            this.rbSplitBYContact = NewRadioButton(this.GjVbECNKXk, "rbSplitBYContact", "Contacts", 104, 42, this.rbSplitBYContact_CheckedChanged);
+            this.rbSplitbyTask = NewRadioButton(this.GjVbECNKXk, "rbSplitbyTask", "Tasks", 200, 42, this.rbSplitbyTask_CheckedChanged);
+            this.rbSplitByNotes = NewRadioButton(this.GjVbECNKXk, "rbSplitByNotes", "Notes", 296, 42, this.rbSplitByNotes_CheckedChanged);
             this.rbExport.Checked = true;
             // 
             // lVvbt7IBnk (split size)
@@ -149,11 +149,11 @@ namespace GardeLin
             this.lVvbt7IBnk.Name = "lVvbt7IBnk";
             this.lVvbt7IBnk.Size = new Size(240, 50);
             this.lVvbt7IBnk.Text = "Split size (MB)";
-            this.YKwbrUTvMQ = NewRadioButton(this.lVvbt7IBnk, "YKwbrUTvMQ", "Yes", 8, 20, this.rbYes_CheckedChanged);
+            this.YKwbrUTvMQ = NewRadioButton(this.lVvbt7IBnk, "YKwbrUTvMQ", "Yes", 8, 18, this.rbYes_CheckedChanged);
             this.Ww1bRG7LYj.Items.AddRange(new object[] { "1000", "2000", "5000", "10000" });
-            this.Ww1bRG7LYj.Location = new Point(80, 18);
+            this.Ww1bRG7LYj.Location = new Point(110, 18);
             this.Ww1bRG7LYj.Name = "Ww1bRG7LYj";
-            this.Ww1bRG7LYj.Size = new Size(140, 21);
+            this.Ww1bRG7LYj.Size = new Size(120, 21);
             this.Ww1bRG7LYj.Text = "5000";
             this.Ww1bRG7LYj.KeyUp += new KeyEventHandler(this.cmnudnoNumber_KeyPress);
             this.lVvbt7IBnk.Controls.Add(this.Ww1bRG7LYj);
@@ -165,7 +165,7 @@ namespace GardeLin
             this.bVxbYOy9SJ.Size = new Size(240, 100);
             this.bVxbYOy9SJ.Text = "Mail sent";
             this.rdoAllDates = NewRadioButton(this.bVxbYOy9SJ, "rdoAllDates", "Any date", 8, 18, null);
-            this.rdoDateBetween = NewRadioButton(this.bVxbYOy9SJ, "rdoDateBetween", "Between", 110, 18, null);
+            this.rdoDateBetween = NewRadioButton(this.bVxbYOy9SJ, "rdoDateBetween", "Between", 120, 18, null);
             this.rdoAllDates.Checked = true;
             this.dtpFrom.Location = new Point(8, 44);
             this.dtpFrom.Name = "dtpFrom";

@@ -19,6 +19,7 @@ namespace GardeLin.StandIns
         {
             Multiline = true;
             ReadOnly = true;
+            BackColor = System.Drawing.SystemColors.Window;
             ScrollBars = ScrollBars.Vertical;
             WordWrap = true;
         }
