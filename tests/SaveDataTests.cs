@@ -59,6 +59,16 @@ namespace GardeLin.Tests
             }
         }
 
+        [Fact]
+        public void NumberedPstNamesEndInTheirNumber()
+        {
+            using (MainWindow window = new MainWindow(TestOlm.Sample()))
+            {
+                string destination = Export(window, ".pst", dialog => Private.Get<CheckBox>(dialog, "USdbWrapyh").Checked = true);
+                Assert.Equal(new[] { "anna_0.pst" }, Directory.GetFiles(destination).Select(Path.GetFileName));
+            }
+        }
+
         [Theory]
         [InlineData(".msg")]
         [InlineData(".eml")]
