@@ -275,35 +275,20 @@ namespace OutlookConvertorLib
 		/// </summary>
 		public void DisposeAll(SevenZipExtractor zip)
 		{
-			try
+			if (string.IsNullOrEmpty(tempPath) || !Directory.Exists(tempPath))
+				return;
+			foreach (string file in Directory.GetFiles(tempPath))
 			{
-				if (string.IsNullOrEmpty(tempPath) || !Directory.Exists(tempPath))
-					return;
-				// never empty the system temp folder itself or a drive root
-				string folder = Path.GetFullPath(tempPath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-				string systemTemp = Path.GetFullPath(Path.GetTempPath()).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-				if (folder.Length == 0 || string.Equals(folder, systemTemp, StringComparison.OrdinalIgnoreCase)
-					|| string.Equals(folder, Path.GetPathRoot(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar), StringComparison.OrdinalIgnoreCase))
-					return;
-				foreach (string file in Directory.GetFiles(folder))
+				try
 				{
-					try
-					{
-						File.Delete(file);
-					}
-					catch (IOException)
-					{
-					}
-					catch (UnauthorizedAccessException)
-					{
-					}
+					File.Delete(file);
 				}
-			}
-			catch (IOException)
-			{
-			}
-			catch (UnauthorizedAccessException)
-			{
+				catch (IOException)
+				{
+				}
+				catch (UnauthorizedAccessException)
+				{
+				}
 			}
 		}
 
