@@ -63,6 +63,15 @@ namespace Aspose.Email.Mapi
 
         /// <summary>Plain text body (a contact's, task's or note's text).</summary>
         public string Body { get; set; }
+
+        /// <summary>Writes the item as an Outlook .msg (the PST stand-in stores items this way too).</summary>
+        internal abstract void Save(Stream stream);
+
+        protected void SaveMsg(string fileName)
+        {
+            using (var stream = File.Create(fileName))
+                Save(stream);
+        }
     }
 
     public class MapiMessage : MapiMessageItemBase
@@ -91,8 +100,7 @@ namespace Aspose.Email.Mapi
 
         public void Save(string fileName)
         {
-            using (var stream = File.Create(fileName))
-                Save(stream);
+            SaveMsg(fileName);
         }
 
         public void Save(string fileName, SaveOptions options)
@@ -129,7 +137,7 @@ namespace Aspose.Email.Mapi
         }
 
         /// <summary>Writes the message as an Outlook .msg through MsgKit.</summary>
-        internal void Save(Stream stream)
+        internal override void Save(Stream stream)
         {
             using (var email = new MsgKit.Email(SaveHelper.Sender(SenderEmailAddress, SenderName),
                                                 new MsgKit.Representing(SenderEmailAddress ?? "", SenderName ?? ""), Subject ?? ""))
@@ -318,12 +326,11 @@ namespace Aspose.Email.Mapi
                 File.WriteAllText(fileName, ToVCard(), new UTF8Encoding(false));
                 return;
             }
-            using (var stream = File.Create(fileName))
-                Save(stream);
+            SaveMsg(fileName);
         }
 
         /// <summary>Writes the contact as an IPM.Contact .msg through MsgKit's Contact.</summary>
-        internal void Save(Stream stream)
+        internal override void Save(Stream stream)
         {
             string name = FullName();
             using (var contact = new MsgKit.Contact(SaveHelper.Sender(null, null), Subject ?? name))
@@ -427,12 +434,11 @@ namespace Aspose.Email.Mapi
                 File.WriteAllText(fileName, ToICalendar(), new UTF8Encoding(false));
                 return;
             }
-            using (var stream = File.Create(fileName))
-                Save(stream);
+            SaveMsg(fileName);
         }
 
         /// <summary>Writes the appointment as an IPM.Appointment .msg through MsgKit's Appointment.</summary>
-        internal void Save(Stream stream)
+        internal override void Save(Stream stream)
         {
             MsgKit.Sender organizer = Organizer != null ? SaveHelper.Sender(Organizer.EmailAddress, Organizer.DisplayName) : SaveHelper.Sender(null, null);
             using (var appointment = new MsgKit.Appointment(organizer, Subject ?? ""))
@@ -496,12 +502,11 @@ namespace Aspose.Email.Mapi
 
         public void Save(string fileName, TaskSaveFormat format)
         {
-            using (var stream = File.Create(fileName))
-                Save(stream);
+            SaveMsg(fileName);
         }
 
         /// <summary>Writes the task as an IPM.Task .msg through MsgKit's Task.</summary>
-        internal void Save(Stream stream)
+        internal override void Save(Stream stream)
         {
             using (var task = new MsgKit.Task(SaveHelper.Sender(null, null), Subject ?? ""))
             {
@@ -523,12 +528,11 @@ namespace Aspose.Email.Mapi
     {
         public void Save(string fileName, NoteSaveFormat format)
         {
-            using (var stream = File.Create(fileName))
-                Save(stream);
+            SaveMsg(fileName);
         }
 
         /// <summary>Writes the note as a plain message (subject and body) through MsgKit's Email.</summary>
-        internal void Save(Stream stream)
+        internal override void Save(Stream stream)
         {
             using (var email = new MsgKit.Email(SaveHelper.Sender(null, null), Subject ?? ""))
             {

@@ -75,18 +75,7 @@ namespace Aspose.Email.Storage.Pst
 
         public void AddMapiMessageItem(MapiMessageItemBase item)
         {
-            if (item is MapiMessage)
-                AddItem(((MapiMessage)item).Save);
-            else if (item is MapiContact)
-                AddItem(((MapiContact)item).Save);
-            else if (item is MapiCalendar)
-                AddItem(((MapiCalendar)item).Save);
-            else if (item is MapiTask)
-                AddItem(((MapiTask)item).Save);
-            else if (item is MapiNote)
-                AddItem(((MapiNote)item).Save);
-            else
-                throw new ArgumentException("Unknown item type " + item.GetType().Name, "item");
+            AddItem(item.Save);
         }
 
         private void AddItem(Action<Stream> save)
