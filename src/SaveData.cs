@@ -457,7 +457,7 @@ namespace GardeLin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbSplitByYearMonth_CheckedChanged_1(object sender, EventArgs e)
         {
-            yviypQUhw = "contactdataspilt";
+            yviypQUhw = "yearmonthbasedsplitting";
             bVxbYOy9SJ.Enabled = false;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -116,15 +116,18 @@ namespace GardeLin.Tests
         [Fact]
         public void ToVcfAndIcsTheContactsAndAppointmentsWithTheirFields()
         {
-            using (MainWindow window = new MainWindow(TestOlm.Sample()))
+            TestOlm olm = TestOlm.Sample().File(TestOlm.Account + "Contacts/More.xml",
+                "<contacts><contact><OPFContactCopyDisplayName>Frida Nord</OPFContactCopyDisplayName></contact></contacts>");
+            using (MainWindow window = new MainWindow(olm))
             {
                 string[] cards = Files(Path.Combine(Export(window, ".vcf"), "anna@example.testContacts"), "*.vcf");
-                Assert.Equal(2, cards.Length);
+                Assert.Equal(3, cards.Length);
                 string dora = File.ReadAllText(cards[0]);
                 Assert.Contains("FN:Dora Lind", dora);
                 Assert.Contains("+46 70 123 45 67", dora);
                 Assert.Contains("dora@example.test", dora);
                 Assert.Contains("+46 8 765 43 21", File.ReadAllText(cards[1]));
+                Assert.Contains("FN:Frida Nord", File.ReadAllText(cards[2]));
 
                 string ics = File.ReadAllText(Files(Path.Combine(Export(window, ".ics"), "anna@example.testCalendar"), "*.ics").Single());
                 Assert.Contains("SUMMARY:Design review", ics);
@@ -178,6 +181,52 @@ namespace GardeLin.Tests
                 Assert.Equal("Quarterly report", MimeMessage.Load(Files(Path.Combine(destination, "anna@example.testInbox"), "*.eml").Single()).Subject);
                 Assert.Single(Files(Path.Combine(destination, "anna@example.testSent Items"), "*.eml"));
                 Assert.False(Directory.Exists(Path.Combine(destination, "anna@example.testInboxProjects")));
+            }
+        }
+
+        [Fact]
+        public void AFailedExportIsReportedAndTheDialogGivenBack()
+        {
+            using (MainWindow window = new MainWindow(TestOlm.Sample()))
+            {
+                string removed = Path.Combine(window.Temp.Path, "removed");
+                Button convert = null;
+                List<string> shown = window.RunDialog<SaveData>("btnExport_Click", dialog =>
+                {
+                    convert = Private.Get<Button>(dialog, "btnConvert");
+                    Private.Set(dialog, "o0XNRWl8i", removed);
+                    Private.Get<ComboBox>(dialog, "cmbDestinationOptions").SelectedItem = ".pst";
+                    Private.Call(dialog, "btnConvert_Click", null, EventArgs.Empty);
+                }, "removed");
+                Assert.Contains(shown, s => s.Contains("removed"));
+                Assert.DoesNotContain(Completed, shown);
+                Assert.True(convert.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ConvertHtmlToTextDropsScriptAndStyleCode()
+        {
+            string text = SaveData.ConvertHtmlToText("<html><head><style type=\"text/css\">p { color: red }</style></head>" +
+                "<body><script type=\"text/javascript\">var shown = 1;</script><p>Hello</p></body></html>");
+            Assert.Contains("Hello", text);
+            Assert.DoesNotContain("color", text);
+            Assert.DoesNotContain("shown", text);
+        }
+
+        [Fact]
+        public void AMimeFileWithAnUnreadableAttachmentIsNotReportedWritten()
+        {
+            using (TempFolder temp = new TempFolder())
+            using (SaveData dialog = new SaveData())
+            {
+                string attachment = Path.Combine(temp.Path, "a.txt");
+                File.WriteAllText(attachment, "a");
+                string file = Path.Combine(temp.Path, "m.eml");
+                object name = Private.Call(dialog, "CreateMimeFile", file, "", "Hello", "text/plain", attachment + ";" + Path.Combine(temp.Path, "missing.txt"),
+                    "bob@example.test", "anna@example.test", "", "", "", "Subject");
+                Assert.Equal("", name);
+                Assert.False(File.Exists(file));
             }
         }
 

@@ -245,7 +245,7 @@ namespace GardeLin.Tests
 
         /// <summary>
         /// Opens a dialog through the main window's handler, lets start() set it up and start its job,
-        /// and closes it once the message box that ends the job has shown. Returns the message boxes' texts.
+        /// and closes it once a message box holding the completed text has shown. Returns the message boxes' texts.
         /// </summary>
         public List<string> RunDialog<T>(string openHandler, Action<T> start, string completed) where T : Form
         {
@@ -273,9 +273,9 @@ namespace GardeLin.Tests
                             dialog.Close();
                         }
                     }
-                    else if (closer.Shown.Contains(completed) || DateTime.Now > until)
+                    else if (closer.Shown.Any(shown => shown.Contains(completed)) || DateTime.Now > until)
                     {
-                        driver.Stop();
+                        // again at each tick: a dialog under a message box that is still open does not close
                         dialog.Close();
                     }
                 };

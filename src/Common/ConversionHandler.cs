@@ -26,7 +26,7 @@ namespace GardeLin
 
             result = Regex.Replace(result,
                  @"<( )*(style|script)([^>])*>",
-                 " ");
+                 "<$2>");
 
             result = Regex.Replace(result,
                  @"<( )*head([^>])*>",
@@ -43,27 +43,27 @@ namespace GardeLin
 
             result = Regex.Replace(result,
                  @"<( )*script([^>])*>",
-                 string.Empty,
+                 "<script>",
                  RegexOptions.IgnoreCase);
             result = Regex.Replace(result,
                  @"<( )*(/)( )*script( )*>",
                  "\r",
                  RegexOptions.IgnoreCase);
             result = Regex.Replace(result,
-                 @"(<script>)([^(</script>)]*)",
+                 @"(<script>)([^\r]*)",
                  string.Empty,
                  RegexOptions.IgnoreCase);
 
             result = Regex.Replace(result,
                  @"<( )*style([^>])*>",
-                 string.Empty,
+                 "<style>",
                  RegexOptions.IgnoreCase);
             result = Regex.Replace(result,
                  @"<( )*(/)( )*style( )*>",
                  "\r",
                  RegexOptions.IgnoreCase);
             result = Regex.Replace(result,
-                 @"(<style>)([^(</style>)]*)",
+                 @"(<style>)([^\r]*)",
                  string.Empty,
                  RegexOptions.IgnoreCase);
 

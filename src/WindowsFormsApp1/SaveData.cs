@@ -484,6 +484,7 @@ namespace GardeLin
 				}
 				catch
 				{
+					return "";
 				}
 				try
 				{
@@ -510,6 +511,7 @@ namespace GardeLin
 			}
 			catch
 			{
+				return "";
 			}
 			return fileName;
 		}

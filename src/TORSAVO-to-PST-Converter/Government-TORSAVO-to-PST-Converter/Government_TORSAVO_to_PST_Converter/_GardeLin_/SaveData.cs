@@ -185,7 +185,8 @@ namespace GardeLin
                                                                     LBLCurrentEvent.Invoke((MethodInvoker)delegate
                                                                     {
                                                                         progBar.Value = i;
-                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        if (Msg.Subject != null)
+                                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
                                                                     });
                                                                 else
                                                                 {
@@ -289,7 +290,8 @@ namespace GardeLin
                                                                     LBLCurrentEvent.Invoke((MethodInvoker)delegate
                                                                     {
                                                                         progBar.Value = i;
-                                                                        LBLCurrentEvent.Text = "Task " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        if (Msg.Subject != null)
+                                                                            LBLCurrentEvent.Text = "Task " + i + " : " + Msg.Subject.ToString() + "<BR>";
                                                                     });
                                                                 else
                                                                 {
@@ -325,7 +327,8 @@ namespace GardeLin
                                                                     LBLCurrentEvent.Invoke((MethodInvoker)delegate
                                                                     {
                                                                         progBar.Value = i;
-                                                                        LBLCurrentEvent.Text = "Note " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        if (Msg.Subject != null)
+                                                                            LBLCurrentEvent.Text = "Note " + i + " : " + Msg.Subject.ToString() + "<BR>";
                                                                     });
                                                                 else
                                                                 {
@@ -391,6 +394,7 @@ namespace GardeLin
                                             List<SevenZip.ArchiveFileInfo> MsgFileList = new List<SevenZip.ArchiveFileInfo>();
                                             MsgFileList = GetMsgFiles(mailFolder);
                                             int i = 0;
+                                            int fileNo = 0;
 
                                             if (progBar.InvokeRequired)
                                             {
@@ -433,27 +437,27 @@ namespace GardeLin
                                                         {
                                                             if (DestinationOptions == ".msg")
                                                             {
-                                                                Msg.Save(orgpath + "\\" + i + ".msg");
+                                                                Msg.Save(orgpath + "\\" + fileNo++ + ".msg");
                                                                 i++;
                                                             }
                                                             else if (DestinationOptions == ".eml")
                                                             {
-                                                                Msg.Save(orgpath + "\\" + i + ".eml", Aspose.Email.SaveOptions.DefaultEml);
+                                                                Msg.Save(orgpath + "\\" + fileNo++ + ".eml", Aspose.Email.SaveOptions.DefaultEml);
                                                                 i++;
                                                             }
                                                             else if (DestinationOptions == ".emlx")
                                                             {
-                                                                Msg.Save(orgpath + "\\" + i + ".emlx", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.EmlxFormat));
+                                                                Msg.Save(orgpath + "\\" + fileNo++ + ".emlx", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.EmlxFormat));
                                                                 i++;
                                                             }
                                                             else if (DestinationOptions == ".html")
                                                             {
-                                                                Msg.Save(orgpath + "\\" + i + ".html", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.HtmlFormat));
+                                                                Msg.Save(orgpath + "\\" + fileNo++ + ".html", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.HtmlFormat));
                                                                 i++;
                                                             }
                                                             else if (DestinationOptions == ".mhtml")
                                                             {
-                                                                Msg.Save(orgpath + "\\" + i + ".mhtml", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.MHtmlFormat));
+                                                                Msg.Save(orgpath + "\\" + fileNo++ + ".mhtml", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.MHtmlFormat));
                                                                 i++;
                                                             }
                                                         }
@@ -495,12 +499,12 @@ namespace GardeLin
                                                                 MapiContact Msg = olmReader.ConvertToVCard(clsVariable);
                                                                 if (DestinationOptions == ".msg")
                                                                 {
-                                                                    Msg.Save(orgpath + "\\" + i + ".msg", ContactSaveFormat.Msg);
+                                                                    Msg.Save(orgpath + "\\" + fileNo++ + ".msg", ContactSaveFormat.Msg);
                                                                     i++;
                                                                 }
                                                                 else if (DestinationOptions == ".vcf")
                                                                 {
-                                                                    Msg.Save(orgpath + "\\" + i + ".vcf", ContactSaveFormat.VCard);
+                                                                    Msg.Save(orgpath + "\\" + fileNo++ + ".vcf", ContactSaveFormat.VCard);
                                                                     i++;
                                                                 }
                                                                 if (LBLCurrentEvent.InvokeRequired)
@@ -541,12 +545,12 @@ namespace GardeLin
                                                                 MapiCalendar Msg = olmReader.ConvertToaspose(clsVariable);
                                                                 if (DestinationOptions == ".msg")
                                                                 {
-                                                                    Msg.Save(orgpath + "\\" + i + ".msg", Aspose.Email.Calendar.AppointmentSaveFormat.Msg);
+                                                                    Msg.Save(orgpath + "\\" + fileNo++ + ".msg", Aspose.Email.Calendar.AppointmentSaveFormat.Msg);
                                                                     i++;
                                                                 }
                                                                 else if (DestinationOptions == ".ics")
                                                                 {
-                                                                    Msg.Save(orgpath + "\\" + i + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
+                                                                    Msg.Save(orgpath + "\\" + fileNo++ + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
                                                                     i++;
                                                                 }
                                                                 if (LBLCurrentEvent.InvokeRequired)
@@ -589,7 +593,7 @@ namespace GardeLin
                                                                 MapiTask Msg = olmReader.ConvertToTask(clsVariable);
                                                                 if (DestinationOptions == ".msg")
                                                                 {
-                                                                    Msg.Save(orgpath + "\\" + i + ".msg", TaskSaveFormat.Msg);
+                                                                    Msg.Save(orgpath + "\\" + fileNo++ + ".msg", TaskSaveFormat.Msg);
                                                                     i++;
                                                                 }
                                                                 if (LBLCurrentEvent.InvokeRequired)
@@ -630,7 +634,7 @@ namespace GardeLin
                                                                 MapiNote Msg = olmReader.ConvertToNote(clsVariable);
                                                                 if (DestinationOptions == ".msg")
                                                                 {
-                                                                    Msg.Save(orgpath + "\\" + i + ".msg", NoteSaveFormat.Msg);
+                                                                    Msg.Save(orgpath + "\\" + fileNo++ + ".msg", NoteSaveFormat.Msg);
                                                                     i++;
                                                                 }
                                                                 if (LBLCurrentEvent.InvokeRequired)
@@ -848,8 +852,19 @@ namespace GardeLin
                     }
                     ReleaseStore();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ReleaseStore();
+                    btnConvert.Invoke((MethodInvoker)delegate
+                    {
+                        btnConvert.Enabled = true;
+                        btnCheckAll.Enabled = true;
+                        btnSelectSourceOLM.Enabled = true;
+                        btnDestinationFolder.Enabled = true;
+                        pctWaitingProgress.Visible = false;
+                        progressSpinner1.Active = false;
+                        MessageBox.Show(ex.Message, pd.pd_title);
+                    });
                 }
 
             }
