@@ -14,10 +14,10 @@ namespace GardeLin.Tests
     {
         private const string Completed = "Conversion process has been completed.";
 
-        // Selects Inbox and its second message in the main window, opens the export-items dialog and exports.
-        private static string Export(MainWindow window, string formatButton, string itemsButton)
+        // Selects a folder (Inbox) and its second item in the main window, opens the export-items dialog and exports.
+        private static string Export(MainWindow window, string formatButton, string itemsButton, string folder = "Inbox")
         {
-            window.SelectFolder("Inbox");
+            window.SelectFolder(folder);
             window.Items.SelectedIndex = 1;
             string destination = window.Temp.Sub("items" + Guid.NewGuid().ToString("N").Substring(0, 6));
             List<string> shown = window.RunDialog<RightExportItems>("btnExportItems_Click", dialog =>
@@ -67,6 +67,35 @@ namespace GardeLin.Tests
                     Assert.Single(pst.Entries, e => e.FullName.EndsWith(".msg") && e.FullName.Contains("Inbox/"));
                 string mbox = File.ReadAllText(Path.Combine(Export(window, "rbMBOX", "rbAllItems"), "Inbox", "Inbox.mbox"));
                 Assert.Equal(2, mbox.Split('\n').Count(l => l.StartsWith("From ")));
+            }
+        }
+
+        [Fact]
+        public void AllItemsToMsgKeepsEveryContactOfSeveralContactFiles()
+        {
+            TestOlm olm = TestOlm.Sample().File(TestOlm.Account + "Contacts/More.xml",
+                "<contacts><contact><OPFContactCopyDisplayName>Frida Nord</OPFContactCopyDisplayName></contact></contacts>");
+            using (MainWindow window = new MainWindow(olm))
+                Assert.Equal(3, Directory.GetFiles(Path.Combine(Export(window, "rbMSG", "rbAllItems", "Contacts"), "Contacts"), "*.msg").Length);
+        }
+
+        [Fact]
+        public void AFailedExportIsReportedAndTheDialogGivenBack()
+        {
+            using (MainWindow window = new MainWindow(TestOlm.Sample()))
+            {
+                window.SelectFolder("Inbox");
+                string removed = Path.Combine(window.Temp.Path, "removed");
+                Button browse = null;
+                List<string> shown = window.RunDialog<RightExportItems>("btnExportItems_Click", dialog =>
+                {
+                    browse = Private.Get<Button>(dialog, "Browse");
+                    Private.Set(dialog, "SelectedOutput", removed);
+                    Private.Call(dialog, "Browse_Click", null, EventArgs.Empty);
+                }, "removed");
+                Assert.Contains(shown, s => s.Contains("removed"));
+                Assert.DoesNotContain(Completed, shown);
+                Assert.True(browse.Enabled);
             }
         }
 

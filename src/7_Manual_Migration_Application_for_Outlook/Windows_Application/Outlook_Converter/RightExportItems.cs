@@ -178,6 +178,7 @@ namespace GardeLin
                                     }
                                     foreach (int j in ExportItemIndex)
                                     {
+                                        if (CancelFlag == 1) break;
                                         ArchiveFileInfo fileInfo = FileList[j];
                                         OLMMessageInfo TempMessage = CatchData.ReadMapiInformation(fileInfo, fileInfo.FileName);
                                         if (TempMessage.messagetype == "message")
@@ -229,13 +230,15 @@ namespace GardeLin
                                                         progressBar2.Invoke((MethodInvoker)delegate ()
                                                         {
                                                             progressBar2.Value = i;
-                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                            if (message.Subject != null)
+                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
                                                         });
                                                     }
                                                     else
                                                     {
                                                         progressBar2.Value = i;
-                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                        if (message.Subject != null)
+                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
                                                     }
                                                 }
                                             }
@@ -256,13 +259,15 @@ namespace GardeLin
                                                         progressBar2.Invoke((MethodInvoker)delegate ()
                                                         {
                                                             progressBar2.Value = i;
-                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                            if (message.Subject != null)
+                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
                                                         });
                                                     }
                                                     else
                                                     {
                                                         progressBar2.Value = i;
-                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                        if (message.Subject != null)
+                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
                                                     }
                                                 }
                                             }
@@ -283,13 +288,15 @@ namespace GardeLin
                                                         progressBar2.Invoke((MethodInvoker)delegate ()
                                                         {
                                                             progressBar2.Value = i;
-                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                            if (message.Subject != null)
+                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
                                                         });
                                                     }
                                                     else
                                                     {
                                                         progressBar2.Value = i;
-                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                        if (message.Subject != null)
+                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
                                                     }
                                                 }
                                             }
@@ -310,13 +317,15 @@ namespace GardeLin
                                                         progressBar2.Invoke((MethodInvoker)delegate ()
                                                         {
                                                             progressBar2.Value = i;
-                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                            if (message.Subject != null)
+                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
                                                         });
                                                     }
                                                     else
                                                     {
                                                         progressBar2.Value = i;
-                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                        if (message.Subject != null)
+                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
                                                     }
                                                 }
                                             }
@@ -326,10 +335,12 @@ namespace GardeLin
                                 }
                                 catch
                                 {
+                                    throw;
                                 }
                             }
                             catch
                             {
+                                throw;
                             }                            
                         }
                         else if (SelectedExtension == "MSG" || SelectedExtension == "VCF" || SelectedExtension == "ICS" || SelectedExtension == "EML" || SelectedExtension == "EMLX" || SelectedExtension == "HTML" || SelectedExtension == "MHTML")
@@ -367,6 +378,7 @@ namespace GardeLin
                                         lblProcessing.Refresh();
                                     }
                                     int i = 0;
+                                    int fileNo = 0;
                                     if (progressBar2.InvokeRequired)
                                     {
                                         progressBar2.Invoke((MethodInvoker)delegate ()
@@ -380,6 +392,7 @@ namespace GardeLin
                                     }
                                     foreach (int j in ExportItemIndex)
                                     {
+                                        if (CancelFlag == 1) break;
                                         ArchiveFileInfo fileInfo = FileList[j];
                                         OLMMessageInfo TempMessage = CatchData.ReadMapiInformation(fileInfo, fileInfo.FileName);                                       
                                         if (TempMessage.messagetype == "message")
@@ -391,27 +404,27 @@ namespace GardeLin
                                             message = CatchData.ConvertMessage(TempMessage);
                                             if (SelectedExtension == "MSG")
                                             {
-                                                message.Save(extractFolder + "\\" + i.ToString() + ".msg");
+                                                message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg");
                                                 i++;
                                             }
                                             else if (SelectedExtension == "EML")
                                             {
-                                                message.Save(extractFolder + "\\" + i.ToString() + ".eml", SaveOptions.DefaultEml);
+                                                message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".eml", SaveOptions.DefaultEml);
                                                 i++;
                                             }
                                             else if (SelectedExtension == "EMLX")
                                             {
-                                                message.Save(extractFolder + "\\" + i.ToString() + ".emlx", SaveOptions.CreateSaveOptions(MailMessageSaveType.EmlxFormat));
+                                                message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".emlx", SaveOptions.CreateSaveOptions(MailMessageSaveType.EmlxFormat));
                                                 i++;
                                             }
                                             else if (SelectedExtension == "HTML")
                                             {
-                                                message.Save(extractFolder + "\\" + i.ToString() + ".html", SaveOptions.CreateSaveOptions(MailMessageSaveType.HtmlFormat));
+                                                message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".html", SaveOptions.CreateSaveOptions(MailMessageSaveType.HtmlFormat));
                                                 i++;
                                             }
                                             else if (SelectedExtension == "MHTML")
                                             {
-                                                message.Save(extractFolder + "\\" + i.ToString() + ".mhtml", SaveOptions.CreateSaveOptions(MailMessageSaveType.MHtmlFormat));
+                                                message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".mhtml", SaveOptions.CreateSaveOptions(MailMessageSaveType.MHtmlFormat));
                                                 i++;
                                             }
                                             if (lblinfo.InvokeRequired)
@@ -457,12 +470,12 @@ namespace GardeLin
                                                     Aspose.Email.Mapi.MapiContact message = CatchData.ConvertToVCard(ContactInfo);
                                                     if (SelectedExtension == "MSG")
                                                     {
-                                                        message.Save(extractFolder + "\\" + i.ToString() + ".msg", ContactSaveFormat.Msg);
+                                                        message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg", ContactSaveFormat.Msg);
                                                         i++;
                                                     }
                                                     else if (SelectedExtension == "VCF")
                                                     {
-                                                        message.Save(extractFolder + "\\" + i.ToString() + ".vcf", ContactSaveFormat.VCard);
+                                                        message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".vcf", ContactSaveFormat.VCard);
                                                         i++;
                                                     }
                                                     if (progressBar2.InvokeRequired)
@@ -499,12 +512,12 @@ namespace GardeLin
                                                     Aspose.Email.Mapi.MapiCalendar message = CatchData.ConvertToaspose(appointment);
                                                     if (SelectedExtension == "MSG")
                                                     {
-                                                        message.Save(extractFolder + "\\" + i.ToString() + ".msg", AppointmentSaveFormat.Msg);
+                                                        message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg", AppointmentSaveFormat.Msg);
                                                         i++;
                                                     }
                                                     else if (SelectedExtension == "ICS")
                                                     {
-                                                        message.Save(extractFolder + "\\" + i.ToString() + ".ics", AppointmentSaveFormat.Ics);
+                                                        message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".ics", AppointmentSaveFormat.Ics);
                                                         i++;
                                                     }
                                                     if (progressBar2.InvokeRequired)
@@ -541,7 +554,7 @@ namespace GardeLin
                                                     var message = CatchData.ConvertToTask(tasklist);
                                                     if (SelectedExtension == "MSG")
                                                     {
-                                                        message.Save(extractFolder + "\\" + i.ToString() + ".msg", TaskSaveFormat.Msg);
+                                                        message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg", TaskSaveFormat.Msg);
                                                         i++;
                                                     }
                                                     if (progressBar2.InvokeRequired)
@@ -578,7 +591,7 @@ namespace GardeLin
                                                     var message = CatchData.ConvertToNote(notelist);
                                                     if (SelectedExtension == "MSG")
                                                     {
-                                                        message.Save(extractFolder + "\\" + i.ToString() + ".msg", NoteSaveFormat.Msg);
+                                                        message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg", NoteSaveFormat.Msg);
                                                         i++;
                                                     }
                                                     if (progressBar2.InvokeRequired)
@@ -683,6 +696,7 @@ namespace GardeLin
 
                                     foreach (int j in ExportItemIndex)
                                     {
+                                        if (CancelFlag == 1) break;
                                         ArchiveFileInfo fileInfo = FileList[j];
                                         OLMMessageInfo TempMessage = CatchData.ReadMapiInformation(fileInfo, fileInfo.FileName);
 
@@ -739,6 +753,11 @@ namespace GardeLin
                         }
                     }
 
+                    if (CancelFlag == 1)
+                    {
+                        ReleaseStore();
+                        return;
+                    }
                     if (Browse.InvokeRequired)
                     {
                         Browse.Invoke((MethodInvoker)delegate ()
@@ -768,6 +787,15 @@ namespace GardeLin
                 }
                 catch(Exception e)
                 {
+                    ReleaseStore();
+                    Browse.Invoke((MethodInvoker)delegate ()
+                    {
+                        Browse.Enabled = true;
+                        progressBar2.Value = 0;
+                        pnlLoading.Visible = false;
+                        loadingCircle1.Active = false;
+                        MessageBox.Show(e.Message, pd.pd_title);
+                    });
                 }
             }
         }
@@ -1199,6 +1227,7 @@ namespace GardeLin
 
         private void RightExportItems_FormClosing(object sender, FormClosingEventArgs e)
         {
+            CancelFlag = 1;
             try
             {
                 if (thread.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString() && thread != null)
