@@ -790,6 +790,8 @@ namespace GardeLin
                     ReleaseStore();
                     Browse.Invoke((MethodInvoker)delegate ()
                     {
+                        if (Browse.Enabled)
+                            return; // completed: only opening the output folder failed
                         Browse.Enabled = true;
                         progressBar2.Value = 0;
                         pnlLoading.Visible = false;

@@ -857,6 +857,8 @@ namespace GardeLin
                     ReleaseStore();
                     btnConvert.Invoke((MethodInvoker)delegate
                     {
+                        if (btnConvert.Enabled)
+                            return; // completed: only opening the output folder failed
                         btnConvert.Enabled = true;
                         btnCheckAll.Enabled = true;
                         btnSelectSourceOLM.Enabled = true;
