@@ -1,402 +1,350 @@
 using System;
-using System.Windows.Forms;
-using GardeLin;
-using GardeLin.Res;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
-using System.Text;
-using MarkupConverter;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using SevenZip;
 
 namespace GardeLin
 {
-    public partial class Form1 : Form
+    public partial class Form1
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private string InsureTimeZone(string reminderTimeStr)
+        private OutlookConvertorLib.OlmConvertor riFaNa7UDM = new OutlookConvertorLib.OlmConvertor();
+        private List<OLMFolderInfo> olmfolderInfo;
+        private List<OLMFileInfo> olmfileInfo = new List<OLMFileInfo>();
+        private List<clsFolderList> ValaLkpksB = new List<clsFolderList>();
+        private List<ArchiveFileInfo> FileList = new List<ArchiveFileInfo>();
+        private SevenZipExtractor HLIaU7BMaK;
+        private string IS7aniAbOk;
+        private string uG9a2fN0ZG;
+        private string CbUaZ7Y8GT;
+        private bool zria6Mokd1;
+        private bool UT1a4LpuJW;
+        private Product pd = new Product();
+        private FileIconImageList wU6agRJ3Tg = new FileIconImageList();
+
+        // Nothing in the program activates a licence: it runs as the trial (30 items a folder).
+        private readonly string SoftwareAs = "trial";
+
+        private string SaveFolderPath
         {
-            MarkupConverter1 converter = new MarkupConverter1();
-            return converter.ConvertRtfToHtml(reminderTimeStr);         
+            get { return IS7aniAbOk; }
+        }
+
+        [DllImport("kernel32", CharSet = CharSet.Ansi, SetLastError = true)]
+        private static extern IntPtr LoadLibrary(string lpFileName);
+
+        [DllImport("kernel32", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        private static extern IntPtr GetProcAddress(IntPtr hModule, string procName);
+
+        private sealed class v
+        {
+            public Form1 ew;
+
+            public TreeNode Node;
+        }
+
+        private sealed class w
+        {
+            public v ey;
+
+            public int imageIndex;
+
+            public void ez()
+            {
+                ey.ew.KWta5UgSx6.Visible = true;
+                ey.ew.ajjaA3r0qn.Active = true;
+                ey.ew.tOpaQQhslX.Text = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12398);
+                ey.Node = ey.ew.ng11BsUsdI.Nodes.Add(ey.ew.uG9a2fN0ZG);
+            }
+        }
+
+        private sealed class z
+        {
+            public Exception ex;
+
+            public Form1 fa;
+
+            public void fb()
+            {
+                fa.qOK1cSxgYH.Text = ex.Message;
+            }
+        }
+
+        private sealed class aa
+        {
+            public Form1 fc;
+
+            public ArchiveFileInfo entry;
+
+            public void fd()
+            {
+                fc.qOK1cSxgYH.Text = entry.FileName;
+            }
+        }
+
+        private sealed class ab
+        {
+            public TreeNode treeView;
+
+            public string path;
+
+            public char pathSeparator;
+
+            public OLMFolderInfo tempFolder;
+
+            public Form1 fe;
+
+            public TreeNode lastNode;
+
+            public string subPathAgg;
+
+            // On the tree's own thread AddFolderPath takes its else branch.
+            public void ff()
+            {
+                fe.AddFolderPath(treeView, path, pathSeparator, tempFolder);
+            }
+        }
+
+        private sealed partial class af
+        {
+            public Form1 fm;
+
+            public clsMessageHeader msg;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void olvAttachments1_SelectedIndexChanged(object sender, EventArgs e)
+        private void D9kwdYXCBg()
         {
-            riFaNa7UDM.SetFolderInfoListEx(olmfolderInfo);
-            riFaNa7UDM.DisposeAll(HLIaU7BMaK);
-            object o = this.DZD126nHMn.SelectedObject;
-            if (o == null)
+            this.qsX1Hx95KP.Value = 0;
+            this.ng11BsUsdI.ExpandAll();
+            this.qOK1cSxgYH.Visible = false;
+            this.KWta5UgSx6.Visible = false;
+            this.ajjaA3r0qn.Active = false;
+            this.tOpaQQhslX.Text = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(8378);
+        }
+
+        // Before a new OLM: the folder tree is emptied,
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void vZiwVciNOQ()
+        {
+            this.ng11BsUsdI.Nodes.Clear();
+        }
+
+        // the lists behind it are new and the previous archive is closed,
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void VqswxfBi59()
+        {
+            this.olmfileInfo = new List<OLMFileInfo>();
+            this.ValaLkpksB = new List<clsFolderList>();
+            if (this.HLIaU7BMaK != null)
             {
+                this.HLIaU7BMaK.Dispose();
+                this.HLIaU7BMaK = null;
+            }
+        }
+
+        // and the item list, its files and the attachments are cleared.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void JiLwzrQmII()
+        {
+            this.FileList = new List<ArchiveFileInfo>();
+            this.DZD126nHMn.SetObjects(new List<clsMessageHeader>());
+            this.a4d1haUjC6.Items.Clear();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void EraseDirectory(string path, bool recursive)
+        {
+            try
+            {
+                if (Directory.Exists(path))
+                    Directory.Delete(path, recursive);
+            }
+            catch
+            {
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void GFF1iLNsX6()
+        {
+            this.ng11BsUsdI.BeginUpdate();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Iwq1bKx6bf()
+        {
+            this.ng11BsUsdI.EndUpdate();
+        }
+
+        // Checks or unchecks every folder below the node.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void JDLwpTUoYF(TreeNode treeNode, bool nodeChecked)
+        {
+            foreach (TreeNode node in treeNode.Nodes)
+            {
+                if (node.Checked != nodeChecked)
+                    node.Checked = nodeChecked;
+                this.JDLwpTUoYF(node, nodeChecked);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string bnqwEWdpXh(string text)
+        {
+            return Encoding.UTF8.GetString(Convert.FromBase64String(text));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string AYHwA0jylc(string text)
+        {
+            return Encoding.UTF8.GetString(Convert.FromBase64String(text));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void loadAppointment(clsMessageHeader mh)
+        {
+            this.loadCalendarEvent(mh);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void loadTask(clsMessageHeader mh)
+        {
+            this.loadTaskEvent(mh);
+        }
+
+        // Selecting a folder lists its items: row n is FileList[n], the files handed to RightExportItems.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FolderTree_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            List<clsMessageHeader> rows = new List<clsMessageHeader>();
+            this.FileList = new List<ArchiveFileInfo>();
+            if (this.olmfolderInfo != null)
+            {
+                List<string> folderPaths = this.olmfolderInfo.Where(f => f.TreeNode == e.Node).Select(f => f.FolderPath).ToList();
+                foreach (OLMFileInfo file in this.olmfileInfo.Where(f => folderPaths.Contains(f.FolderPath)))
+                {
+                    clsMessageHeader row = this.GetMessageHeader(this.riFaNa7UDM.ReadMapiInformation(file.entry, file.FileName));
+                    if (row == null)
+                        continue;
+                    row.no = this.FileList.Count;
+                    this.FileList.Add(file.entry);
+                    rows.Add(row);
+                }
+            }
+            this.DZD126nHMn.SetObjects(rows);
+        }
+
+        // A file holding several items (contacts, calendar, tasks, notes) shows its first item.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private clsMessageHeader GetMessageHeader(OLMMessageInfo info)
+        {
+            clsMessageHeader mh = new clsMessageHeader();
+            if (info.messagetype == "message")
+            {
+                mh.szTYPE = "IPM.Note";
+                mh.szSubject = info.OPFMessageCopySubject;
+            }
+            else if (info.messagetype == "contact" && info.ContactInfo.Count > 0)
+            {
+                mh.szTYPE = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(932);
+                mh.contactInfoData = info.ContactInfo[0];
+                mh.szSubject = mh.contactInfoData.OPFContactCopyDisplayName;
+            }
+            else if (info.messagetype == "appointment" && info.appointmentList.Count > 0)
+            {
+                mh.szTYPE = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(786);
+                mh.appointmentInfoData = info.appointmentList[0];
+                mh.szSubject = mh.appointmentInfoData.OPFCalendarEventCopySummary;
+            }
+            else if (info.messagetype == "contacttask" && info.taskList.Count > 0)
+            {
+                mh.szTYPE = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(858);
+                mh.taskInfoData = info.taskList[0];
+                mh.szSubject = mh.taskInfoData.OPFTaskCopyName;
+            }
+            else if (info.messagetype == "stickynote" && info.noteList.Count > 0)
+            {
+                mh.szTYPE = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1106);
+                mh.noteInfoData = info.noteList[0];
+                mh.szSubject = mh.noteInfoData.OPFNoteCopyTitle;
+            }
+            else
+                return null;
+            return mh;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            if (this.HLIaU7BMaK == null)
                 return;
-            }
-            clsMessageHeader mh = (clsMessageHeader)o;
-			
-            if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(786))
-            {
-                loadAppointment(mh);
-            }
-            else if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(858))
-            {
-                loadTask(mh);
-            }
-            else if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(932))
-            {
-                loadCalendarEvent(mh);
-            }
-            else if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1066))
-            {
-                loadTaskEvent(mh);
-            }
-            else if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1106))
-            {
-                loadNoteEvent(mh);
-            }
+            SaveData saveData = new SaveData();
+            saveData.SourceOLMPath = this.uG9a2fN0ZG;
+            saveData.tempPath = this.IS7aniAbOk;
+            saveData.zipfile = this.HLIaU7BMaK;
+            saveData.olmfileInfo = this.olmfileInfo;
+            saveData.olmfolderInfo = this.olmfolderInfo;
+            saveData.FolderList = this.ValaLkpksB;
+            saveData.DestinationStoreName = this.CbUaZ7Y8GT;
+            saveData.pd = this.pd;
+            saveData.SoftwareAs = this.SoftwareAs;
+            saveData.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void loadNoteEvent(clsMessageHeader mh)
+        private void btnExportItems_Click(object sender, EventArgs e)
         {
-            NoteInfoData noteInfoData = mh.noteInfoData;
-            StringBuilder summary = new StringBuilder();
-            string sEventKeyVal = "";
-
-            if (noteInfoData != null)
-            {
-                if (noteInfoData.OPFNoteCopyCreationDate != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18698);
-                    if (!string.IsNullOrEmpty(noteInfoData.OPFNoteCopyCreationDate))
-                    {
-                        sEventKeyVal += noteInfoData.OPFNoteCopyCreationDate; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (noteInfoData.OPFNoteCopyTitle != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18746);
-                    if (!string.IsNullOrEmpty(noteInfoData.OPFNoteCopyTitle))
-                    {
-                        sEventKeyVal += noteInfoData.OPFNoteCopyTitle; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (noteInfoData.OPFNoteCopyText != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18766);
-                    if (!string.IsNullOrEmpty(noteInfoData.OPFNoteCopyText))
-                    {
-                        sEventKeyVal += noteInfoData.OPFNoteCopyText; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-
-                string strTempPath = IS7aniAbOk + Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18782);
-                StreamWriter strm = new StreamWriter(strTempPath);
-                string strContent = summary.ToString();
-                strm.Write(strContent);
-                strm.Close();
-
-                if (System.IO.File.Exists(strTempPath))
-                {
-                    Wmf1XfXYAb.Url = new Uri(strTempPath);
-                }
-            }
+            if (this.HLIaU7BMaK == null || this.ng11BsUsdI.SelectedNode == null)
+                return;
+            RightExportItems rightExportItems = new RightExportItems();
+            rightExportItems.FileList = this.FileList;
+            rightExportItems.SelectedFolder = this.ng11BsUsdI.SelectedNode.Text;
+            rightExportItems.objectListView1 = this.DZD126nHMn;
+            rightExportItems.FolderList = this.ValaLkpksB;
+            rightExportItems.OLMFilePath = this.uG9a2fN0ZG;
+            rightExportItems.DestinationStoreName = this.CbUaZ7Y8GT;
+            rightExportItems.tempPath = this.IS7aniAbOk;
+            rightExportItems.zipfile = this.HLIaU7BMaK;
+            rightExportItems.olmfileInfo = this.olmfileInfo;
+            rightExportItems.olmfolderInfo = this.olmfolderInfo;
+            rightExportItems.pd = this.pd;
+            rightExportItems.SoftwareAs = this.SoftwareAs;
+            rightExportItems.ShowDialog(this);
         }
+    }
+
+    /// <summary>The small icons of the attachment list: one per file type, from the icon the system gives the file.</summary>
+    internal sealed class FileIconImageList
+    {
+        private readonly Dictionary<string, int> indexByExtension = new Dictionary<string, int>();
+
+        public readonly ImageList ImageList = new ImageList();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void loadTaskEvent(clsMessageHeader mh)
+        public int AddFileIcon(string path)
         {
-            TaskInfoData taskInfoData = mh.taskInfoData;
-            StringBuilder summary = new StringBuilder();
-            string sEventKeyVal = "";
-
-            if (taskInfoData != null)
+            string extension = Path.GetExtension(path).ToLowerInvariant();
+            int index;
+            if (indexByExtension.TryGetValue(extension, out index))
+                return index;
+            Image image = new Bitmap(16, 16);
+            try
             {
-                if (taskInfoData.OPFTaskCopyReminderTime != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18812);
-                    if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyReminderTime))
-                    {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyReminderTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (taskInfoData.OPFTaskCopyCompletedDateTime != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18848);
-                    if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyCompletedDateTime))
-                    {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyCompletedDateTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (taskInfoData.OPFTaskCopyName != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18896);
-                    if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyName))
-                    {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyName; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (taskInfoData.OPFTaskCopyNote != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18914);
-                    if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyNote))
-                    {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyNote; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (taskInfoData.OPFTaskCopyNotePlain != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18932);
-                    if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyNotePlain))
-                    {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyNotePlain; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (taskInfoData.OPFTaskCopyDueDateTime != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18962);
-                    if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyDueDateTime))
-                    {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyDueDateTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (taskInfoData.OPFTaskGetPriority != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18998);
-                    if (!string.IsNullOrEmpty(taskInfoData.OPFTaskGetPriority))
-                    {
-                        sEventKeyVal += taskInfoData.OPFTaskGetPriority; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                string strTempPath = IS7aniAbOk + Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18782);
-                StreamWriter strm = new StreamWriter(strTempPath);
-                string strContent = summary.ToString();
-                strm.Write(strContent);
-                strm.Close();
-
-                if (System.IO.File.Exists(strTempPath))
-                {
-                    Wmf1XfXYAb.Url = new Uri(strTempPath);
-                }
+                image = Icon.ExtractAssociatedIcon(path).ToBitmap();
             }
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void loadCalendarEvent(clsMessageHeader mh)
-        {
-            AppointmentInfoData apptInfoData = mh.appointmentInfoData;
-            StringBuilder summary = new StringBuilder();
-            string sEventKeyVal = "";
-
-            if (apptInfoData != null)
+            catch
             {
-                if (apptInfoData.InvitationsHaveBeenSent != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19024);
-                    if (!string.IsNullOrEmpty(apptInfoData.InvitationsHaveBeenSent))
-                    {
-                        sEventKeyVal += apptInfoData.InvitationsHaveBeenSent; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyAttendeeList != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19100);
-                    if (apptInfoData.OPFCalendarEventCopyAttendeeList != null)
-                    {
-                        sEventKeyVal += riFaNa7UDM.FormatContacts(apptInfoData.OPFCalendarEventCopyAttendeeList); sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyOrganizer != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19146);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyOrganizer))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyOrganizer; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyLocation != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19188);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyLocation))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyLocation; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.InvitationsHaveBeenSent != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19024);
-                    if (!string.IsNullOrEmpty(apptInfoData.InvitationsHaveBeenSent))
-                    {
-                        sEventKeyVal += apptInfoData.InvitationsHaveBeenSent; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventAllowNewTimeProposal != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19228);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventAllowNewTimeProposal))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventAllowNewTimeProposal; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyDismissTime != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19286);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyDismissTime))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyDismissTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyEndTime != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19334);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyEndTime))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyEndTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyEndTimeZone != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19374);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyEndTimeZone))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyEndTimeZone; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-
-                if (apptInfoData.OPFCalendarEventCopyFreeBusyStatus != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19424);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyFreeBusyStatus))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyFreeBusyStatus; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyModDate != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19470);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyModDate))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyModDate; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyReminderDelta != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19510);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyReminderDelta))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyReminderDelta; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyStartTime != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19562);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyStartTime))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyStartTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyReminderTime != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19606);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyReminderTime))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyReminderTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopySummary != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19656);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopySummary))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopySummary; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventCopyTravelTime != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19694);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyTravelTime))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyTravelTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-                if (apptInfoData.OPFCalendarEventGetAcceptStatus != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19740);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventGetAcceptStatus))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventGetAcceptStatus; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-
-                if (apptInfoData.OPFCalendarEventCopyDescription != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19776);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyDescription))
-                    {
-                        sEventKeyVal += riFaNa7UDM.MyChecking(apptInfoData.OPFCalendarEventCopyDescription);
-                        sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-
-                }
-                else
-                          if (apptInfoData.OPFCalendarEventCopyDescriptionPlain != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19776);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyDescriptionPlain))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyDescriptionPlain;
-                        sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-
-                if (apptInfoData.OPFCalendarEventGetStartTimeZoneICSData != null)
-                {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19822);
-                    if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventGetStartTimeZoneICSData))
-                    {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventGetStartTimeZoneICSData;
-                        sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
-                        summary.Append(sEventKeyVal); summary.AppendLine();
-                    }
-                }
-
-
-                string strTempPath = IS7aniAbOk + Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18782);
-                StreamWriter strm = new StreamWriter(strTempPath);
-                string strContent = summary.ToString();
-                strm.Write(strContent);
-                strm.Close();
-
-                if (System.IO.File.Exists(strTempPath))
-                {
-                    Wmf1XfXYAb.Url = new Uri(strTempPath);
-                }
             }
+            ImageList.Images.Add(image);
+            index = ImageList.Images.Count - 1;
+            indexByExtension[extension] = index;
+            return index;
         }
     }
 }
