@@ -11,6 +11,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
+using GardeLin.Res;
 using Aspose.Email;
 using SevenZip;
 
@@ -43,7 +44,7 @@ namespace GardeLin
                     {
                         this.KWta5UgSx6.Visible = true;
                         this.ajjaA3r0qn.Active = true;
-                        this.tOpaQQhslX.Text = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12398);
+                        this.tOpaQQhslX.Text = Strings.Instance.Get(12398);
                         vv.Node = this.ng11BsUsdI.Nodes.Add(this.uG9a2fN0ZG);
                     }
                 }
@@ -70,13 +71,13 @@ namespace GardeLin
                     this.qOK1cSxgYH.Visible = false;
                     this.KWta5UgSx6.Visible = false;
                     this.ajjaA3r0qn.Active = false;
-                    this.tOpaQQhslX.Text = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(8378);
+                    this.tOpaQQhslX.Text = Strings.Instance.Get(8378);
                 }
             }
             catch
             {
             }
-            MessageBox.Show(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12462), this.pd.pd_title);
+            MessageBox.Show(Strings.Instance.Get(12462), this.pd.pd_title);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -103,10 +104,10 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static Form1.IsWow64ProcessDelegate GetIsWow64ProcessDelegate()
         {
-            IntPtr hModule = Form1.LoadLibrary(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12548));
+            IntPtr hModule = Form1.LoadLibrary(Strings.Instance.Get(12548));
             if (hModule != IntPtr.Zero)
             {
-                IntPtr procAddress = Form1.GetProcAddress(hModule, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12568));
+                IntPtr procAddress = Form1.GetProcAddress(hModule, Strings.Instance.Get(12568));
                 if (procAddress != IntPtr.Zero)
                     return (Form1.IsWow64ProcessDelegate)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(Form1.IsWow64ProcessDelegate));
             }
@@ -132,9 +133,9 @@ namespace GardeLin
             {
                 string directoryName = Path.GetDirectoryName(Application.ExecutablePath);
                 if (Form1.IsOS64Bit())
-                    SevenZipCompressor.SetLibraryPath(directoryName + t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12600));
+                    SevenZipCompressor.SetLibraryPath(directoryName + Strings.Instance.Get(12600));
                 else
-                    SevenZipCompressor.SetLibraryPath(directoryName + t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12622));
+                    SevenZipCompressor.SetLibraryPath(directoryName + Strings.Instance.Get(12622));
                 this.HLIaU7BMaK = new SevenZipExtractor(filename);
             }
             catch (Exception ex)
@@ -185,7 +186,7 @@ namespace GardeLin
                                 olmFileInfo.entry = aa.entry;
                                 string fileName = Path.GetFileName(aa.entry.FileName);
                                 olmFileInfo.FileName = fileName;
-                                olmFileInfo.FolderPath = olmFileInfo.FullFilePath.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1226) + fileName, "");
+                                olmFileInfo.FolderPath = olmFileInfo.FullFilePath.Replace(Strings.Instance.Get(1226) + fileName, "");
                                 this.olmfileInfo.Add(olmFileInfo);
                             }
                         }
@@ -216,9 +217,9 @@ namespace GardeLin
             {
                 string str = olmFolderInfo.FolderPath;
                 string path = str.Replace('/', '\\');
-                string path1 = path.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12640), "");
-                string path2 = path1.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12694), "");
-                string replace = path2.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12754), t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1226));
+                string path1 = path.Replace(Strings.Instance.Get(12640), "");
+                string path2 = path1.Replace(Strings.Instance.Get(12694), "");
+                string replace = path2.Replace(Strings.Instance.Get(12754), Strings.Instance.Get(1226));
                 olmFolderInfo.FolderTreePath = replace;
                 this.AddFolderPath(RootNode, replace, '\\', olmFolderInfo);
             }
@@ -288,25 +289,25 @@ namespace GardeLin
         internal static int GetFolderImageIndex(string folderName, string folderPath)
         {
             int num = 0;
-            if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3518) || folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3532))
+            if (folderName == Strings.Instance.Get(3518) || folderName == Strings.Instance.Get(3532))
                 num = 3;
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3562) || folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1836))
+            else if (folderName == Strings.Instance.Get(3562) || folderName == Strings.Instance.Get(1836))
                 num = 12;
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3618))
+            else if (folderName == Strings.Instance.Get(3618))
                 num = 7;
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1806))
+            else if (folderName == Strings.Instance.Get(1806))
                 num = 5;
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1860))
+            else if (folderName == Strings.Instance.Get(1860))
                 num = 4;
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2132) || folderName.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2132)))
+            else if (folderName == Strings.Instance.Get(2132) || folderName.Contains(Strings.Instance.Get(2132)))
                 num = 9;
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1768) || folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2104) || (folderPath.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(876)) || folderPath.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3660))))
+            else if (folderName == Strings.Instance.Get(1768) || folderName == Strings.Instance.Get(2104) || (folderPath.Contains(Strings.Instance.Get(876)) || folderPath.Contains(Strings.Instance.Get(3660))))
                 num = 2;
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1748) || folderPath.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(958)) || folderPath.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3686)))
+            else if (folderName == Strings.Instance.Get(1748) || folderPath.Contains(Strings.Instance.Get(958)) || folderPath.Contains(Strings.Instance.Get(3686)))
                 num = 1;
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2020) || folderPath.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2034)) || folderPath.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3720)))
+            else if (folderName == Strings.Instance.Get(2020) || folderPath.Contains(Strings.Instance.Get(2034)) || folderPath.Contains(Strings.Instance.Get(3720)))
                 num = 8;
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1788) || folderPath.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3752)) || folderPath.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3778)))
+            else if (folderName == Strings.Instance.Get(1788) || folderPath.Contains(Strings.Instance.Get(3752)) || folderPath.Contains(Strings.Instance.Get(3778)))
                 num = 6;
             else
                 num = 0;
@@ -316,31 +317,31 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetFolderType(string folderName)
         {
-            string str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
-            if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3518) || folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3532))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3562) || folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1836))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3574))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3618))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1806))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2132))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2000);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1860))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1768) || folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2104) || (folderName.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(876)) || folderName.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3660))))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(876);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1748) || folderName.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(958)) || folderName.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3686)))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(958);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2020) || folderName.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2034)) || folderName.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3720)))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2034);
-            else if (folderName == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1788) || folderName.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3752)) || folderName.Contains(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3778)))
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(3752);
+            string str = Strings.Instance.Get(2084);
+            if (folderName == Strings.Instance.Get(3518) || folderName == Strings.Instance.Get(3532))
+                str = Strings.Instance.Get(2084);
+            else if (folderName == Strings.Instance.Get(3562) || folderName == Strings.Instance.Get(1836))
+                str = Strings.Instance.Get(2084);
+            else if (folderName == Strings.Instance.Get(3574))
+                str = Strings.Instance.Get(2084);
+            else if (folderName == Strings.Instance.Get(3618))
+                str = Strings.Instance.Get(2084);
+            else if (folderName == Strings.Instance.Get(1806))
+                str = Strings.Instance.Get(2084);
+            else if (folderName == Strings.Instance.Get(2132))
+                str = Strings.Instance.Get(2000);
+            else if (folderName == Strings.Instance.Get(1860))
+                str = Strings.Instance.Get(2084);
+            else if (folderName == Strings.Instance.Get(1768) || folderName == Strings.Instance.Get(2104) || (folderName.Contains(Strings.Instance.Get(876)) || folderName.Contains(Strings.Instance.Get(3660))))
+                str = Strings.Instance.Get(876);
+            else if (folderName == Strings.Instance.Get(1748) || folderName.Contains(Strings.Instance.Get(958)) || folderName.Contains(Strings.Instance.Get(3686)))
+                str = Strings.Instance.Get(958);
+            else if (folderName == Strings.Instance.Get(2020) || folderName.Contains(Strings.Instance.Get(2034)) || folderName.Contains(Strings.Instance.Get(3720)))
+                str = Strings.Instance.Get(2034);
+            else if (folderName == Strings.Instance.Get(1788) || folderName.Contains(Strings.Instance.Get(3752)) || folderName.Contains(Strings.Instance.Get(3778)))
+                str = Strings.Instance.Get(3752);
             else
-                str = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
+                str = Strings.Instance.Get(2084);
             return str;
         }
 
@@ -349,7 +350,7 @@ namespace GardeLin
         {
             try
             {
-                string str1 = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12770);
+                string str1 = Strings.Instance.Get(12770);
                 Aspose.Email.License license1 = new Aspose.Email.License();
                 string str6 = this.bnqwEWdpXh(str1);
                 string licenseText = this.AYHwA0jylc(str6);
@@ -370,17 +371,17 @@ namespace GardeLin
             try
             {
                 OpenFileDialog openFileDialog = new OpenFileDialog();
-                openFileDialog.Filter = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18188);
+                openFileDialog.Filter = Strings.Instance.Get(18188);
                 openFileDialog.RestoreDirectory = false;
                 openFileDialog.ShowHelp = true;
                 if (openFileDialog.ShowDialog() != DialogResult.OK)
                     return;
 
-                this.IS7aniAbOk = Path.GetTempPath() + t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18260);
+                this.IS7aniAbOk = Path.GetTempPath() + Strings.Instance.Get(18260);
                 this.riFaNa7UDM.SetTempPath(this.IS7aniAbOk);
                 this.uG9a2fN0ZG = openFileDialog.FileName;
                 this.CbUaZ7Y8GT = Path.GetFileName(this.uG9a2fN0ZG);
-                this.CbUaZ7Y8GT = this.CbUaZ7Y8GT.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18270), "");
+                this.CbUaZ7Y8GT = this.CbUaZ7Y8GT.Replace(Strings.Instance.Get(18270), "");
                 this.zria6Mokd1 = false;
                 this.olmfolderInfo = new List<OLMFolderInfo>();
                 if (this.ng11BsUsdI.InvokeRequired)
@@ -406,7 +407,7 @@ namespace GardeLin
                     catch
                     {
                     }
-                    this.qOK1cSxgYH.Text = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(7644);
+                    this.qOK1cSxgYH.Text = Strings.Instance.Get(7644);
                     this.qOK1cSxgYH.Visible = true;
                 }
                 catch (Exception ex)

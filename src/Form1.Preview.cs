@@ -30,23 +30,23 @@ namespace GardeLin
             }
             clsMessageHeader mh = (clsMessageHeader)o;
 			
-            if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(786))
+            if (mh.szTYPE == Strings.Instance.Get(786))
             {
                 loadAppointment(mh);
             }
-            else if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(858))
+            else if (mh.szTYPE == Strings.Instance.Get(858))
             {
                 loadTask(mh);
             }
-            else if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(932))
+            else if (mh.szTYPE == Strings.Instance.Get(932))
             {
                 loadCalendarEvent(mh);
             }
-            else if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1066))
+            else if (mh.szTYPE == Strings.Instance.Get(1066))
             {
                 loadTaskEvent(mh);
             }
-            else if (mh.szTYPE == Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1106))
+            else if (mh.szTYPE == Strings.Instance.Get(1106))
             {
                 loadNoteEvent(mh);
             }
@@ -63,33 +63,33 @@ namespace GardeLin
             {
                 if (noteInfoData.OPFNoteCopyCreationDate != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18698);
+                    sEventKeyVal = Strings.Instance.Get(18698);
                     if (!string.IsNullOrEmpty(noteInfoData.OPFNoteCopyCreationDate))
                     {
-                        sEventKeyVal += noteInfoData.OPFNoteCopyCreationDate; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += noteInfoData.OPFNoteCopyCreationDate; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (noteInfoData.OPFNoteCopyTitle != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18746);
+                    sEventKeyVal = Strings.Instance.Get(18746);
                     if (!string.IsNullOrEmpty(noteInfoData.OPFNoteCopyTitle))
                     {
-                        sEventKeyVal += noteInfoData.OPFNoteCopyTitle; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += noteInfoData.OPFNoteCopyTitle; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (noteInfoData.OPFNoteCopyText != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18766);
+                    sEventKeyVal = Strings.Instance.Get(18766);
                     if (!string.IsNullOrEmpty(noteInfoData.OPFNoteCopyText))
                     {
-                        sEventKeyVal += noteInfoData.OPFNoteCopyText; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += noteInfoData.OPFNoteCopyText; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
 
-                string strTempPath = IS7aniAbOk + Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18782);
+                string strTempPath = IS7aniAbOk + Strings.Instance.Get(18782);
                 StreamWriter strm = new StreamWriter(strTempPath);
                 string strContent = summary.ToString();
                 strm.Write(strContent);
@@ -113,68 +113,68 @@ namespace GardeLin
             {
                 if (taskInfoData.OPFTaskCopyReminderTime != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18812);
+                    sEventKeyVal = Strings.Instance.Get(18812);
                     if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyReminderTime))
                     {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyReminderTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += taskInfoData.OPFTaskCopyReminderTime; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (taskInfoData.OPFTaskCopyCompletedDateTime != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18848);
+                    sEventKeyVal = Strings.Instance.Get(18848);
                     if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyCompletedDateTime))
                     {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyCompletedDateTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += taskInfoData.OPFTaskCopyCompletedDateTime; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (taskInfoData.OPFTaskCopyName != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18896);
+                    sEventKeyVal = Strings.Instance.Get(18896);
                     if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyName))
                     {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyName; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += taskInfoData.OPFTaskCopyName; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (taskInfoData.OPFTaskCopyNote != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18914);
+                    sEventKeyVal = Strings.Instance.Get(18914);
                     if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyNote))
                     {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyNote; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += taskInfoData.OPFTaskCopyNote; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (taskInfoData.OPFTaskCopyNotePlain != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18932);
+                    sEventKeyVal = Strings.Instance.Get(18932);
                     if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyNotePlain))
                     {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyNotePlain; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += taskInfoData.OPFTaskCopyNotePlain; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (taskInfoData.OPFTaskCopyDueDateTime != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18962);
+                    sEventKeyVal = Strings.Instance.Get(18962);
                     if (!string.IsNullOrEmpty(taskInfoData.OPFTaskCopyDueDateTime))
                     {
-                        sEventKeyVal += taskInfoData.OPFTaskCopyDueDateTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += taskInfoData.OPFTaskCopyDueDateTime; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (taskInfoData.OPFTaskGetPriority != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18998);
+                    sEventKeyVal = Strings.Instance.Get(18998);
                     if (!string.IsNullOrEmpty(taskInfoData.OPFTaskGetPriority))
                     {
-                        sEventKeyVal += taskInfoData.OPFTaskGetPriority; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += taskInfoData.OPFTaskGetPriority; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
-                string strTempPath = IS7aniAbOk + Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18782);
+                string strTempPath = IS7aniAbOk + Strings.Instance.Get(18782);
                 StreamWriter strm = new StreamWriter(strTempPath);
                 string strContent = summary.ToString();
                 strm.Write(strContent);
@@ -198,166 +198,166 @@ namespace GardeLin
             {
                 if (apptInfoData.InvitationsHaveBeenSent != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19024);
+                    sEventKeyVal = Strings.Instance.Get(19024);
                     if (!string.IsNullOrEmpty(apptInfoData.InvitationsHaveBeenSent))
                     {
-                        sEventKeyVal += apptInfoData.InvitationsHaveBeenSent; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.InvitationsHaveBeenSent; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyAttendeeList != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19100);
+                    sEventKeyVal = Strings.Instance.Get(19100);
                     if (apptInfoData.OPFCalendarEventCopyAttendeeList != null)
                     {
-                        sEventKeyVal += riFaNa7UDM.FormatContacts(apptInfoData.OPFCalendarEventCopyAttendeeList); sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += riFaNa7UDM.FormatContacts(apptInfoData.OPFCalendarEventCopyAttendeeList); sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyOrganizer != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19146);
+                    sEventKeyVal = Strings.Instance.Get(19146);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyOrganizer))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyOrganizer; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyOrganizer; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyLocation != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19188);
+                    sEventKeyVal = Strings.Instance.Get(19188);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyLocation))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyLocation; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyLocation; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.InvitationsHaveBeenSent != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19024);
+                    sEventKeyVal = Strings.Instance.Get(19024);
                     if (!string.IsNullOrEmpty(apptInfoData.InvitationsHaveBeenSent))
                     {
-                        sEventKeyVal += apptInfoData.InvitationsHaveBeenSent; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.InvitationsHaveBeenSent; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventAllowNewTimeProposal != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19228);
+                    sEventKeyVal = Strings.Instance.Get(19228);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventAllowNewTimeProposal))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventAllowNewTimeProposal; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventAllowNewTimeProposal; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyDismissTime != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19286);
+                    sEventKeyVal = Strings.Instance.Get(19286);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyDismissTime))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyDismissTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyDismissTime; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyEndTime != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19334);
+                    sEventKeyVal = Strings.Instance.Get(19334);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyEndTime))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyEndTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyEndTime; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyEndTimeZone != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19374);
+                    sEventKeyVal = Strings.Instance.Get(19374);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyEndTimeZone))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyEndTimeZone; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyEndTimeZone; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
 
                 if (apptInfoData.OPFCalendarEventCopyFreeBusyStatus != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19424);
+                    sEventKeyVal = Strings.Instance.Get(19424);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyFreeBusyStatus))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyFreeBusyStatus; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyFreeBusyStatus; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyModDate != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19470);
+                    sEventKeyVal = Strings.Instance.Get(19470);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyModDate))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyModDate; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyModDate; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyReminderDelta != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19510);
+                    sEventKeyVal = Strings.Instance.Get(19510);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyReminderDelta))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyReminderDelta; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyReminderDelta; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyStartTime != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19562);
+                    sEventKeyVal = Strings.Instance.Get(19562);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyStartTime))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyStartTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyStartTime; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyReminderTime != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19606);
+                    sEventKeyVal = Strings.Instance.Get(19606);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyReminderTime))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyReminderTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyReminderTime; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopySummary != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19656);
+                    sEventKeyVal = Strings.Instance.Get(19656);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopySummary))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopySummary; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopySummary; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventCopyTravelTime != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19694);
+                    sEventKeyVal = Strings.Instance.Get(19694);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyTravelTime))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyTravelTime; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventCopyTravelTime; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
                 if (apptInfoData.OPFCalendarEventGetAcceptStatus != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19740);
+                    sEventKeyVal = Strings.Instance.Get(19740);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventGetAcceptStatus))
                     {
-                        sEventKeyVal += apptInfoData.OPFCalendarEventGetAcceptStatus; sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += apptInfoData.OPFCalendarEventGetAcceptStatus; sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
 
                 if (apptInfoData.OPFCalendarEventCopyDescription != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19776);
+                    sEventKeyVal = Strings.Instance.Get(19776);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyDescription))
                     {
                         sEventKeyVal += riFaNa7UDM.MyChecking(apptInfoData.OPFCalendarEventCopyDescription);
-                        sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
 
@@ -365,28 +365,28 @@ namespace GardeLin
                 else
                           if (apptInfoData.OPFCalendarEventCopyDescriptionPlain != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19776);
+                    sEventKeyVal = Strings.Instance.Get(19776);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyDescriptionPlain))
                     {
                         sEventKeyVal += apptInfoData.OPFCalendarEventCopyDescriptionPlain;
-                        sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
 
                 if (apptInfoData.OPFCalendarEventGetStartTimeZoneICSData != null)
                 {
-                    sEventKeyVal = Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(19822);
+                    sEventKeyVal = Strings.Instance.Get(19822);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventGetStartTimeZoneICSData))
                     {
                         sEventKeyVal += apptInfoData.OPFCalendarEventGetStartTimeZoneICSData;
-                        sEventKeyVal += Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18734);
+                        sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
 
 
-                string strTempPath = IS7aniAbOk + Strings.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(18782);
+                string strTempPath = IS7aniAbOk + Strings.Instance.Get(18782);
                 StreamWriter strm = new StreamWriter(strTempPath);
                 string strContent = summary.ToString();
                 strm.Write(strContent);

@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
+using GardeLin.Res;
 using SevenZip;
 
 namespace GardeLin
@@ -58,7 +59,7 @@ namespace GardeLin
             {
                 ey.ew.KWta5UgSx6.Visible = true;
                 ey.ew.ajjaA3r0qn.Active = true;
-                ey.ew.tOpaQQhslX.Text = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(12398);
+                ey.ew.tOpaQQhslX.Text = Strings.Instance.Get(12398);
                 ey.Node = ey.ew.ng11BsUsdI.Nodes.Add(ey.ew.uG9a2fN0ZG);
             }
         }
@@ -125,7 +126,7 @@ namespace GardeLin
             this.qOK1cSxgYH.Visible = false;
             this.KWta5UgSx6.Visible = false;
             this.ajjaA3r0qn.Active = false;
-            this.tOpaQQhslX.Text = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(8378);
+            this.tOpaQQhslX.Text = Strings.Instance.Get(8378);
         }
 
         // Before a new OLM: the folder tree is emptied,
@@ -252,25 +253,25 @@ namespace GardeLin
             }
             else if (info.messagetype == "contact" && info.ContactInfo.Count > 0)
             {
-                mh.szTYPE = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(932);
+                mh.szTYPE = Strings.Instance.Get(932);
                 mh.contactInfoData = info.ContactInfo[0];
                 mh.szSubject = mh.contactInfoData.OPFContactCopyDisplayName;
             }
             else if (info.messagetype == "appointment" && info.appointmentList.Count > 0)
             {
-                mh.szTYPE = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(786);
+                mh.szTYPE = Strings.Instance.Get(786);
                 mh.appointmentInfoData = info.appointmentList[0];
                 mh.szSubject = mh.appointmentInfoData.OPFCalendarEventCopySummary;
             }
             else if (info.messagetype == "contacttask" && info.taskList.Count > 0)
             {
-                mh.szTYPE = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(858);
+                mh.szTYPE = Strings.Instance.Get(858);
                 mh.taskInfoData = info.taskList[0];
                 mh.szSubject = mh.taskInfoData.OPFTaskCopyName;
             }
             else if (info.messagetype == "stickynote" && info.noteList.Count > 0)
             {
-                mh.szTYPE = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1106);
+                mh.szTYPE = Strings.Instance.Get(1106);
                 mh.noteInfoData = info.noteList[0];
                 mh.szSubject = mh.noteInfoData.OPFNoteCopyTitle;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using GardeLin.Res;
 using Aspose.Email.Storage.Pst;
 using Aspose.Email;
 using System.Text;
@@ -29,16 +30,16 @@ namespace GardeLin
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private string RemoveCharacters(string text)
 		{
-			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1632), "");
-			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638), "");
-			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), "");
-			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1632), "");
-			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1650), "");
-			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1656), "");
-			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1662), "");
-			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1668), "");
-			text = text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1458), "");
-			return text.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674), string.Empty);
+			text = text.Replace(Strings.Instance.Get(1632), "");
+			text = text.Replace(Strings.Instance.Get(1638), "");
+			text = text.Replace(Strings.Instance.Get(1644), "");
+			text = text.Replace(Strings.Instance.Get(1632), "");
+			text = text.Replace(Strings.Instance.Get(1650), "");
+			text = text.Replace(Strings.Instance.Get(1656), "");
+			text = text.Replace(Strings.Instance.Get(1662), "");
+			text = text.Replace(Strings.Instance.Get(1668), "");
+			text = text.Replace(Strings.Instance.Get(1458), "");
+			return text.Replace(Strings.Instance.Get(1674), string.Empty);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -55,7 +56,7 @@ namespace GardeLin
 			}
 			catch (System.Exception exception)
 			{
-				Console.WriteLine(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1680), exception.ToString());
+				Console.WriteLine(Strings.Instance.Get(1680), exception.ToString());
 				return false;
 			}
 			return result;
@@ -131,13 +132,13 @@ namespace GardeLin
 				this.SOACYKxE9.Store.ChangeDisplayName(PSTStoreName);
 				try
 				{
-					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1748), StandardIpmFolder.Contacts);
-					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1768), StandardIpmFolder.Tasks);
-					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1788), StandardIpmFolder.Appointments);
-					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1806), StandardIpmFolder.Inbox);
-					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1820), StandardIpmFolder.DeletedItems);
-					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1836), StandardIpmFolder.JunkEmail);
-					this.SOACYKxE9.CreatePredefinedFolder(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1860), StandardIpmFolder.JournalEntries);
+					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1748), StandardIpmFolder.Contacts);
+					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1768), StandardIpmFolder.Tasks);
+					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1788), StandardIpmFolder.Appointments);
+					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1806), StandardIpmFolder.Inbox);
+					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1820), StandardIpmFolder.DeletedItems);
+					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1836), StandardIpmFolder.JunkEmail);
+					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1860), StandardIpmFolder.JournalEntries);
 				}
 				catch
 				{
@@ -164,25 +165,25 @@ namespace GardeLin
 			{
 				System.IO.Path.DirectorySeparatorChar
 			});
-			if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1876) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1902) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(932))
+			if (FolderType == Strings.Instance.Get(1876) || FolderType == Strings.Instance.Get(1902) || FolderType == Strings.Instance.Get(932))
 			{
-				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(958);
+				FolderType = Strings.Instance.Get(958);
 			}
-			else if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1922) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1942))
+			else if (FolderType == Strings.Instance.Get(1922) || FolderType == Strings.Instance.Get(1942))
 			{
-				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1960);
+				FolderType = Strings.Instance.Get(1960);
 			}
-			else if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1988) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1066))
+			else if (FolderType == Strings.Instance.Get(1988) || FolderType == Strings.Instance.Get(1066))
 			{
-				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2000);
+				FolderType = Strings.Instance.Get(2000);
 			}
-			else if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2020) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1106))
+			else if (FolderType == Strings.Instance.Get(2020) || FolderType == Strings.Instance.Get(1106))
 			{
-				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2034);
+				FolderType = Strings.Instance.Get(2034);
 			}
-			else if (FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2066) || FolderType == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(858))
+			else if (FolderType == Strings.Instance.Get(2066) || FolderType == Strings.Instance.Get(858))
 			{
-				FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(876);
+				FolderType = Strings.Instance.Get(876);
 			}
 			FolderInfo folderInfo = this.SOACYKxE9.RootFolder;
 			string[] array2 = array;
@@ -207,37 +208,37 @@ namespace GardeLin
 						{
 							if (FolderType == "")
 							{
-								if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1806))
+								if (text == Strings.Instance.Get(1806))
 								{
-									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
+									FolderType = Strings.Instance.Get(2084);
 								}
-								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1768))
+								else if (text == Strings.Instance.Get(1768))
 								{
-									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(876);
+									FolderType = Strings.Instance.Get(876);
 								}
-								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2104))
+								else if (text == Strings.Instance.Get(2104))
 								{
-									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(876);
+									FolderType = Strings.Instance.Get(876);
 								}
-								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1748))
+								else if (text == Strings.Instance.Get(1748))
 								{
-									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(958);
+									FolderType = Strings.Instance.Get(958);
 								}
-								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1788))
+								else if (text == Strings.Instance.Get(1788))
 								{
-									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1960);
+									FolderType = Strings.Instance.Get(1960);
 								}
-								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2020))
+								else if (text == Strings.Instance.Get(2020))
 								{
-									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2034);
+									FolderType = Strings.Instance.Get(2034);
 								}
-								else if (text == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2132))
+								else if (text == Strings.Instance.Get(2132))
 								{
-									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2000);
+									FolderType = Strings.Instance.Get(2000);
 								}
 								else
 								{
-									FolderType = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2084);
+									FolderType = Strings.Instance.Get(2084);
 								}
 							}
 							folderInfo = folderInfo.AddSubFolder(text, FolderType);
@@ -265,13 +266,13 @@ namespace GardeLin
 				{
 					try
 					{
-						string[] array = Regex.Split(to, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(150));
+						string[] array = Regex.Split(to, Strings.Instance.Get(150));
 						for (int j = 0; j < array.Length; j++)
 						{
 							string text = array[j];
 							if (!(text == ""))
 							{
-								string[] array2 = Regex.Split(text, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638));
+								string[] array2 = Regex.Split(text, Strings.Instance.Get(1638));
 								int num = 0;
 								string text2 = "";
 								string text3 = "";
@@ -286,7 +287,7 @@ namespace GardeLin
 									{
 										text2 = array2[0];
 										text3 = array2[1];
-										string text4 = text3.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674));
+										string text4 = text3.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
 										text3 = text4;
 									}
 									if (text2 == text3)
@@ -311,13 +312,13 @@ namespace GardeLin
 					{
 						mainEntity.From = new AddressList();
 						from.Trim();
-						string[] array3 = Regex.Split(from, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(150));
+						string[] array3 = Regex.Split(from, Strings.Instance.Get(150));
 						for (int j = 0; j < array3.Length; j++)
 						{
 							string text5 = array3[j];
 							if (!(text5 == ""))
 							{
-								string[] array4 = Regex.Split(text5, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638));
+								string[] array4 = Regex.Split(text5, Strings.Instance.Get(1638));
 								int num2 = 0;
 								num2 = array4.Length;
 								if (num2 == 1)
@@ -332,7 +333,7 @@ namespace GardeLin
 									{
 										text7 = array4[0];
 										text8 = array4[1];
-										string text4 = text8.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674));
+										string text4 = text8.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
 										text8 = text4;
 									}
 									if (text7 == text8)
@@ -357,13 +358,13 @@ namespace GardeLin
 					{
 						mainEntity.Cc = new AddressList();
 						cc.Trim();
-						string[] array5 = Regex.Split(cc, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(150));
+						string[] array5 = Regex.Split(cc, Strings.Instance.Get(150));
 						for (int j = 0; j < array5.Length; j++)
 						{
 							string text10 = array5[j];
 							if (!(text10 == ""))
 							{
-								string[] array6 = Regex.Split(text10, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638));
+								string[] array6 = Regex.Split(text10, Strings.Instance.Get(1638));
 								int num3 = 0;
 								num3 = array6.Length;
 								if (num3 == 1)
@@ -378,7 +379,7 @@ namespace GardeLin
 									{
 										text12 = array6[0];
 										text13 = array6[1];
-										string text4 = text13.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674));
+										string text4 = text13.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
 										text13 = text4;
 									}
 									if (text12 == text13)
@@ -403,13 +404,13 @@ namespace GardeLin
 					{
 						mainEntity.Bcc = new AddressList();
 						bcc.Trim();
-						string[] array7 = Regex.Split(bcc, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(150));
+						string[] array7 = Regex.Split(bcc, Strings.Instance.Get(150));
 						for (int j = 0; j < array7.Length; j++)
 						{
 							string text15 = array7[j];
 							if (!(text15 == ""))
 							{
-								string[] array8 = Regex.Split(text15, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1638));
+								string[] array8 = Regex.Split(text15, Strings.Instance.Get(1638));
 								int num4 = 0;
 								num4 = array8.Length;
 								if (num4 == 1)
@@ -424,7 +425,7 @@ namespace GardeLin
 									{
 										text17 = array8[0];
 										text18 = array8[1];
-										string text4 = text18.Replace(t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1644), t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1674));
+										string text4 = text18.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
 										text18 = text4;
 									}
 									if (text17 == text18)
@@ -465,7 +466,7 @@ namespace GardeLin
 					mainEntity.ContentType = MediaType_enum.Multipart_mixed;
 					if (attachments != "")
 					{
-						string[] array9 = Regex.Split(attachments, t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2146));
+						string[] array9 = Regex.Split(attachments, Strings.Instance.Get(2146));
 						for (int j = 0; j < array9.Length; j++)
 						{
 							string text20 = array9[j];
@@ -489,14 +490,14 @@ namespace GardeLin
 				try
 				{
 					MimeEntity mimeEntity2 = mainEntity.ChildEntities.Add();
-					if (bodyFormat == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(2152))
+					if (bodyFormat == Strings.Instance.Get(2152))
 					{
 						mimeEntity2.ContentType = MediaType_enum.Text_plain;
 						mimeEntity2.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
 						mimeEntity2.ContentDisposition = ContentDisposition_enum.Inline;
 						mimeEntity2.DataText = body;
 					}
-					else if (bodyFormat == t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(1200))
+					else if (bodyFormat == Strings.Instance.Get(1200))
 					{
 						mimeEntity2.ContentType = MediaType_enum.Text_html;
 						mimeEntity2.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;

@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 
-namespace GardeLin
+namespace GardeLin.Res
 {
     /// <summary>
-    /// The program's string table, read by id as the obfuscated code does:
-    /// t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH.vJ33EQumKd(id). Also reached as GardeLin.Res.Strings.
+    /// The program's string table, read by id: Strings.Instance.Get(id).
     /// </summary>
-    internal sealed class t66c1AQvZVU81WsrEX
+    internal sealed class Strings
     {
-        public static readonly t66c1AQvZVU81WsrEX vrWN2Ms6uPpV7ksARH = new t66c1AQvZVU81WsrEX();
+        public static readonly Strings Instance = new Strings();
 
         private readonly Dictionary<int, string> table = new Dictionary<int, string>
         {
@@ -118,17 +117,9 @@ namespace GardeLin
             { 19822, "Start Time Zone: " },
         };
 
-        public string vJ33EQumKd(int id)
+        public string Get(int id)
         {
             return table[id];
         }
-    }
-}
-
-namespace GardeLin.Res
-{
-    internal static class Strings
-    {
-        public static readonly t66c1AQvZVU81WsrEX vrWN2Ms6uPpV7ksARH = t66c1AQvZVU81WsrEX.vrWN2Ms6uPpV7ksARH;
     }
 }
