@@ -753,14 +753,14 @@ namespace GardeLin
                     stbContact.Append(str);
                     stbContact.AppendLine();
                 }
-                string strFilePath = SaveFolderPath + @"\contact.Xml";
+                string strFilePath = tempPath + @"\contact.Xml";
                 StreamWriter swContactWriter = new StreamWriter(strFilePath);
                 string strContactXml = stbContact.ToString();
                 swContactWriter.Write(strContactXml);
                 swContactWriter.Close();
                 if (File.Exists(strFilePath))
                 {
-                    webBrowser7.Url = new Uri(strFilePath);
+                    webContact.Url = new Uri(strFilePath);
                 }
             }
         }

@@ -12,21 +12,21 @@ namespace GardeLin
         private Button btnBrowseOlm;
         private Button btnExport;
         private Button btnExportItems;
-        private Panel KWta5UgSx6;
-        private LoadingCircle ajjaA3r0qn;
+        private Panel pnlLoading;
+        private LoadingCircle loadingCircle;
         private Label lblPleaseWait;
-        private TreeView ng11BsUsdI;
+        private TreeView FolderTree;
         private ImageList imlFolders;
-        private FastObjectListView DZD126nHMn;
+        private FastObjectListView olvItems;
         private OLVColumn olvSubject;
         private OLVColumn olvType;
-        private ListView a4d1haUjC6;
-        private StandIns.WebBrowser Wmf1XfXYAb;
-        private StandIns.WebBrowser webBrowser7;
+        private ListView lvAttachments;
+        private StandIns.WebBrowser webPreview;
+        private StandIns.WebBrowser webContact;
         private Panel pnlStatus;
-        private Label tOpaQQhslX;
-        private Label qOK1cSxgYH;
-        private ProgressBar qsX1Hx95KP;
+        private Label lblLoadStatus;
+        private Label lblStatus;
+        private ProgressBar progressBar;
 
         public Form1()
         {
@@ -49,29 +49,29 @@ namespace GardeLin
             this.btnBrowseOlm = new Button();
             this.btnExport = new Button();
             this.btnExportItems = new Button();
-            this.KWta5UgSx6 = new Panel();
-            this.ajjaA3r0qn = new LoadingCircle();
+            this.pnlLoading = new Panel();
+            this.loadingCircle = new LoadingCircle();
             this.lblPleaseWait = new Label();
-            this.ng11BsUsdI = new TreeView();
+            this.FolderTree = new TreeView();
             this.imlFolders = new ImageList(this.components);
-            this.DZD126nHMn = new FastObjectListView();
+            this.olvItems = new FastObjectListView();
             this.olvSubject = new OLVColumn("Subject", "szSubject");
             this.olvType = new OLVColumn("Type", "szTYPE");
-            this.a4d1haUjC6 = new ListView();
-            this.Wmf1XfXYAb = new StandIns.WebBrowser();
-            this.webBrowser7 = new StandIns.WebBrowser();
+            this.lvAttachments = new ListView();
+            this.webPreview = new StandIns.WebBrowser();
+            this.webContact = new StandIns.WebBrowser();
             this.pnlStatus = new Panel();
-            this.tOpaQQhslX = new Label();
-            this.qOK1cSxgYH = new Label();
-            this.qsX1Hx95KP = new ProgressBar();
+            this.lblLoadStatus = new Label();
+            this.lblStatus = new Label();
+            this.progressBar = new ProgressBar();
             this.pnlButtons.SuspendLayout();
-            this.KWta5UgSx6.SuspendLayout();
+            this.pnlLoading.SuspendLayout();
             this.pnlStatus.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlButtons
             // 
-            this.pnlButtons.Controls.Add(this.KWta5UgSx6);
+            this.pnlButtons.Controls.Add(this.pnlLoading);
             this.pnlButtons.Controls.Add(this.btnExportItems);
             this.pnlButtons.Controls.Add(this.btnExport);
             this.pnlButtons.Controls.Add(this.btnBrowseOlm);
@@ -103,23 +103,23 @@ namespace GardeLin
             this.btnExportItems.Text = "Export Items...";
             this.btnExportItems.Click += new System.EventHandler(this.btnExportItems_Click);
             // 
-            // KWta5UgSx6
+            // pnlLoading
             // 
-            this.KWta5UgSx6.Controls.Add(this.ajjaA3r0qn);
-            this.KWta5UgSx6.Controls.Add(this.lblPleaseWait);
-            this.KWta5UgSx6.Location = new Point(370, 5);
-            this.KWta5UgSx6.Name = "KWta5UgSx6";
-            this.KWta5UgSx6.Size = new Size(200, 30);
-            this.KWta5UgSx6.Visible = false;
+            this.pnlLoading.Controls.Add(this.loadingCircle);
+            this.pnlLoading.Controls.Add(this.lblPleaseWait);
+            this.pnlLoading.Location = new Point(370, 5);
+            this.pnlLoading.Name = "pnlLoading";
+            this.pnlLoading.Size = new Size(200, 30);
+            this.pnlLoading.Visible = false;
             // 
-            // ajjaA3r0qn
+            // loadingCircle
             // 
-            this.ajjaA3r0qn.Active = false;
-            this.ajjaA3r0qn.Color = Color.DarkGray;
-            this.ajjaA3r0qn.Location = new Point(0, 2);
-            this.ajjaA3r0qn.Name = "ajjaA3r0qn";
-            this.ajjaA3r0qn.Size = new Size(28, 26);
-            this.ajjaA3r0qn.StylePreset = LoadingCircle.StylePresets.MacOSX;
+            this.loadingCircle.Active = false;
+            this.loadingCircle.Color = Color.DarkGray;
+            this.loadingCircle.Location = new Point(0, 2);
+            this.loadingCircle.Name = "loadingCircle";
+            this.loadingCircle.Size = new Size(28, 26);
+            this.loadingCircle.StylePreset = LoadingCircle.StylePresets.MacOSX;
             // 
             // lblPleaseWait
             // 
@@ -128,94 +128,94 @@ namespace GardeLin
             this.lblPleaseWait.Name = "lblPleaseWait";
             this.lblPleaseWait.Text = "Please wait...";
             // 
-            // ng11BsUsdI
+            // FolderTree
             // 
             this.imlFolders.ImageSize = new Size(16, 16);
             for (int i = 0; i < 13; i++)
                 this.imlFolders.Images.Add(new Bitmap(16, 16));
-            this.ng11BsUsdI.CheckBoxes = true;
-            this.ng11BsUsdI.Dock = DockStyle.Left;
-            this.ng11BsUsdI.HideSelection = false;
-            this.ng11BsUsdI.ImageList = this.imlFolders;
-            this.ng11BsUsdI.Name = "ng11BsUsdI";
-            this.ng11BsUsdI.Size = new Size(280, 500);
-            this.ng11BsUsdI.AfterCheck += new TreeViewEventHandler(this.FolderTree_AfterCheck);
-            this.ng11BsUsdI.AfterSelect += new TreeViewEventHandler(this.FolderTree_AfterSelect);
+            this.FolderTree.CheckBoxes = true;
+            this.FolderTree.Dock = DockStyle.Left;
+            this.FolderTree.HideSelection = false;
+            this.FolderTree.ImageList = this.imlFolders;
+            this.FolderTree.Name = "FolderTree";
+            this.FolderTree.Size = new Size(280, 500);
+            this.FolderTree.AfterCheck += new TreeViewEventHandler(this.FolderTree_AfterCheck);
+            this.FolderTree.AfterSelect += new TreeViewEventHandler(this.FolderTree_AfterSelect);
             // 
-            // DZD126nHMn
+            // olvItems
             // 
             this.olvSubject.Width = 420;
             this.olvType.Width = 140;
-            this.DZD126nHMn.Columns.AddRange(new ColumnHeader[] { this.olvSubject, this.olvType });
-            this.DZD126nHMn.Dock = DockStyle.Top;
-            this.DZD126nHMn.HideSelection = false;
-            this.DZD126nHMn.Name = "DZD126nHMn";
-            this.DZD126nHMn.Size = new Size(704, 220);
-            this.DZD126nHMn.SelectedIndexChanged += new System.EventHandler(this.olvAttachments1_SelectedIndexChanged);
+            this.olvItems.Columns.AddRange(new ColumnHeader[] { this.olvSubject, this.olvType });
+            this.olvItems.Dock = DockStyle.Top;
+            this.olvItems.HideSelection = false;
+            this.olvItems.Name = "olvItems";
+            this.olvItems.Size = new Size(704, 220);
+            this.olvItems.SelectedIndexChanged += new System.EventHandler(this.olvItems_SelectedIndexChanged);
             // 
-            // a4d1haUjC6
+            // lvAttachments
             // 
-            this.a4d1haUjC6.Dock = DockStyle.Bottom;
-            this.a4d1haUjC6.Name = "a4d1haUjC6";
-            this.a4d1haUjC6.Size = new Size(704, 56);
-            this.a4d1haUjC6.SmallImageList = this.wU6agRJ3Tg.ImageList;
-            this.a4d1haUjC6.View = View.List;
+            this.lvAttachments.Dock = DockStyle.Bottom;
+            this.lvAttachments.Name = "lvAttachments";
+            this.lvAttachments.Size = new Size(704, 56);
+            this.lvAttachments.SmallImageList = this.fileIcons.ImageList;
+            this.lvAttachments.View = View.List;
             // 
-            // Wmf1XfXYAb
+            // webPreview
             // 
-            this.Wmf1XfXYAb.Dock = DockStyle.Fill;
-            this.Wmf1XfXYAb.Name = "Wmf1XfXYAb";
+            this.webPreview.Dock = DockStyle.Fill;
+            this.webPreview.Name = "webPreview";
             // 
-            // webBrowser7
+            // webContact
             // 
-            this.webBrowser7.Name = "webBrowser7";
-            this.webBrowser7.Visible = false;
+            this.webContact.Name = "webContact";
+            this.webContact.Visible = false;
             // 
             // pnlStatus
             // 
-            this.pnlStatus.Controls.Add(this.qOK1cSxgYH);
-            this.pnlStatus.Controls.Add(this.tOpaQQhslX);
-            this.pnlStatus.Controls.Add(this.qsX1Hx95KP);
+            this.pnlStatus.Controls.Add(this.lblStatus);
+            this.pnlStatus.Controls.Add(this.lblLoadStatus);
+            this.pnlStatus.Controls.Add(this.progressBar);
             this.pnlStatus.Dock = DockStyle.Bottom;
             this.pnlStatus.Name = "pnlStatus";
             this.pnlStatus.Size = new Size(984, 26);
             // 
-            // tOpaQQhslX
+            // lblLoadStatus
             // 
-            this.tOpaQQhslX.Dock = DockStyle.Left;
-            this.tOpaQQhslX.Name = "tOpaQQhslX";
-            this.tOpaQQhslX.Size = new Size(260, 26);
-            this.tOpaQQhslX.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblLoadStatus.Dock = DockStyle.Left;
+            this.lblLoadStatus.Name = "lblLoadStatus";
+            this.lblLoadStatus.Size = new Size(260, 26);
+            this.lblLoadStatus.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // qOK1cSxgYH
+            // lblStatus
             // 
-            this.qOK1cSxgYH.Dock = DockStyle.Fill;
-            this.qOK1cSxgYH.Name = "qOK1cSxgYH";
-            this.qOK1cSxgYH.TextAlign = ContentAlignment.MiddleLeft;
-            this.qOK1cSxgYH.Visible = false;
+            this.lblStatus.Dock = DockStyle.Fill;
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblStatus.Visible = false;
             // 
-            // qsX1Hx95KP
+            // progressBar
             // 
-            this.qsX1Hx95KP.Dock = DockStyle.Right;
-            this.qsX1Hx95KP.Name = "qsX1Hx95KP";
-            this.qsX1Hx95KP.Size = new Size(200, 26);
+            this.progressBar.Dock = DockStyle.Right;
+            this.progressBar.Name = "progressBar";
+            this.progressBar.Size = new Size(200, 26);
             // 
             // Form1
             // 
             this.ClientSize = new Size(984, 600);
-            this.Controls.Add(this.Wmf1XfXYAb);
-            this.Controls.Add(this.webBrowser7);
-            this.Controls.Add(this.a4d1haUjC6);
-            this.Controls.Add(this.DZD126nHMn);
-            this.Controls.Add(this.ng11BsUsdI);
+            this.Controls.Add(this.webPreview);
+            this.Controls.Add(this.webContact);
+            this.Controls.Add(this.lvAttachments);
+            this.Controls.Add(this.olvItems);
+            this.Controls.Add(this.FolderTree);
             this.Controls.Add(this.pnlStatus);
             this.Controls.Add(this.pnlButtons);
             this.Name = "Form1";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = this.pd.pd_title;
             this.pnlButtons.ResumeLayout(false);
-            this.KWta5UgSx6.ResumeLayout(false);
-            this.KWta5UgSx6.PerformLayout();
+            this.pnlLoading.ResumeLayout(false);
+            this.pnlLoading.PerformLayout();
             this.pnlStatus.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -13,15 +13,6 @@ namespace GardeLin
 	{
 		private delegate bool IsWow64ProcessDelegate([In] IntPtr handle, out bool isWow64Process);
 
-		private sealed partial class af
-		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			public void ShowSubject()
-			{
-				fm.qOK1cSxgYH.Text = msg.szSubject;
-			}
-		}
-
 		private sealed class SubjectDisplayState
 		{
 			public clsMessageHeader msg;
@@ -36,7 +27,7 @@ namespace GardeLin
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public void ShowSubject()
 			{
-				form.qOK1cSxgYH.Text = msg.szSubject;
+				form.lblStatus.Text = msg.szSubject;
 			}
 		}
 
@@ -56,7 +47,7 @@ namespace GardeLin
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public void AddAttachmentItem()
 			{
-				form.a4d1haUjC6.Items.Add(attachmentName, form.wU6agRJ3Tg.AddFileIcon(destinationPath));
+				form.lvAttachments.Items.Add(attachmentName, form.fileIcons.AddFileIcon(destinationPath));
 			}
 		}
 	}

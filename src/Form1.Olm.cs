@@ -24,28 +24,28 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadOlmFile_DoWork(object sender, DoWorkEventArgs e)
         {
-            Form1.v vv = new Form1.v();
-            vv.ew = this;
-            vv.Node = null;
-            EraseDirectory(this.IS7aniAbOk, true);
-            if (File.Exists(this.uG9a2fN0ZG))
+            Form1.LoadOlmState loadState = new Form1.LoadOlmState();
+            loadState.form = this;
+            loadState.Node = null;
+            EraseDirectory(this.tempPath, true);
+            if (File.Exists(this.olmFilePath))
             {
                 try
                 {
-                    if (this.ng11BsUsdI.InvokeRequired)
+                    if (this.FolderTree.InvokeRequired)
                     {
-                        TreeView treeView = this.ng11BsUsdI;
-                        Form1.w w = new Form1.w();
-                        w.ey = vv;
-                        w.imageIndex = 0;
-                        treeView.Invoke(new MethodInvoker(w.ez));
+                        TreeView treeView = this.FolderTree;
+                        Form1.LoadingStartState loadingStart = new Form1.LoadingStartState();
+                        loadingStart.state = loadState;
+                        loadingStart.imageIndex = 0;
+                        treeView.Invoke(new MethodInvoker(loadingStart.ShowLoading));
                     }
                     else
                     {
-                        this.KWta5UgSx6.Visible = true;
-                        this.ajjaA3r0qn.Active = true;
-                        this.tOpaQQhslX.Text = Strings.Instance.Get(12398);
-                        vv.Node = this.ng11BsUsdI.Nodes.Add(this.uG9a2fN0ZG);
+                        this.pnlLoading.Visible = true;
+                        this.loadingCircle.Active = true;
+                        this.lblLoadStatus.Text = Strings.Instance.Get(12398);
+                        loadState.Node = this.FolderTree.Nodes.Add(this.olmFilePath);
                     }
                 }
                 catch
@@ -54,7 +54,7 @@ namespace GardeLin
                 try
                 {
                     this.ApplyEmailLicense();
-                    this.LoadOlmFile(this.uG9a2fN0ZG, vv.Node);
+                    this.LoadOlmFile(this.olmFilePath, loadState.Node);
                 }
                 catch
                 {
@@ -62,16 +62,16 @@ namespace GardeLin
             }
             try
             {
-                if (this.ng11BsUsdI.InvokeRequired)
-                    this.ng11BsUsdI.Invoke(new MethodInvoker(this.D9kwdYXCBg));
+                if (this.FolderTree.InvokeRequired)
+                    this.FolderTree.Invoke(new MethodInvoker(this.ShowOlmLoaded));
                 else
                 {
-                    this.qsX1Hx95KP.Value = 0;
-                    this.ng11BsUsdI.ExpandAll();
-                    this.qOK1cSxgYH.Visible = false;
-                    this.KWta5UgSx6.Visible = false;
-                    this.ajjaA3r0qn.Active = false;
-                    this.tOpaQQhslX.Text = Strings.Instance.Get(8378);
+                    this.progressBar.Value = 0;
+                    this.FolderTree.ExpandAll();
+                    this.lblStatus.Visible = false;
+                    this.pnlLoading.Visible = false;
+                    this.loadingCircle.Active = false;
+                    this.lblLoadStatus.Text = Strings.Instance.Get(8378);
                 }
             }
             catch
@@ -86,8 +86,8 @@ namespace GardeLin
             this.OLMFile(fileName);
             this.ReadOLMFile();
             this.ExtractFolderInfo(rootNode);
-            this.riFaNa7UDM.SetZipFile(this.HLIaU7BMaK);
-            this.UT1a4LpuJW = true;
+            this.olmReader.SetZipFile(this.zipfile);
+            this.olmLoaded = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -136,20 +136,20 @@ namespace GardeLin
                     SevenZipCompressor.SetLibraryPath(directoryName + Strings.Instance.Get(12600));
                 else
                     SevenZipCompressor.SetLibraryPath(directoryName + Strings.Instance.Get(12622));
-                this.HLIaU7BMaK = new SevenZipExtractor(filename);
+                this.zipfile = new SevenZipExtractor(filename);
             }
             catch (Exception ex)
             {
-                if (this.ng11BsUsdI.InvokeRequired)
+                if (this.FolderTree.InvokeRequired)
                 {
-                    TreeView treeView = this.ng11BsUsdI;
-                    Form1.z z = new Form1.z();
-                    z.ex = ex;
-                    z.fa = this;
-                    treeView.Invoke(new MethodInvoker(z.fb));
+                    TreeView treeView = this.FolderTree;
+                    Form1.ErrorDisplayState errorDisplay = new Form1.ErrorDisplayState();
+                    errorDisplay.ex = ex;
+                    errorDisplay.form = this;
+                    treeView.Invoke(new MethodInvoker(errorDisplay.ShowError));
                 }
                 else
-                    this.qOK1cSxgYH.Text = ex.Message;
+                    this.lblStatus.Text = ex.Message;
             }
         }
 
@@ -158,33 +158,33 @@ namespace GardeLin
         {
             try
             {
-                if (!Directory.Exists(this.IS7aniAbOk))
-                    Directory.CreateDirectory(this.IS7aniAbOk);
-                if (this.HLIaU7BMaK == null)
+                if (!Directory.Exists(this.tempPath))
+                    Directory.CreateDirectory(this.tempPath);
+                if (this.zipfile == null)
                     return;
-                IEnumerator<ArchiveFileInfo> enumerator = this.HLIaU7BMaK.ArchiveFileData.GetEnumerator();
+                IEnumerator<ArchiveFileInfo> enumerator = this.zipfile.ArchiveFileData.GetEnumerator();
                 try
                 {
-                    Form1.aa aa = new Form1.aa();
-                    aa.fc = this;
+                    Form1.EntryDisplayState entryDisplay = new Form1.EntryDisplayState();
+                    entryDisplay.form = this;
                     while (enumerator.MoveNext())
                     {
-                        aa.entry = enumerator.Current;
+                        entryDisplay.entry = enumerator.Current;
                         try
                         {
-                            if (aa.entry.IsDirectory)
+                            if (entryDisplay.entry.IsDirectory)
                             {
                                 OLMFolderInfo olmFolderInfo = new OLMFolderInfo();
-                                olmFolderInfo.FolderPath = aa.entry.FileName;
-                                olmFolderInfo.entry = aa.entry;
+                                olmFolderInfo.FolderPath = entryDisplay.entry.FileName;
+                                olmFolderInfo.entry = entryDisplay.entry;
                                 this.olmfolderInfo.Add(olmFolderInfo);
                             }
                             else
                             {
                                 OLMFileInfo olmFileInfo = new OLMFileInfo();
-                                olmFileInfo.FullFilePath = aa.entry.FileName;
-                                olmFileInfo.entry = aa.entry;
-                                string fileName = Path.GetFileName(aa.entry.FileName);
+                                olmFileInfo.FullFilePath = entryDisplay.entry.FileName;
+                                olmFileInfo.entry = entryDisplay.entry;
+                                string fileName = Path.GetFileName(entryDisplay.entry.FileName);
                                 olmFileInfo.FileName = fileName;
                                 olmFileInfo.FolderPath = olmFileInfo.FullFilePath.Replace(Strings.Instance.Get(1226) + fileName, "");
                                 this.olmfileInfo.Add(olmFileInfo);
@@ -193,10 +193,10 @@ namespace GardeLin
                         catch
                         {
                         }
-                        if (this.ng11BsUsdI.InvokeRequired)
-                            this.ng11BsUsdI.Invoke(new MethodInvoker(aa.fd));
+                        if (this.FolderTree.InvokeRequired)
+                            this.FolderTree.Invoke(new MethodInvoker(entryDisplay.ShowEntry));
                         else
-                            this.qOK1cSxgYH.Text = aa.entry.FileName;
+                            this.lblStatus.Text = entryDisplay.entry.FileName;
                     }
                 }
                 finally
@@ -228,60 +228,60 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddFolderPath(TreeNode rootNode, string folderPath, char pathSeparator, OLMFolderInfo folderInfo)
         {
-            Form1.ab ab = new Form1.ab();
-            ab.treeView = rootNode;
-            ab.path = folderPath;
-            ab.pathSeparator = pathSeparator;
-            ab.tempFolder = folderInfo;
-            ab.fe = this;
-            ab.lastNode = null;
-            ab.subPathAgg = string.Empty;
-            if (this.ng11BsUsdI.InvokeRequired)
+            Form1.FolderPathState pathState = new Form1.FolderPathState();
+            pathState.treeView = rootNode;
+            pathState.path = folderPath;
+            pathState.pathSeparator = pathSeparator;
+            pathState.tempFolder = folderInfo;
+            pathState.form = this;
+            pathState.lastNode = null;
+            pathState.subPathAgg = string.Empty;
+            if (this.FolderTree.InvokeRequired)
             {
-                TreeView treeView = this.ng11BsUsdI;
-                treeView.Invoke(new MethodInvoker(ab.ff));
+                TreeView treeView = this.FolderTree;
+                treeView.Invoke(new MethodInvoker(pathState.AddFolderPath));
             }
             else
             {
-                this.qOK1cSxgYH.Text = ab.path;
-                foreach (string str in ab.path.Split(ab.pathSeparator))
+                this.lblStatus.Text = pathState.path;
+                foreach (string str in pathState.path.Split(pathState.pathSeparator))
                 {
                     if (str != "")
                     {
-                        ab.subPathAgg = ab.subPathAgg + str + ab.pathSeparator;
-                        TreeNode[] nodes = ab.treeView.Nodes.Find(ab.subPathAgg, true);
+                        pathState.subPathAgg = pathState.subPathAgg + str + pathState.pathSeparator;
+                        TreeNode[] nodes = pathState.treeView.Nodes.Find(pathState.subPathAgg, true);
                         if (nodes.Length == 0)
                         {
-                            if (ab.lastNode == null)
+                            if (pathState.lastNode == null)
                             {
                                 int Imgindex = GetFolderImageIndex(str, str);
-                                TreeNode treeNode = ab.treeView.Nodes.Add(ab.subPathAgg, str, Imgindex, Imgindex);
+                                TreeNode treeNode = pathState.treeView.Nodes.Add(pathState.subPathAgg, str, Imgindex, Imgindex);
                                 treeNode.Checked = true;
-                                ab.lastNode = treeNode;
+                                pathState.lastNode = treeNode;
                                 clsFolderList clsFolderList = new clsFolderList();
-                                clsFolderList.FullPath = ab.lastNode.FullPath;
+                                clsFolderList.FullPath = pathState.lastNode.FullPath;
                                 clsFolderList.type = this.GetFolderType(str);
-                                clsFolderList.TreeNode = ab.lastNode;
-                                this.ValaLkpksB.Add(clsFolderList);
+                                clsFolderList.TreeNode = pathState.lastNode;
+                                this.FolderList.Add(clsFolderList);
                             }
                             else
                             {
                                 int Imgindex = GetFolderImageIndex(str, str);
-                                TreeNode treeNode = ab.lastNode.Nodes.Add(ab.subPathAgg, str, Imgindex, Imgindex);
+                                TreeNode treeNode = pathState.lastNode.Nodes.Add(pathState.subPathAgg, str, Imgindex, Imgindex);
                                 treeNode.Checked = true;
-                                ab.lastNode = treeNode;
+                                pathState.lastNode = treeNode;
                                 clsFolderList clsFolderList = new clsFolderList();
-                                clsFolderList.FullPath = ab.lastNode.FullPath;
+                                clsFolderList.FullPath = pathState.lastNode.FullPath;
                                 clsFolderList.type = this.GetFolderType(str);
-                                clsFolderList.TreeNode = ab.lastNode;
-                                this.ValaLkpksB.Add(clsFolderList);
+                                clsFolderList.TreeNode = pathState.lastNode;
+                                this.FolderList.Add(clsFolderList);
                             }
                         }
                         else
-                            ab.lastNode = nodes[0];
+                            pathState.lastNode = nodes[0];
                     }
                 }
-                ab.tempFolder.TreeNode = ab.lastNode;
+                pathState.tempFolder.TreeNode = pathState.lastNode;
             }
         }
         
@@ -377,25 +377,25 @@ namespace GardeLin
                 if (openFileDialog.ShowDialog() != DialogResult.OK)
                     return;
 
-                this.IS7aniAbOk = Path.GetTempPath() + Strings.Instance.Get(18260);
-                this.riFaNa7UDM.SetTempPath(this.IS7aniAbOk);
-                this.uG9a2fN0ZG = openFileDialog.FileName;
-                this.CbUaZ7Y8GT = Path.GetFileName(this.uG9a2fN0ZG);
-                this.CbUaZ7Y8GT = this.CbUaZ7Y8GT.Replace(Strings.Instance.Get(18270), "");
+                this.tempPath = Path.GetTempPath() + Strings.Instance.Get(18260);
+                this.olmReader.SetTempPath(this.tempPath);
+                this.olmFilePath = openFileDialog.FileName;
+                this.olmFileName = Path.GetFileName(this.olmFilePath);
+                this.olmFileName = this.olmFileName.Replace(Strings.Instance.Get(18270), "");
                 this.zria6Mokd1 = false;
                 this.olmfolderInfo = new List<OLMFolderInfo>();
-                if (this.ng11BsUsdI.InvokeRequired)
-                    this.ng11BsUsdI.Invoke(new MethodInvoker(this.vZiwVciNOQ));
+                if (this.FolderTree.InvokeRequired)
+                    this.FolderTree.Invoke(new MethodInvoker(this.ClearFolderTree));
                 else
-                    this.vZiwVciNOQ();
-                if (this.ng11BsUsdI.InvokeRequired)
-                    this.ng11BsUsdI.Invoke(new MethodInvoker(this.VqswxfBi59));
+                    this.ClearFolderTree();
+                if (this.FolderTree.InvokeRequired)
+                    this.FolderTree.Invoke(new MethodInvoker(this.ResetArchive));
                 else
-                    this.VqswxfBi59();
-                if (((Control)this.DZD126nHMn).InvokeRequired)
-                    ((Control)this.DZD126nHMn).Invoke(new MethodInvoker(this.JiLwzrQmII));
+                    this.ResetArchive();
+                if (((Control)this.olvItems).InvokeRequired)
+                    ((Control)this.olvItems).Invoke(new MethodInvoker(this.ClearItemList));
                 else
-                    this.JiLwzrQmII();
+                    this.ClearItemList();
                 try
                 {
                     try
@@ -407,8 +407,8 @@ namespace GardeLin
                     catch
                     {
                     }
-                    this.qOK1cSxgYH.Text = Strings.Instance.Get(7644);
-                    this.qOK1cSxgYH.Visible = true;
+                    this.lblStatus.Text = Strings.Instance.Get(7644);
+                    this.lblStatus.Visible = true;
                 }
                 catch (Exception ex)
                 {
@@ -424,12 +424,12 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FolderTree_AfterCheck(object sender, TreeViewEventArgs e)
         {
-            this.ng11BsUsdI.Invoke(new MethodInvoker(this.GFF1iLNsX6));
+            this.FolderTree.Invoke(new MethodInvoker(this.BeginTreeUpdate));
             if (e.Node.Checked)
-                this.JDLwpTUoYF(e.Node, true);
+                this.CheckChildNodes(e.Node, true);
             else
-                this.JDLwpTUoYF(e.Node, false);
-            this.ng11BsUsdI.Invoke(new MethodInvoker(this.Iwq1bKx6bf));
+                this.CheckChildNodes(e.Node, false);
+            this.FolderTree.Invoke(new MethodInvoker(this.EndTreeUpdate));
         }
     }
 }

@@ -12,18 +12,18 @@ namespace GardeLin
     public partial class Form1 : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string InsureTimeZone(string reminderTimeStr)
+        private string ConvertRtfToHtml(string reminderTimeStr)
         {
             MarkupConverter1 converter = new MarkupConverter1();
             return converter.ConvertRtfToHtml(reminderTimeStr);         
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void olvAttachments1_SelectedIndexChanged(object sender, EventArgs e)
+        private void olvItems_SelectedIndexChanged(object sender, EventArgs e)
         {
-            riFaNa7UDM.SetFolderInfoListEx(olmfolderInfo);
-            riFaNa7UDM.DisposeAll(HLIaU7BMaK);
-            object o = this.DZD126nHMn.SelectedObject;
+            olmReader.SetFolderInfoListEx(olmfolderInfo);
+            olmReader.DisposeAll(zipfile);
+            object o = this.olvItems.SelectedObject;
             if (o == null)
             {
                 return;
@@ -89,7 +89,7 @@ namespace GardeLin
                     }
                 }
 
-                string strTempPath = IS7aniAbOk + Strings.Instance.Get(18782);
+                string strTempPath = tempPath + Strings.Instance.Get(18782);
                 StreamWriter strm = new StreamWriter(strTempPath);
                 string strContent = summary.ToString();
                 strm.Write(strContent);
@@ -97,7 +97,7 @@ namespace GardeLin
 
                 if (System.IO.File.Exists(strTempPath))
                 {
-                    Wmf1XfXYAb.Url = new Uri(strTempPath);
+                    webPreview.Url = new Uri(strTempPath);
                 }
             }
         }
@@ -174,7 +174,7 @@ namespace GardeLin
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
-                string strTempPath = IS7aniAbOk + Strings.Instance.Get(18782);
+                string strTempPath = tempPath + Strings.Instance.Get(18782);
                 StreamWriter strm = new StreamWriter(strTempPath);
                 string strContent = summary.ToString();
                 strm.Write(strContent);
@@ -182,7 +182,7 @@ namespace GardeLin
 
                 if (System.IO.File.Exists(strTempPath))
                 {
-                    Wmf1XfXYAb.Url = new Uri(strTempPath);
+                    webPreview.Url = new Uri(strTempPath);
                 }
             }
         }
@@ -210,7 +210,7 @@ namespace GardeLin
                     sEventKeyVal = Strings.Instance.Get(19100);
                     if (apptInfoData.OPFCalendarEventCopyAttendeeList != null)
                     {
-                        sEventKeyVal += riFaNa7UDM.FormatContacts(apptInfoData.OPFCalendarEventCopyAttendeeList); sEventKeyVal += Strings.Instance.Get(18734);
+                        sEventKeyVal += olmReader.FormatContacts(apptInfoData.OPFCalendarEventCopyAttendeeList); sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
                 }
@@ -356,7 +356,7 @@ namespace GardeLin
                     sEventKeyVal = Strings.Instance.Get(19776);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyDescription))
                     {
-                        sEventKeyVal += riFaNa7UDM.MyChecking(apptInfoData.OPFCalendarEventCopyDescription);
+                        sEventKeyVal += olmReader.MyChecking(apptInfoData.OPFCalendarEventCopyDescription);
                         sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }
@@ -386,7 +386,7 @@ namespace GardeLin
                 }
 
 
-                string strTempPath = IS7aniAbOk + Strings.Instance.Get(18782);
+                string strTempPath = tempPath + Strings.Instance.Get(18782);
                 StreamWriter strm = new StreamWriter(strTempPath);
                 string strContent = summary.ToString();
                 strm.Write(strContent);
@@ -394,7 +394,7 @@ namespace GardeLin
 
                 if (System.IO.File.Exists(strTempPath))
                 {
-                    Wmf1XfXYAb.Url = new Uri(strTempPath);
+                    webPreview.Url = new Uri(strTempPath);
                 }
             }
         }

@@ -14,27 +14,22 @@ namespace GardeLin
 {
     public partial class Form1
     {
-        private OutlookConvertorLib.OlmConvertor riFaNa7UDM = new OutlookConvertorLib.OlmConvertor();
+        private OutlookConvertorLib.OlmConvertor olmReader = new OutlookConvertorLib.OlmConvertor();
         private List<OLMFolderInfo> olmfolderInfo;
         private List<OLMFileInfo> olmfileInfo = new List<OLMFileInfo>();
-        private List<clsFolderList> ValaLkpksB = new List<clsFolderList>();
+        private List<clsFolderList> FolderList = new List<clsFolderList>();
         private List<ArchiveFileInfo> FileList = new List<ArchiveFileInfo>();
-        private SevenZipExtractor HLIaU7BMaK;
-        private string IS7aniAbOk;
-        private string uG9a2fN0ZG;
-        private string CbUaZ7Y8GT;
+        private SevenZipExtractor zipfile;
+        private string tempPath;
+        private string olmFilePath;
+        private string olmFileName;
         private bool zria6Mokd1;
-        private bool UT1a4LpuJW;
+        private bool olmLoaded;
         private Product pd = new Product();
-        private FileIconImageList wU6agRJ3Tg = new FileIconImageList();
+        private FileIconImageList fileIcons = new FileIconImageList();
 
         // Nothing in the program activates a licence: it runs as the trial (30 items a folder).
         private readonly string SoftwareAs = "trial";
-
-        private string SaveFolderPath
-        {
-            get { return IS7aniAbOk; }
-        }
 
         [DllImport("kernel32", CharSet = CharSet.Ansi, SetLastError = true)]
         private static extern IntPtr LoadLibrary(string lpFileName);
@@ -42,53 +37,53 @@ namespace GardeLin
         [DllImport("kernel32", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         private static extern IntPtr GetProcAddress(IntPtr hModule, string procName);
 
-        private sealed class v
+        private sealed class LoadOlmState
         {
-            public Form1 ew;
+            public Form1 form;
 
             public TreeNode Node;
         }
 
-        private sealed class w
+        private sealed class LoadingStartState
         {
-            public v ey;
+            public LoadOlmState state;
 
             public int imageIndex;
 
-            public void ez()
+            public void ShowLoading()
             {
-                ey.ew.KWta5UgSx6.Visible = true;
-                ey.ew.ajjaA3r0qn.Active = true;
-                ey.ew.tOpaQQhslX.Text = Strings.Instance.Get(12398);
-                ey.Node = ey.ew.ng11BsUsdI.Nodes.Add(ey.ew.uG9a2fN0ZG);
+                state.form.pnlLoading.Visible = true;
+                state.form.loadingCircle.Active = true;
+                state.form.lblLoadStatus.Text = Strings.Instance.Get(12398);
+                state.Node = state.form.FolderTree.Nodes.Add(state.form.olmFilePath);
             }
         }
 
-        private sealed class z
+        private sealed class ErrorDisplayState
         {
             public Exception ex;
 
-            public Form1 fa;
+            public Form1 form;
 
-            public void fb()
+            public void ShowError()
             {
-                fa.qOK1cSxgYH.Text = ex.Message;
+                form.lblStatus.Text = ex.Message;
             }
         }
 
-        private sealed class aa
+        private sealed class EntryDisplayState
         {
-            public Form1 fc;
+            public Form1 form;
 
             public ArchiveFileInfo entry;
 
-            public void fd()
+            public void ShowEntry()
             {
-                fc.qOK1cSxgYH.Text = entry.FileName;
+                form.lblStatus.Text = entry.FileName;
             }
         }
 
-        private sealed class ab
+        private sealed class FolderPathState
         {
             public TreeNode treeView;
 
@@ -98,64 +93,57 @@ namespace GardeLin
 
             public OLMFolderInfo tempFolder;
 
-            public Form1 fe;
+            public Form1 form;
 
             public TreeNode lastNode;
 
             public string subPathAgg;
 
             // On the tree's own thread AddFolderPath takes its else branch.
-            public void ff()
+            public void AddFolderPath()
             {
-                fe.AddFolderPath(treeView, path, pathSeparator, tempFolder);
+                form.AddFolderPath(treeView, path, pathSeparator, tempFolder);
             }
         }
 
-        private sealed partial class af
-        {
-            public Form1 fm;
-
-            public clsMessageHeader msg;
-        }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void D9kwdYXCBg()
+        private void ShowOlmLoaded()
         {
-            this.qsX1Hx95KP.Value = 0;
-            this.ng11BsUsdI.ExpandAll();
-            this.qOK1cSxgYH.Visible = false;
-            this.KWta5UgSx6.Visible = false;
-            this.ajjaA3r0qn.Active = false;
-            this.tOpaQQhslX.Text = Strings.Instance.Get(8378);
+            this.progressBar.Value = 0;
+            this.FolderTree.ExpandAll();
+            this.lblStatus.Visible = false;
+            this.pnlLoading.Visible = false;
+            this.loadingCircle.Active = false;
+            this.lblLoadStatus.Text = Strings.Instance.Get(8378);
         }
 
         // Before a new OLM: the folder tree is emptied,
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void vZiwVciNOQ()
+        private void ClearFolderTree()
         {
-            this.ng11BsUsdI.Nodes.Clear();
+            this.FolderTree.Nodes.Clear();
         }
 
         // the lists behind it are new and the previous archive is closed,
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void VqswxfBi59()
+        private void ResetArchive()
         {
             this.olmfileInfo = new List<OLMFileInfo>();
-            this.ValaLkpksB = new List<clsFolderList>();
-            if (this.HLIaU7BMaK != null)
+            this.FolderList = new List<clsFolderList>();
+            if (this.zipfile != null)
             {
-                this.HLIaU7BMaK.Dispose();
-                this.HLIaU7BMaK = null;
+                this.zipfile.Dispose();
+                this.zipfile = null;
             }
         }
 
         // and the item list, its files and the attachments are cleared.
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void JiLwzrQmII()
+        private void ClearItemList()
         {
             this.FileList = new List<ArchiveFileInfo>();
-            this.DZD126nHMn.SetObjects(new List<clsMessageHeader>());
-            this.a4d1haUjC6.Items.Clear();
+            this.olvItems.SetObjects(new List<clsMessageHeader>());
+            this.lvAttachments.Items.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -172,26 +160,26 @@ namespace GardeLin
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GFF1iLNsX6()
+        private void BeginTreeUpdate()
         {
-            this.ng11BsUsdI.BeginUpdate();
+            this.FolderTree.BeginUpdate();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Iwq1bKx6bf()
+        private void EndTreeUpdate()
         {
-            this.ng11BsUsdI.EndUpdate();
+            this.FolderTree.EndUpdate();
         }
 
         // Checks or unchecks every folder below the node.
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void JDLwpTUoYF(TreeNode treeNode, bool nodeChecked)
+        private void CheckChildNodes(TreeNode treeNode, bool nodeChecked)
         {
             foreach (TreeNode node in treeNode.Nodes)
             {
                 if (node.Checked != nodeChecked)
                     node.Checked = nodeChecked;
-                this.JDLwpTUoYF(node, nodeChecked);
+                this.CheckChildNodes(node, nodeChecked);
             }
         }
 
@@ -230,7 +218,7 @@ namespace GardeLin
                 List<string> folderPaths = this.olmfolderInfo.Where(f => f.TreeNode == e.Node).Select(f => f.FolderPath).ToList();
                 foreach (OLMFileInfo file in this.olmfileInfo.Where(f => folderPaths.Contains(f.FolderPath)))
                 {
-                    clsMessageHeader row = this.GetMessageHeader(this.riFaNa7UDM.ReadMapiInformation(file.entry, file.FileName));
+                    clsMessageHeader row = this.GetMessageHeader(this.olmReader.ReadMapiInformation(file.entry, file.FileName));
                     if (row == null)
                         continue;
                     row.no = this.FileList.Count;
@@ -238,7 +226,7 @@ namespace GardeLin
                     rows.Add(row);
                 }
             }
-            this.DZD126nHMn.SetObjects(rows);
+            this.olvItems.SetObjects(rows);
         }
 
         // A file holding several items (contacts, calendar, tasks, notes) shows its first item.
@@ -283,16 +271,16 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExport_Click(object sender, EventArgs e)
         {
-            if (this.HLIaU7BMaK == null)
+            if (this.zipfile == null)
                 return;
             SaveData saveData = new SaveData();
-            saveData.SourceOLMPath = this.uG9a2fN0ZG;
-            saveData.tempPath = this.IS7aniAbOk;
-            saveData.zipfile = this.HLIaU7BMaK;
+            saveData.SourceOLMPath = this.olmFilePath;
+            saveData.tempPath = this.tempPath;
+            saveData.zipfile = this.zipfile;
             saveData.olmfileInfo = this.olmfileInfo;
             saveData.olmfolderInfo = this.olmfolderInfo;
-            saveData.FolderList = this.ValaLkpksB;
-            saveData.DestinationStoreName = this.CbUaZ7Y8GT;
+            saveData.FolderList = this.FolderList;
+            saveData.DestinationStoreName = this.olmFileName;
             saveData.pd = this.pd;
             saveData.SoftwareAs = this.SoftwareAs;
             saveData.ShowDialog(this);
@@ -301,17 +289,17 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExportItems_Click(object sender, EventArgs e)
         {
-            if (this.HLIaU7BMaK == null || this.ng11BsUsdI.SelectedNode == null)
+            if (this.zipfile == null || this.FolderTree.SelectedNode == null)
                 return;
             RightExportItems rightExportItems = new RightExportItems();
             rightExportItems.FileList = this.FileList;
-            rightExportItems.SelectedFolder = this.ng11BsUsdI.SelectedNode.Text;
-            rightExportItems.objectListView1 = this.DZD126nHMn;
-            rightExportItems.FolderList = this.ValaLkpksB;
-            rightExportItems.OLMFilePath = this.uG9a2fN0ZG;
-            rightExportItems.DestinationStoreName = this.CbUaZ7Y8GT;
-            rightExportItems.tempPath = this.IS7aniAbOk;
-            rightExportItems.zipfile = this.HLIaU7BMaK;
+            rightExportItems.SelectedFolder = this.FolderTree.SelectedNode.Text;
+            rightExportItems.objectListView1 = this.olvItems;
+            rightExportItems.FolderList = this.FolderList;
+            rightExportItems.OLMFilePath = this.olmFilePath;
+            rightExportItems.DestinationStoreName = this.olmFileName;
+            rightExportItems.tempPath = this.tempPath;
+            rightExportItems.zipfile = this.zipfile;
             rightExportItems.olmfileInfo = this.olmfileInfo;
             rightExportItems.olmfolderInfo = this.olmfolderInfo;
             rightExportItems.pd = this.pd;

@@ -57,7 +57,7 @@ namespace GardeLin.Tests
             {
                 window.SelectFolder(folder);
                 window.Items.SelectedIndex = 0;
-                string preview = Private.Get<TextBox>(window.Form, "Wmf1XfXYAb").Text;
+                string preview = Private.Get<TextBox>(window.Form, "webPreview").Text;
                 foreach (string line in lines)
                     Assert.Contains(line, preview);
             }

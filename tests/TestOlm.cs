@@ -200,14 +200,14 @@ namespace GardeLin.Tests
         public void Open(string olmPath)
         {
             string tempPath = System.IO.Path.Combine(Temp.Path, "work");
-            Private.Set(Form, "IS7aniAbOk", tempPath);
-            Private.Call(Private.Get<object>(Form, "riFaNa7UDM"), "SetTempPath", tempPath);
-            Private.Set(Form, "uG9a2fN0ZG", olmPath);
-            Private.Set(Form, "CbUaZ7Y8GT", System.IO.Path.GetFileNameWithoutExtension(olmPath));
+            Private.Set(Form, "tempPath", tempPath);
+            Private.Call(Private.Get<object>(Form, "olmReader"), "SetTempPath", tempPath);
+            Private.Set(Form, "olmFilePath", olmPath);
+            Private.Set(Form, "olmFileName", System.IO.Path.GetFileNameWithoutExtension(olmPath));
             Private.Set(Form, "olmfolderInfo", new List<OLMFolderInfo>());
-            Private.Call(Form, "vZiwVciNOQ");
-            Private.Call(Form, "VqswxfBi59");
-            Private.Call(Form, "JiLwzrQmII");
+            Private.Call(Form, "ClearFolderTree");
+            Private.Call(Form, "ResetArchive");
+            Private.Call(Form, "ClearItemList");
             using (MessageBoxCloser closer = new MessageBoxCloser())
             {
                 Private.Call(Form, "LoadOlmFile_DoWork", null, null);
@@ -215,9 +215,9 @@ namespace GardeLin.Tests
             }
         }
 
-        public TreeView Tree { get { return Private.Get<TreeView>(Form, "ng11BsUsdI"); } }
+        public TreeView Tree { get { return Private.Get<TreeView>(Form, "FolderTree"); } }
 
-        public BrightIdeasSoftware.FastObjectListView Items { get { return Private.Get<BrightIdeasSoftware.FastObjectListView>(Form, "DZD126nHMn"); } }
+        public BrightIdeasSoftware.FastObjectListView Items { get { return Private.Get<BrightIdeasSoftware.FastObjectListView>(Form, "olvItems"); } }
 
         public TreeNode Node(string name)
         {
