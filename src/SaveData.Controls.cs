@@ -14,30 +14,30 @@ namespace GardeLin
     public partial class SaveData : System.Windows.Forms.Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void set_begin_update()
+        void BeginTreeUpdate()
         {
-            this.vLNbfm59wj.BeginUpdate();
+            this.tvDirectory.BeginUpdate();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void set_end_update()
+        void EndTreeUpdate()
         {
-            this.vLNbfm59wj.EndUpdate();
+            this.tvDirectory.EndUpdate();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ResetControls()
         {
-            this.GjVbECNKXk.Enabled = true;
-            this.vLNbfm59wj.Enabled = true;
-            this.x3yb5Xw8qp.Enabled = true;
-            this.bVxbYOy9SJ.Enabled = true;
+            this.grpSplit.Enabled = true;
+            this.tvDirectory.Enabled = true;
+            this.grpDestination.Enabled = true;
+            this.grpDateRange.Enabled = true;
             this.progBar.Value = 0;
             this.LBLTotalNumberOfFiles.Text = "";
             this.pctWaitingProgress.Visible = false;
             this.progressSpinner1.Active = false;
             this.LBLCurrentEvent.Text = "Timer Reseted";
             MessageBox.Show("Timer Reseted", pd.pd_title);
-            Process.Start(o0XNRWl8i);
+            Process.Start(DestinationDrive);
         }
     }
 }

@@ -235,16 +235,16 @@ namespace GardeLin
             DialogResult dialogResult = folderBrowserDialog.ShowDialog();
             if (dialogResult == DialogResult.OK)
             {
-                this.o0XNRWl8i = folderBrowserDialog.SelectedPath;
+                this.DestinationDrive = folderBrowserDialog.SelectedPath;
                 string date = DateTime.Now.ToString();
                 date = date.Replace("/", "");
                 date = date.Replace(":", "");
                 date = date.Replace(" ", "");
                 date = date.Replace("-", "_");
                 date = date.Replace(".", "_");
-                this.o0XNRWl8i = this.o0XNRWl8i + "\\" + date + "\\";
-                Directory.CreateDirectory(this.o0XNRWl8i);
-                cfybj77m7V.Text = this.o0XNRWl8i;
+                this.DestinationDrive = this.DestinationDrive + "\\" + date + "\\";
+                Directory.CreateDirectory(this.DestinationDrive);
+                txtDestination.Text = this.DestinationDrive;
             }
         }
 
@@ -252,19 +252,19 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getPSTPath(string SelectedFolder)
         {
-            if (USdbWrapyh.Checked)
+            if (chkNumberPstName.Checked)
             {
-                this.CXhHKcvuK = this.DestinationStoreName;
-                this.CXhHKcvuK = this.CXhHKcvuK.Replace("🗑️", "");
-                this.CXhHKcvuK = this.CXhHKcvuK.Replace("📂", "");
-                this.CXhHKcvuK = this.CXhHKcvuK + "_" + this.El2BmIcdc.ToString();
-                this.El2BmIcdc++;
+                this.pstStoreName = this.DestinationStoreName;
+                this.pstStoreName = this.pstStoreName.Replace("🗑️", "");
+                this.pstStoreName = this.pstStoreName.Replace("📂", "");
+                this.pstStoreName = this.pstStoreName + "_" + this.pstNumber.ToString();
+                this.pstNumber++;
             }
             else
             {
-                this.CXhHKcvuK = this.DestinationStoreName;
+                this.pstStoreName = this.DestinationStoreName;
             }
-            string text = this.o0XNRWl8i + "\\" + this.CXhHKcvuK + ".pst";
+            string text = this.DestinationDrive + "\\" + this.pstStoreName + ".pst";
             if (File.Exists(text))
             {
                 string date;
@@ -273,9 +273,9 @@ namespace GardeLin
                 date = date.Replace("\\", "");
                 date = date.Replace(".", "");
                 date = date.Replace(":", "");
-                text = this.o0XNRWl8i + "\\" + this.CXhHKcvuK + date + ".pst";
+                text = this.DestinationDrive + "\\" + this.pstStoreName + date + ".pst";
             }
-            KD9ewDXwo = text;
+            pstPath = text;
             return text;
         }
 
@@ -286,13 +286,13 @@ namespace GardeLin
             DialogResult dialogResult = MessageBox.Show("Exporting is still going on do you want to stop the process?", pd.pd_title, MessageBoxButtons.YesNo);
             if (dialogResult == DialogResult.Yes)
             {
-                FDWdrp0ro = 1;
+                CancelFlag = 1;
                 try
                 {
-                    if (YExX4YCcw.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString() && YExX4YCcw != null)
+                    if (thread.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString() && thread != null)
                     {
-                        YExX4YCcw.Suspend();
-                        l4SINUxNN = null;
+                        thread.Suspend();
+                        start = null;
                     }
                 }
                 catch
@@ -307,10 +307,10 @@ namespace GardeLin
         {
             try
             {
-                if (YExX4YCcw.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString() && YExX4YCcw != null)
+                if (thread.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString() && thread != null)
                 {
-                    YExX4YCcw.Suspend();
-                    l4SINUxNN = null;
+                    thread.Suspend();
+                    start = null;
                 }
             }
             catch

@@ -22,25 +22,21 @@ namespace GardeLin
         public string SoftwareAs { get; set; }
         public string DestinationOptions { get; set; }
 
-        private string o0XNRWl8i;
-        private string CXhHKcvuK;
-        private int El2BmIcdc;
-        private string KD9ewDXwo;
-        private int FDWdrp0ro;
-        private Thread YExX4YCcw;
-        private ThreadStart l4SINUxNN;
-        private PersonalStorage SOACYKxE9;
-        private FolderInfo pp3oDshfo;
+        private string DestinationDrive;
+        private string pstStoreName;
+        private int pstNumber;
+        private string pstPath;
+        private int CancelFlag;
+        private Thread thread;
+        private ThreadStart start;
+        private PersonalStorage storeinfo;
+        private FolderInfo currentFolder;
         private FolderInfo pst;
         private string mailFolder;
-        private string yviypQUhw;
-        private List<TreeNode> t3Hbax3W6Y = new List<TreeNode>();
-        private List<ExportDataOption> RJdbFyaOx4 = new List<ExportDataOption>();
-        private OutlookConvertorLib.OlmConvertor d8wbiAJHRc;
-
-        // The output folder that btnBrowse_Click sets, and the reader that Export_Click configures.
-        private string DestinationDrive { get { return o0XNRWl8i; } }
-        private OutlookConvertorLib.OlmConvertor olmReader { get { return d8wbiAJHRc; } }
+        private string splitOption;
+        private List<TreeNode> sourceNodes = new List<TreeNode>();
+        private List<ExportDataOption> exportOptions = new List<ExportDataOption>();
+        private OutlookConvertorLib.OlmConvertor olmReader;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbDestinationOptions_SelectedIndexChanged(object sender, EventArgs e)
@@ -51,7 +47,7 @@ namespace GardeLin
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnConvert_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(o0XNRWl8i))
+            if (string.IsNullOrEmpty(DestinationDrive))
             {
                 MessageBox.Show("Please Select Output Location.", pd.pd_title);
                 return;
@@ -83,7 +79,7 @@ namespace GardeLin
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool isValudeTime(DateTime value, DateTime from, DateTime to)
+        private bool isValidTime(DateTime value, DateTime from, DateTime to)
         {
             return value.Date >= from.Date && value.Date <= to.Date;
         }

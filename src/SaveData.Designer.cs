@@ -7,13 +7,13 @@ namespace GardeLin
 {
     public partial class SaveData
     {
-        private System.ComponentModel.IContainer LHEbDU5yas = null;
-        private TreeView vLNbfm59wj;
+        private System.ComponentModel.IContainer components = null;
+        private TreeView tvDirectory;
         private ImageList imlFolders;
-        private ObjectListView CKAbX2Da75;
+        private ObjectListView OLVExportoption;
         private OLVColumn olvExportOption;
         private OLVColumn olvExportDesc;
-        private GroupBox GjVbECNKXk;
+        private GroupBox grpSplit;
         private RadioButton rbExport;
         private RadioButton rbSplitbymail;
         private RadioButton rbSplitbyTask;
@@ -23,19 +23,19 @@ namespace GardeLin
         private RadioButton rbSplitByNone;
         private RadioButton rbSplitByYear;
         private RadioButton rbSplitByYearMonth;
-        private GroupBox lVvbt7IBnk;
-        private RadioButton YKwbrUTvMQ;
-        private ComboBox Ww1bRG7LYj;
-        private GroupBox bVxbYOy9SJ;
+        private GroupBox grpSplitSize;
+        private RadioButton rbYes;
+        private ComboBox cmnudnoNumber;
+        private GroupBox grpDateRange;
         private RadioButton rdoAllDates;
         private RadioButton rdoDateBetween;
         private DateTimePicker dtpFrom;
         private DateTimePicker dtpTo;
-        private GroupBox x3yb5Xw8qp;
+        private GroupBox grpDestination;
         private ComboBox cmbDestinationOptions;
-        private TextBox cfybj77m7V;
+        private TextBox txtDestination;
         private Button btnDestinationFolder;
-        private CheckBox USdbWrapyh;
+        private CheckBox chkNumberPstName;
         private CheckBox chkMerge;
         private TextBox txtOLMFileSize;
         private Button btnCheckAll;
@@ -68,23 +68,23 @@ namespace GardeLin
 
         private void InitializeComponent()
         {
-            this.LHEbDU5yas = new System.ComponentModel.Container();
-            this.vLNbfm59wj = new TreeView();
-            this.imlFolders = new ImageList(this.LHEbDU5yas);
-            this.CKAbX2Da75 = new ObjectListView();
+            this.components = new System.ComponentModel.Container();
+            this.tvDirectory = new TreeView();
+            this.imlFolders = new ImageList(this.components);
+            this.OLVExportoption = new ObjectListView();
             this.olvExportOption = new OLVColumn("Export Option", "ExportOption");
             this.olvExportDesc = new OLVColumn("Description", "ExportDesc");
-            this.GjVbECNKXk = new GroupBox();
-            this.lVvbt7IBnk = new GroupBox();
-            this.Ww1bRG7LYj = new ComboBox();
-            this.bVxbYOy9SJ = new GroupBox();
+            this.grpSplit = new GroupBox();
+            this.grpSplitSize = new GroupBox();
+            this.cmnudnoNumber = new ComboBox();
+            this.grpDateRange = new GroupBox();
             this.dtpFrom = new DateTimePicker();
             this.dtpTo = new DateTimePicker();
-            this.x3yb5Xw8qp = new GroupBox();
+            this.grpDestination = new GroupBox();
             this.cmbDestinationOptions = new ComboBox();
-            this.cfybj77m7V = new TextBox();
+            this.txtDestination = new TextBox();
             this.btnDestinationFolder = new Button();
-            this.USdbWrapyh = new CheckBox();
+            this.chkNumberPstName = new CheckBox();
             this.chkMerge = new CheckBox();
             this.txtOLMFileSize = new TextBox();
             this.btnCheckAll = new Button();
@@ -99,73 +99,73 @@ namespace GardeLin
             this.btnCancel = new Button();
             this.SuspendLayout();
             // 
-            // vLNbfm59wj (the source folders)
+            // tvDirectory (the source folders)
             // 
             this.imlFolders.ImageSize = new Size(16, 16);
             for (int i = 0; i < 13; i++)
                 this.imlFolders.Images.Add(new Bitmap(16, 16));
-            this.vLNbfm59wj.CheckBoxes = true;
-            this.vLNbfm59wj.ImageList = this.imlFolders;
-            this.vLNbfm59wj.Location = new Point(12, 12);
-            this.vLNbfm59wj.Name = "vLNbfm59wj";
-            this.vLNbfm59wj.Size = new Size(260, 420);
-            this.vLNbfm59wj.AfterCheck += new TreeViewEventHandler(this.tvDirectory_AfterCheck);
-            this.vLNbfm59wj.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.tvDirectory_NodeMouseClick);
+            this.tvDirectory.CheckBoxes = true;
+            this.tvDirectory.ImageList = this.imlFolders;
+            this.tvDirectory.Location = new Point(12, 12);
+            this.tvDirectory.Name = "tvDirectory";
+            this.tvDirectory.Size = new Size(260, 420);
+            this.tvDirectory.AfterCheck += new TreeViewEventHandler(this.tvDirectory_AfterCheck);
+            this.tvDirectory.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.tvDirectory_NodeMouseClick);
             // 
-            // CKAbX2Da75 (the export options)
+            // OLVExportoption (the export options)
             // 
             this.olvExportOption.Width = 130;
             this.olvExportDesc.Width = 330;
-            this.CKAbX2Da75.CheckBoxes = true;
-            this.CKAbX2Da75.Columns.AddRange(new ColumnHeader[] { this.olvExportOption, this.olvExportDesc });
-            this.CKAbX2Da75.HideSelection = false;
-            this.CKAbX2Da75.Location = new Point(284, 12);
-            this.CKAbX2Da75.MultiSelect = false;
-            this.CKAbX2Da75.Name = "CKAbX2Da75";
-            this.CKAbX2Da75.Size = new Size(490, 130);
-            this.CKAbX2Da75.ItemChecked += new ItemCheckedEventHandler(this.OLVExportoption_ItemChecked);
-            this.CKAbX2Da75.SelectedIndexChanged += new System.EventHandler(this.OLVExportoption_SelectedIndexChanged);
+            this.OLVExportoption.CheckBoxes = true;
+            this.OLVExportoption.Columns.AddRange(new ColumnHeader[] { this.olvExportOption, this.olvExportDesc });
+            this.OLVExportoption.HideSelection = false;
+            this.OLVExportoption.Location = new Point(284, 12);
+            this.OLVExportoption.MultiSelect = false;
+            this.OLVExportoption.Name = "OLVExportoption";
+            this.OLVExportoption.Size = new Size(490, 130);
+            this.OLVExportoption.ItemChecked += new ItemCheckedEventHandler(this.OLVExportoption_ItemChecked);
+            this.OLVExportoption.SelectedIndexChanged += new System.EventHandler(this.OLVExportoption_SelectedIndexChanged);
             // 
-            // GjVbECNKXk (splitting)
+            // grpSplit (splitting)
             // 
-            this.GjVbECNKXk.Location = new Point(284, 148);
-            this.GjVbECNKXk.Name = "GjVbECNKXk";
-            this.GjVbECNKXk.Size = new Size(490, 72);
-            this.GjVbECNKXk.Text = "Split";
-            this.rbExport = NewRadioButton(this.GjVbECNKXk, "rbExport", "Export", 8, 16, this.Export_CheckedChanged);
-            this.rbSplitByNone = NewRadioButton(this.GjVbECNKXk, "rbSplitByNone", "No split", 104, 16, this.rbSplitByNone_CheckedChanged);
-            this.rbSplitByFolder = NewRadioButton(this.GjVbECNKXk, "rbSplitByFolder", "By folder", 200, 16, this.rbSplitByFolder_CheckedChanged);
-            this.rbSplitByYear = NewRadioButton(this.GjVbECNKXk, "rbSplitByYear", "By year", 296, 16, this.rbSplitByYear_CheckedChanged);
-            this.rbSplitByYearMonth = NewRadioButton(this.GjVbECNKXk, "rbSplitByYearMonth", "Year/month", 392, 16, this.rbSplitByYearMonth_CheckedChanged_1);
-            this.rbSplitbymail = NewRadioButton(this.GjVbECNKXk, "rbSplitbymail", "Mail", 8, 42, this.rbSplitbymail_CheckedChanged);
-            this.rbSplitBYContact = NewRadioButton(this.GjVbECNKXk, "rbSplitBYContact", "Contacts", 104, 42, this.rbSplitBYContact_CheckedChanged);
-            this.rbSplitbyTask = NewRadioButton(this.GjVbECNKXk, "rbSplitbyTask", "Tasks", 200, 42, this.rbSplitbyTask_CheckedChanged);
-            this.rbSplitByNotes = NewRadioButton(this.GjVbECNKXk, "rbSplitByNotes", "Notes", 296, 42, this.rbSplitByNotes_CheckedChanged);
+            this.grpSplit.Location = new Point(284, 148);
+            this.grpSplit.Name = "grpSplit";
+            this.grpSplit.Size = new Size(490, 72);
+            this.grpSplit.Text = "Split";
+            this.rbExport = NewRadioButton(this.grpSplit, "rbExport", "Export", 8, 16, this.Export_CheckedChanged);
+            this.rbSplitByNone = NewRadioButton(this.grpSplit, "rbSplitByNone", "No split", 104, 16, this.rbSplitByNone_CheckedChanged);
+            this.rbSplitByFolder = NewRadioButton(this.grpSplit, "rbSplitByFolder", "By folder", 200, 16, this.rbSplitByFolder_CheckedChanged);
+            this.rbSplitByYear = NewRadioButton(this.grpSplit, "rbSplitByYear", "By year", 296, 16, this.rbSplitByYear_CheckedChanged);
+            this.rbSplitByYearMonth = NewRadioButton(this.grpSplit, "rbSplitByYearMonth", "Year/month", 392, 16, this.rbSplitByYearMonth_CheckedChanged_1);
+            this.rbSplitbymail = NewRadioButton(this.grpSplit, "rbSplitbymail", "Mail", 8, 42, this.rbSplitbymail_CheckedChanged);
+            this.rbSplitBYContact = NewRadioButton(this.grpSplit, "rbSplitBYContact", "Contacts", 104, 42, this.rbSplitBYContact_CheckedChanged);
+            this.rbSplitbyTask = NewRadioButton(this.grpSplit, "rbSplitbyTask", "Tasks", 200, 42, this.rbSplitbyTask_CheckedChanged);
+            this.rbSplitByNotes = NewRadioButton(this.grpSplit, "rbSplitByNotes", "Notes", 296, 42, this.rbSplitByNotes_CheckedChanged);
             this.rbExport.Checked = true;
             // 
-            // lVvbt7IBnk (split size)
+            // grpSplitSize (split size)
             // 
-            this.lVvbt7IBnk.Location = new Point(284, 224);
-            this.lVvbt7IBnk.Name = "lVvbt7IBnk";
-            this.lVvbt7IBnk.Size = new Size(240, 50);
-            this.lVvbt7IBnk.Text = "Split size (MB)";
-            this.YKwbrUTvMQ = NewRadioButton(this.lVvbt7IBnk, "YKwbrUTvMQ", "Yes", 8, 18, this.rbYes_CheckedChanged);
-            this.Ww1bRG7LYj.Items.AddRange(new object[] { "1000", "2000", "5000", "10000" });
-            this.Ww1bRG7LYj.Location = new Point(110, 18);
-            this.Ww1bRG7LYj.Name = "Ww1bRG7LYj";
-            this.Ww1bRG7LYj.Size = new Size(120, 21);
-            this.Ww1bRG7LYj.Text = "5000";
-            this.Ww1bRG7LYj.KeyUp += new KeyEventHandler(this.cmnudnoNumber_KeyPress);
-            this.lVvbt7IBnk.Controls.Add(this.Ww1bRG7LYj);
+            this.grpSplitSize.Location = new Point(284, 224);
+            this.grpSplitSize.Name = "grpSplitSize";
+            this.grpSplitSize.Size = new Size(240, 50);
+            this.grpSplitSize.Text = "Split size (MB)";
+            this.rbYes = NewRadioButton(this.grpSplitSize, "rbYes", "Yes", 8, 18, this.rbYes_CheckedChanged);
+            this.cmnudnoNumber.Items.AddRange(new object[] { "1000", "2000", "5000", "10000" });
+            this.cmnudnoNumber.Location = new Point(110, 18);
+            this.cmnudnoNumber.Name = "cmnudnoNumber";
+            this.cmnudnoNumber.Size = new Size(120, 21);
+            this.cmnudnoNumber.Text = "5000";
+            this.cmnudnoNumber.KeyUp += new KeyEventHandler(this.cmnudnoNumber_KeyPress);
+            this.grpSplitSize.Controls.Add(this.cmnudnoNumber);
             // 
-            // bVxbYOy9SJ (date range of mail)
+            // grpDateRange (date range of mail)
             // 
-            this.bVxbYOy9SJ.Location = new Point(534, 224);
-            this.bVxbYOy9SJ.Name = "bVxbYOy9SJ";
-            this.bVxbYOy9SJ.Size = new Size(240, 100);
-            this.bVxbYOy9SJ.Text = "Mail sent";
-            this.rdoAllDates = NewRadioButton(this.bVxbYOy9SJ, "rdoAllDates", "Any date", 8, 18, null);
-            this.rdoDateBetween = NewRadioButton(this.bVxbYOy9SJ, "rdoDateBetween", "Between", 120, 18, null);
+            this.grpDateRange.Location = new Point(534, 224);
+            this.grpDateRange.Name = "grpDateRange";
+            this.grpDateRange.Size = new Size(240, 100);
+            this.grpDateRange.Text = "Mail sent";
+            this.rdoAllDates = NewRadioButton(this.grpDateRange, "rdoAllDates", "Any date", 8, 18, null);
+            this.rdoDateBetween = NewRadioButton(this.grpDateRange, "rdoDateBetween", "Between", 120, 18, null);
             this.rdoAllDates.Checked = true;
             this.dtpFrom.Location = new Point(8, 44);
             this.dtpFrom.Name = "dtpFrom";
@@ -173,39 +173,39 @@ namespace GardeLin
             this.dtpTo.Location = new Point(8, 70);
             this.dtpTo.Name = "dtpTo";
             this.dtpTo.Size = new Size(224, 20);
-            this.bVxbYOy9SJ.Controls.Add(this.dtpFrom);
-            this.bVxbYOy9SJ.Controls.Add(this.dtpTo);
+            this.grpDateRange.Controls.Add(this.dtpFrom);
+            this.grpDateRange.Controls.Add(this.dtpTo);
             // 
-            // x3yb5Xw8qp (destination)
+            // grpDestination (destination)
             // 
-            this.x3yb5Xw8qp.Location = new Point(284, 330);
-            this.x3yb5Xw8qp.Name = "x3yb5Xw8qp";
-            this.x3yb5Xw8qp.Size = new Size(490, 102);
-            this.x3yb5Xw8qp.Text = "Destination";
+            this.grpDestination.Location = new Point(284, 330);
+            this.grpDestination.Name = "grpDestination";
+            this.grpDestination.Size = new Size(490, 102);
+            this.grpDestination.Text = "Destination";
             this.cmbDestinationOptions.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbDestinationOptions.Items.AddRange(new object[] { ".pst", ".msg", ".vcf", ".ics", ".eml", ".emlx", ".html", ".mhtml", ".mbox" });
             this.cmbDestinationOptions.Location = new Point(8, 18);
             this.cmbDestinationOptions.Name = "cmbDestinationOptions";
             this.cmbDestinationOptions.Size = new Size(90, 21);
             this.cmbDestinationOptions.SelectedIndexChanged += new System.EventHandler(this.cmbDestinationOptions_SelectedIndexChanged);
-            this.cfybj77m7V.Location = new Point(108, 18);
-            this.cfybj77m7V.Name = "cfybj77m7V";
-            this.cfybj77m7V.ReadOnly = true;
-            this.cfybj77m7V.Size = new Size(286, 20);
+            this.txtDestination.Location = new Point(108, 18);
+            this.txtDestination.Name = "txtDestination";
+            this.txtDestination.ReadOnly = true;
+            this.txtDestination.Size = new Size(286, 20);
             this.btnDestinationFolder.Location = new Point(402, 16);
             this.btnDestinationFolder.Name = "btnDestinationFolder";
             this.btnDestinationFolder.Size = new Size(80, 24);
             this.btnDestinationFolder.Text = "Browse...";
             this.btnDestinationFolder.Click += new System.EventHandler(this.btnBrowse_Click);
-            this.USdbWrapyh.AutoSize = true;
-            this.USdbWrapyh.Location = new Point(8, 48);
-            this.USdbWrapyh.Name = "USdbWrapyh";
-            this.USdbWrapyh.Text = "Number the PST name";
+            this.chkNumberPstName.AutoSize = true;
+            this.chkNumberPstName.Location = new Point(8, 48);
+            this.chkNumberPstName.Name = "chkNumberPstName";
+            this.chkNumberPstName.Text = "Number the PST name";
             this.chkMerge.AutoSize = true;
             this.chkMerge.Location = new Point(8, 74);
             this.chkMerge.Name = "chkMerge";
             this.chkMerge.Text = "One MBOX file for all folders";
-            this.x3yb5Xw8qp.Controls.AddRange(new Control[] { this.cmbDestinationOptions, this.cfybj77m7V, this.btnDestinationFolder, this.USdbWrapyh, this.chkMerge });
+            this.grpDestination.Controls.AddRange(new Control[] { this.cmbDestinationOptions, this.txtDestination, this.btnDestinationFolder, this.chkNumberPstName, this.chkMerge });
             this.cmbDestinationOptions.SelectedIndex = 0;
             // 
             // the size of the OLM, the source buttons of the conversion
@@ -259,7 +259,7 @@ namespace GardeLin
             // SaveData
             // 
             this.ClientSize = new Size(786, 558);
-            this.Controls.AddRange(new Control[] { this.vLNbfm59wj, this.CKAbX2Da75, this.GjVbECNKXk, this.lVvbt7IBnk, this.bVxbYOy9SJ, this.x3yb5Xw8qp,
+            this.Controls.AddRange(new Control[] { this.tvDirectory, this.OLVExportoption, this.grpSplit, this.grpSplitSize, this.grpDateRange, this.grpDestination,
                 this.txtOLMFileSize, this.btnCheckAll, this.btnSelectSourceOLM, this.progressSpinner1, this.pctWaitingProgress, this.progBar,
                 this.LBLTotalNumberOfFiles, this.LBLCurrentEvent, this.btnConvert, this.btnBack, this.btnCancel });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -120,7 +120,7 @@ namespace GardeLin
 
                                                         if (rdoDateBetween.Checked)
                                                         {
-                                                            if (isValudeTime(Msg.DeliveryTime, dtpFrom.Value, dtpTo.Value))
+                                                            if (isValidTime(Msg.DeliveryTime, dtpFrom.Value, dtpTo.Value))
                                                             {
                                                                 IsDateFilterApply = false;
                                                             }
@@ -424,7 +424,7 @@ namespace GardeLin
 
                                                         if (rdoDateBetween.Checked)
                                                         {
-                                                            if (isValudeTime(Msg.DeliveryTime, dtpFrom.Value, dtpTo.Value))
+                                                            if (isValidTime(Msg.DeliveryTime, dtpFrom.Value, dtpTo.Value))
                                                             {
                                                                 IsDateFilterApply = false;
                                                             }
@@ -769,7 +769,7 @@ namespace GardeLin
 
                                                             if (rdoDateBetween.Checked)
                                                             {
-                                                                if (isValudeTime(Msg.DeliveryTime, dtpFrom.Value, dtpTo.Value))
+                                                                if (isValidTime(Msg.DeliveryTime, dtpFrom.Value, dtpTo.Value))
                                                                 {
                                                                     IsDateFilterApply = false;
                                                                 }

@@ -71,12 +71,12 @@ namespace GardeLin
 				{
 					System.IO.Path.DirectorySeparatorChar
 				});
-				FolderInfo folderInfo = this.SOACYKxE9.RootFolder;
+				FolderInfo folderInfo = this.storeinfo.RootFolder;
 				string[] array2 = array;
 				for (int i = 0; i < array2.Length; i++)
 				{
 					string a = array2[i];
-					if (this.SOACYKxE9 != null)
+					if (this.storeinfo != null)
 					{
 						try
 						{
@@ -100,45 +100,45 @@ namespace GardeLin
 						}
 					}
 				}
-				this.pp3oDshfo = folderInfo;
+				this.currentFolder = folderInfo;
 			}
 			catch
 			{
 			}
-			return this.pp3oDshfo;
+			return this.currentFolder;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void CreatePST(string Path, string PSTStoreName)
 		{
-			if (this.USdbWrapyh.Checked)
+			if (this.chkNumberPstName.Checked)
 			{
-				PSTStoreName = this.CXhHKcvuK;
+				PSTStoreName = this.pstStoreName;
 			}
 			else
 			{
-				PSTStoreName = this.CXhHKcvuK;
+				PSTStoreName = this.pstStoreName;
 			}
 			if (!System.IO.File.Exists(Path))
 			{
-				this.SOACYKxE9 = PersonalStorage.Create(Path, FileFormatVersion.Unicode);
+				this.storeinfo = PersonalStorage.Create(Path, FileFormatVersion.Unicode);
 			}
 			else
 			{
-				this.SOACYKxE9 = PersonalStorage.FromFile(Path, true);
+				this.storeinfo = PersonalStorage.FromFile(Path, true);
 			}
 			if (PSTStoreName != "")
 			{
-				this.SOACYKxE9.Store.ChangeDisplayName(PSTStoreName);
+				this.storeinfo.Store.ChangeDisplayName(PSTStoreName);
 				try
 				{
-					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1748), StandardIpmFolder.Contacts);
-					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1768), StandardIpmFolder.Tasks);
-					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1788), StandardIpmFolder.Appointments);
-					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1806), StandardIpmFolder.Inbox);
-					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1820), StandardIpmFolder.DeletedItems);
-					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1836), StandardIpmFolder.JunkEmail);
-					this.SOACYKxE9.CreatePredefinedFolder(Strings.Instance.Get(1860), StandardIpmFolder.JournalEntries);
+					this.storeinfo.CreatePredefinedFolder(Strings.Instance.Get(1748), StandardIpmFolder.Contacts);
+					this.storeinfo.CreatePredefinedFolder(Strings.Instance.Get(1768), StandardIpmFolder.Tasks);
+					this.storeinfo.CreatePredefinedFolder(Strings.Instance.Get(1788), StandardIpmFolder.Appointments);
+					this.storeinfo.CreatePredefinedFolder(Strings.Instance.Get(1806), StandardIpmFolder.Inbox);
+					this.storeinfo.CreatePredefinedFolder(Strings.Instance.Get(1820), StandardIpmFolder.DeletedItems);
+					this.storeinfo.CreatePredefinedFolder(Strings.Instance.Get(1836), StandardIpmFolder.JunkEmail);
+					this.storeinfo.CreatePredefinedFolder(Strings.Instance.Get(1860), StandardIpmFolder.JournalEntries);
 				}
 				catch
 				{
@@ -151,7 +151,7 @@ namespace GardeLin
 		{
 			try
 			{
-				this.SOACYKxE9.Dispose();
+				this.storeinfo.Dispose();
 			}
 			catch
 			{
@@ -185,12 +185,12 @@ namespace GardeLin
 			{
 				FolderType = Strings.Instance.Get(876);
 			}
-			FolderInfo folderInfo = this.SOACYKxE9.RootFolder;
+			FolderInfo folderInfo = this.storeinfo.RootFolder;
 			string[] array2 = array;
 			for (int i = 0; i < array2.Length; i++)
 			{
 				string text = array2[i];
-				if (this.SOACYKxE9 != null)
+				if (this.storeinfo != null)
 				{
 					try
 					{
@@ -249,7 +249,7 @@ namespace GardeLin
 					}
 				}
 			}
-			return this.SOACYKxE9.RootFolder.RetrieveFullPath();
+			return this.storeinfo.RootFolder.RetrieveFullPath();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -16,7 +16,7 @@ namespace GardeLin
         void LoadSourceEmails(string foldertype)
         {
             int imageindex = 10;
-            vLNbfm59wj.Nodes.Add(SourceOLMPath, SourceOLMPath, imageindex, imageindex);//Root node added
+            tvDirectory.Nodes.Add(SourceOLMPath, SourceOLMPath, imageindex, imageindex);//Root node added
             char charspilter = '\\';
             if (foldertype == "mail")
             {
@@ -26,27 +26,27 @@ namespace GardeLin
                     TreeNode tnewnode = null;
                     if (fd.FullPath != null)
                     {
-                        string strpath = fd.FullPath.Replace(vLNbfm59wj.Nodes[0].Text, "");
+                        string strpath = fd.FullPath.Replace(tvDirectory.Nodes[0].Text, "");
                         foreach (string str in strpath.Split(charspilter))
                         {
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
                                 imageindex = Form1.GetFolderImageIndex(str, fd.type);
-                                TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
+                                TreeNode[] tncheck = tvDirectory.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
                                     if (tnewnode == null)
                                     {
-                                        tnewnode = vLNbfm59wj.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        tnewnode = tvDirectory.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
+                                        sourceNodes.Add(tnewnode);
                                         tnewnode.Checked = true;
                                         fd.TreeNode = tnewnode;
                                     }
                                     else
                                     {
                                         tnewnode = tnewnode.Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        sourceNodes.Add(tnewnode);
                                         tnewnode.Checked = true;
                                         fd.TreeNode = tnewnode;
                                     }
@@ -68,26 +68,26 @@ namespace GardeLin
                     TreeNode tnewnode = null;
                     if (fd.FullPath != null && fd.type.ToLower().Contains("contact"))
                     {
-                        string strpath = fd.FullPath.Replace(vLNbfm59wj.Nodes[0].Text, "");
+                        string strpath = fd.FullPath.Replace(tvDirectory.Nodes[0].Text, "");
                         foreach (string str in strpath.Split(charspilter))
                         {
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
                                 imageindex = Form1.GetFolderImageIndex(str, fd.type);
-                                TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
+                                TreeNode[] tncheck = tvDirectory.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
                                     if (tnewnode == null)
                                     {
-                                        tnewnode = vLNbfm59wj.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        tnewnode = tvDirectory.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                     else
                                     {
                                         tnewnode = tnewnode.Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                 }
@@ -109,26 +109,26 @@ namespace GardeLin
                     TreeNode tnewnode = null;
                     if (fd.FullPath != null && fd.type.ToLower().Contains("calendar"))
                     {
-                        string strpath = fd.FullPath.Replace(vLNbfm59wj.Nodes[0].Text, "");
+                        string strpath = fd.FullPath.Replace(tvDirectory.Nodes[0].Text, "");
                         foreach (string str in strpath.Split(charspilter))
                         {
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
                                 imageindex = Form1.GetFolderImageIndex(str, fd.type);
-                                TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
+                                TreeNode[] tncheck = tvDirectory.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
                                     if (tnewnode == null)
                                     {
-                                        tnewnode = vLNbfm59wj.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        tnewnode = tvDirectory.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                     else
                                     {
                                         tnewnode = tnewnode.Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                 }
@@ -150,26 +150,26 @@ namespace GardeLin
                     TreeNode tnewnode = null;
                     if (fd.FullPath != null && fd.type.ToLower().Contains("task"))
                     {
-                        string strpath = fd.FullPath.Replace(vLNbfm59wj.Nodes[0].Text, "");
+                        string strpath = fd.FullPath.Replace(tvDirectory.Nodes[0].Text, "");
                         foreach (string str in strpath.Split(charspilter))
                         {
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
                                 imageindex = Form1.GetFolderImageIndex(str, fd.type);
-                                TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
+                                TreeNode[] tncheck = tvDirectory.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
                                     if (tnewnode == null)
                                     {
-                                        tnewnode = vLNbfm59wj.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        tnewnode = tvDirectory.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                     else
                                     {
                                         tnewnode = tnewnode.Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                 }
@@ -191,26 +191,26 @@ namespace GardeLin
                     TreeNode tnewnode = null;
                     if (fd.FullPath != null && fd.type.ToLower().Contains("other"))
                     {
-                        string strpath = fd.FullPath.Replace(vLNbfm59wj.Nodes[0].Text, "");
+                        string strpath = fd.FullPath.Replace(tvDirectory.Nodes[0].Text, "");
                         foreach (string str in strpath.Split(charspilter))
                         {
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
                                 imageindex = Form1.GetFolderImageIndex(str, fd.type);
-                                TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
+                                TreeNode[] tncheck = tvDirectory.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
                                     if (tnewnode == null)
                                     {
-                                        tnewnode = vLNbfm59wj.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        tnewnode = tvDirectory.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                     else
                                     {
                                         tnewnode = tnewnode.Nodes.Add(strfinalstring, str, imageindex, imageindex);
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                 }
@@ -232,28 +232,28 @@ namespace GardeLin
                     TreeNode tnewnode = null;
                     if (fd.FullPath != null && fd.type.ToLower().Contains("note"))
                     {
-                        string strpath = fd.FullPath.Replace(vLNbfm59wj.Nodes[0].Text, "");
+                        string strpath = fd.FullPath.Replace(tvDirectory.Nodes[0].Text, "");
                         foreach (string str in strpath.Split(charspilter))
                         {
                             if (str != "")
                             {
                                 strfinalstring += str + "\\";
                                 imageindex = Form1.GetFolderImageIndex(str, fd.type);
-                                TreeNode[] tncheck = vLNbfm59wj.Nodes.Find(strfinalstring, true);
+                                TreeNode[] tncheck = tvDirectory.Nodes.Find(strfinalstring, true);
                                 if (tncheck.Length == 0)
                                 {
                                     if (tnewnode == null)
                                     {
-                                        tnewnode = vLNbfm59wj.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
+                                        tnewnode = tvDirectory.Nodes[0].Nodes.Add(strfinalstring, str, imageindex, imageindex);
                                         tnewnode.Checked = true;
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                     else
                                     {
                                         tnewnode = tnewnode.Nodes.Add(strfinalstring, str, imageindex, imageindex);
                                         tnewnode.Checked = true;
-                                        t3Hbax3W6Y.Add(tnewnode);
+                                        sourceNodes.Add(tnewnode);
                                         fd.TreeNode = tnewnode;
                                     }
                                 }
@@ -281,125 +281,125 @@ namespace GardeLin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void Export_Click(object sender, EventArgs e)
         {
-            yviypQUhw = "email";
+            splitOption = "email";
             LoadSourceEmails("mail");
-            vLNbfm59wj.ExpandAll();
+            tvDirectory.ExpandAll();
 
-            lVvbt7IBnk.Enabled = false;
+            grpSplitSize.Enabled = false;
 
-            d8wbiAJHRc = new OutlookConvertorLib.OlmConvertor();
-            d8wbiAJHRc.SetTempPath(tempPath);
-            d8wbiAJHRc.SetFileInfoListEx(olmfileInfo);
-            d8wbiAJHRc.SetFolderInfoListEx(olmfolderInfo);
-            d8wbiAJHRc.SetZipFile(zipfile);
-            int idx1 = Ww1bRG7LYj.FindString("0MB");
-            Ww1bRG7LYj.SelectedIndex = idx1;
+            olmReader = new OutlookConvertorLib.OlmConvertor();
+            olmReader.SetTempPath(tempPath);
+            olmReader.SetFileInfoListEx(olmfileInfo);
+            olmReader.SetFolderInfoListEx(olmfolderInfo);
+            olmReader.SetZipFile(zipfile);
+            int idx1 = cmnudnoNumber.FindString("0MB");
+            cmnudnoNumber.SelectedIndex = idx1;
             ExportDataOption opt = new ExportDataOption();
             opt.exportcheck = true;
             opt.ExportOption = "Email";
             opt.ExportDesc = "Select this option to export all the email items in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Contact";
             opt.ExportDesc = "Select this option to export all the contacts items in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Appointments";
             opt.ExportDesc = "Select this option to export all the calender items in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Task";
             opt.ExportDesc = "Select this option to export all the task items in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Notes";
             opt.ExportDesc = "Select this option to export all the notes in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Export Option 6";
             opt.ExportDesc = "Select this option to export the items of export option 6 in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Export Option 7";
             opt.ExportDesc = "Select this option to export the items of export option 7 in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Export Option 8";
             opt.ExportDesc = "Select this option to export the items of export option 8 in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Export Option 9";
             opt.ExportDesc = "Select this option to export the items of export option 9 in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Export Option 10";
             opt.ExportDesc = "Select this option to export the items of export option 10 in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
 
             opt = new ExportDataOption();
             opt.ExportOption = "Export Option 11";
             opt.ExportDesc = "Select this option to export the items of export option 11 in the OLM file.";
-            RJdbFyaOx4.Add(opt);
+            exportOptions.Add(opt);
       
-            CKAbX2Da75.AddObjects(RJdbFyaOx4);
-            CKAbX2Da75.SelectedIndex = 0;
-            yviypQUhw = "email";
-            vLNbfm59wj.ExpandAll();
+            OLVExportoption.AddObjects(exportOptions);
+            OLVExportoption.SelectedIndex = 0;
+            splitOption = "email";
+            tvDirectory.ExpandAll();
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void Export_CheckedChanged(object sender, EventArgs e)
         {
-            yviypQUhw = "email";
-            bVxbYOy9SJ.Enabled = true;
+            splitOption = "email";
+            grpDateRange.Enabled = true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitbymail_CheckedChanged(object sender, EventArgs e)
         {
-            yviypQUhw = "maildataspilt";
-            bVxbYOy9SJ.Enabled = false;
+            splitOption = "maildataspilt";
+            grpDateRange.Enabled = false;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitbyTask_CheckedChanged(object sender, EventArgs e)
         {
-            yviypQUhw = "taskdataspilt";
-            bVxbYOy9SJ.Enabled = false;
+            splitOption = "taskdataspilt";
+            grpDateRange.Enabled = false;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitBYContact_CheckedChanged(object sender, EventArgs e)
         {
-            yviypQUhw = "contactdataspilt";
-            bVxbYOy9SJ.Enabled = false;
+            splitOption = "contactdataspilt";
+            grpDateRange.Enabled = false;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitByNotes_CheckedChanged(object sender, EventArgs e)
         {
-            yviypQUhw = "notesdataspilt";
-            bVxbYOy9SJ.Enabled = false;
+            splitOption = "notesdataspilt";
+            grpDateRange.Enabled = false;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitByFolder_CheckedChanged(object sender, EventArgs e)
         {
-            yviypQUhw = "foldersplitting";
-            bVxbYOy9SJ.Enabled = false;
-            if (YKwbrUTvMQ.Checked)
+            splitOption = "foldersplitting";
+            grpDateRange.Enabled = false;
+            if (rbYes.Checked)
             {
-                lVvbt7IBnk.Enabled = true;
+                grpSplitSize.Enabled = true;
             }
             else
             {
-                lVvbt7IBnk.Enabled = false;
+                grpSplitSize.Enabled = false;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -410,15 +410,15 @@ namespace GardeLin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitByNone_CheckedChanged(object sender, EventArgs e)
         {
-            yviypQUhw = "nosplitting";
-            bVxbYOy9SJ.Enabled = false;
+            splitOption = "nosplitting";
+            grpDateRange.Enabled = false;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitByYear_CheckedChanged(object sender, EventArgs e)
         {
-            yviypQUhw = "yearbasedsplitting";
-            bVxbYOy9SJ.Enabled = false;
+            splitOption = "yearbasedsplitting";
+            grpDateRange.Enabled = false;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -426,18 +426,18 @@ namespace GardeLin
         {
             try
             {
-                if (Ww1bRG7LYj.Text != "" && Convert.ToInt32(Ww1bRG7LYj.Text) < 0)
+                if (cmnudnoNumber.Text != "" && Convert.ToInt32(cmnudnoNumber.Text) < 0)
                 {
                     MessageBox.Show("Please enter a valid number value or select value from the drop down.", "Attention!");
-                    Ww1bRG7LYj.Text = "5000";
-                    Ww1bRG7LYj.Focus();
+                    cmnudnoNumber.Text = "5000";
+                    cmnudnoNumber.Focus();
                 }
             }
             catch
             {
                 MessageBox.Show("Please enter a valid number value or select value from the drop down.", "Attention!");
-                Ww1bRG7LYj.Text = "5000";
-                Ww1bRG7LYj.Focus();
+                cmnudnoNumber.Text = "5000";
+                cmnudnoNumber.Focus();
             }
 
         }
@@ -457,8 +457,8 @@ namespace GardeLin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbSplitByYearMonth_CheckedChanged_1(object sender, EventArgs e)
         {
-            yviypQUhw = "yearmonthbasedsplitting";
-            bVxbYOy9SJ.Enabled = false;
+            splitOption = "yearmonthbasedsplitting";
+            grpDateRange.Enabled = false;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OLVExportoption_ItemChecked(object sender, ItemCheckedEventArgs e)
@@ -469,45 +469,45 @@ namespace GardeLin
 
             //if the item was just checked (and wasn't checked previously), then make sure that all other items are unchecked
             if (e.Item.Checked) {
-                CKAbX2Da75.SelectedItem = itemAsOlvListItem;
-                ArrayList items = ObjectListView.EnumerableToArray(CKAbX2Da75.Objects, true);
+                OLVExportoption.SelectedItem = itemAsOlvListItem;
+                ArrayList items = ObjectListView.EnumerableToArray(OLVExportoption.Objects, true);
                 items.Remove(itemAsOlvListItem.RowObject);
-                CKAbX2Da75.UncheckObjects(items);
+                OLVExportoption.UncheckObjects(items);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OLVExportoption_SelectedIndexChanged(object sender, EventArgs e)
         {
-            OLVListItem itemAsOlvListItem = CKAbX2Da75.SelectedItem;
+            OLVListItem itemAsOlvListItem = OLVExportoption.SelectedItem;
             if(itemAsOlvListItem != null)
             {
                 itemAsOlvListItem.Checked = true;
-                ArrayList items = ObjectListView.EnumerableToArray(CKAbX2Da75.Objects, true);
+                ArrayList items = ObjectListView.EnumerableToArray(OLVExportoption.Objects, true);
                 items.Remove(itemAsOlvListItem.RowObject);
-                CKAbX2Da75.UncheckObjects(items);
+                OLVExportoption.UncheckObjects(items);
             }
                 
-            object selectObject = CKAbX2Da75.SelectedObject;
+            object selectObject = OLVExportoption.SelectedObject;
             if (selectObject == null)
                 return;
             ExportDataOption exportOption = ((ExportDataOption)selectObject);
          
-            yviypQUhw = exportOption.ExportOption.ToLower();
-            if (yviypQUhw == "email")
+            splitOption = exportOption.ExportOption.ToLower();
+            if (splitOption == "email")
             {
-                bVxbYOy9SJ.Enabled = true;
+                grpDateRange.Enabled = true;
             }
             else
-                bVxbYOy9SJ.Enabled = false;
+                grpDateRange.Enabled = false;
         }
         #endregion
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (LHEbDU5yas != null))
+            if (disposing && (components != null))
             {
-                LHEbDU5yas.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

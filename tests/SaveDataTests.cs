@@ -20,7 +20,7 @@ namespace GardeLin.Tests
             string destination = window.Temp.Sub("out" + Guid.NewGuid().ToString("N").Substring(0, 6));
             List<string> shown = window.RunDialog<SaveData>("btnExport_Click", dialog =>
             {
-                Private.Set(dialog, "o0XNRWl8i", destination);
+                Private.Set(dialog, "DestinationDrive", destination);
                 Private.Get<ComboBox>(dialog, "cmbDestinationOptions").SelectedItem = format;
                 if (choose != null)
                     choose(dialog);
@@ -64,7 +64,7 @@ namespace GardeLin.Tests
         {
             using (MainWindow window = new MainWindow(TestOlm.Sample()))
             {
-                string destination = Export(window, ".pst", dialog => Private.Get<CheckBox>(dialog, "USdbWrapyh").Checked = true);
+                string destination = Export(window, ".pst", dialog => Private.Get<CheckBox>(dialog, "chkNumberPstName").Checked = true);
                 Assert.Equal(new[] { "anna_0.pst" }, Directory.GetFiles(destination).Select(Path.GetFileName));
             }
         }
@@ -194,7 +194,7 @@ namespace GardeLin.Tests
                 List<string> shown = window.RunDialog<SaveData>("btnExport_Click", dialog =>
                 {
                     convert = Private.Get<Button>(dialog, "btnConvert");
-                    Private.Set(dialog, "o0XNRWl8i", removed);
+                    Private.Set(dialog, "DestinationDrive", removed);
                     Private.Get<ComboBox>(dialog, "cmbDestinationOptions").SelectedItem = ".pst";
                     Private.Call(dialog, "btnConvert_Click", null, EventArgs.Empty);
                 }, "removed");
@@ -247,18 +247,18 @@ namespace GardeLin.Tests
             {
                 window.RunDialog<SaveData>("btnExport_Click", dialog =>
                 {
-                    TreeView tree = Private.Get<TreeView>(dialog, "vLNbfm59wj");
+                    TreeView tree = Private.Get<TreeView>(dialog, "tvDirectory");
                     Assert.Single(tree.Nodes.Cast<TreeNode>());
-                    BrightIdeasSoftware.ObjectListView options = Private.Get<BrightIdeasSoftware.ObjectListView>(dialog, "CKAbX2Da75");
+                    BrightIdeasSoftware.ObjectListView options = Private.Get<BrightIdeasSoftware.ObjectListView>(dialog, "OLVExportoption");
                     Assert.Equal("Email", ((ExportDataOption)options.SelectedObject).ExportOption);
-                    GroupBox dateRange = Private.Get<GroupBox>(dialog, "bVxbYOy9SJ");
+                    GroupBox dateRange = Private.Get<GroupBox>(dialog, "grpDateRange");
                     options.SelectedIndex = 1;
                     Assert.False(dateRange.Enabled);
                     Assert.Equal(new object[] { options.Objects.Cast<object>().ElementAt(1) }, options.CheckedObjects.Cast<object>());
                     options.SelectedIndex = 0;
                     Assert.True(dateRange.Enabled);
 
-                    ComboBox splitSize = Private.Get<ComboBox>(dialog, "Ww1bRG7LYj");
+                    ComboBox splitSize = Private.Get<ComboBox>(dialog, "cmnudnoNumber");
                     splitSize.Text = "-12";
                     Private.Call(dialog, "cmnudnoNumber_KeyPress", null, EventArgs.Empty);
                     Assert.Equal("5000", splitSize.Text);
