@@ -22,7 +22,7 @@ namespace GardeLin
         private void olvItems_SelectedIndexChanged(object sender, EventArgs e)
         {
             olmReader.SetFolderInfoListEx(olmfolderInfo);
-            olmReader.DisposeAll(zipfile);
+            olmReader.DeletePreviewFiles(zipfile);
             object o = this.olvItems.SelectedObject;
             if (o == null)
             {
@@ -356,7 +356,7 @@ namespace GardeLin
                     sEventKeyVal = Strings.Instance.Get(19776);
                     if (!string.IsNullOrEmpty(apptInfoData.OPFCalendarEventCopyDescription))
                     {
-                        sEventKeyVal += olmReader.MyChecking(apptInfoData.OPFCalendarEventCopyDescription);
+                        sEventKeyVal += olmReader.GetPreviewHtml(apptInfoData.OPFCalendarEventCopyDescription);
                         sEventKeyVal += Strings.Instance.Get(18734);
                         summary.Append(sEventKeyVal); summary.AppendLine();
                     }

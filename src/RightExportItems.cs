@@ -48,7 +48,7 @@ namespace GardeLin
         ThreadStart start;
         FolderInfo rootobj;
         PersonalStorage storeinfo;
-        OutlookConvertorLib.OlmConvertor CatchData;
+        OutlookConvertorLib.OlmConvertor olmReader;
         int CancelFlag;
         #endregion
 
@@ -180,11 +180,11 @@ namespace GardeLin
                                     {
                                         if (CancelFlag == 1) break;
                                         ArchiveFileInfo fileInfo = FileList[j];
-                                        OLMMessageInfo TempMessage = CatchData.ReadMapiInformation(fileInfo, fileInfo.FileName);
+                                        OLMMessageInfo TempMessage = olmReader.ReadMapiInformation(fileInfo, fileInfo.FileName);
                                         if (TempMessage.messagetype == "message")
                                         {
                                             if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                            MapiMessage message = CatchData.ConvertMessage(TempMessage);
+                                            MapiMessage message = olmReader.ConvertMessage(TempMessage);
                                             rootobj.AddMessage(message);
                                             i++;
                                             if (lblinfo.InvokeRequired)
@@ -222,7 +222,7 @@ namespace GardeLin
                                                 foreach (ContactInfoData ContactInfo in TempMessage.ContactInfo)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    Aspose.Email.Mapi.MapiContact message = CatchData.ConvertToVCard(ContactInfo);
+                                                    Aspose.Email.Mapi.MapiContact message = olmReader.ConvertToVCard(ContactInfo);
                                                     rootobj.AddMapiMessageItem(message);
                                                     i++;
                                                     if (progressBar2.InvokeRequired)
@@ -251,7 +251,7 @@ namespace GardeLin
                                                 foreach (AppointmentInfoData appointment in TempMessage.appointmentList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    Aspose.Email.Mapi.MapiCalendar message = CatchData.ConvertToaspose(appointment);
+                                                    Aspose.Email.Mapi.MapiCalendar message = olmReader.ConvertToCalendar(appointment);
                                                     rootobj.AddMapiMessageItem(message);
                                                     i++;
                                                     if (progressBar2.InvokeRequired)
@@ -280,7 +280,7 @@ namespace GardeLin
                                                 foreach (TaskInfoData tasklist in TempMessage.taskList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    var message = CatchData.ConvertToTask(tasklist);
+                                                    var message = olmReader.ConvertToTask(tasklist);
                                                     rootobj.AddMapiMessageItem(message);
                                                     i++;
                                                     if (progressBar2.InvokeRequired)
@@ -309,7 +309,7 @@ namespace GardeLin
                                                 foreach (NoteInfoData notelist in TempMessage.noteList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    var message = CatchData.ConvertToNote(notelist);
+                                                    var message = olmReader.ConvertToNote(notelist);
                                                     rootobj.AddMapiMessageItem(message);
                                                     i++;
                                                     if (progressBar2.InvokeRequired)
@@ -394,14 +394,14 @@ namespace GardeLin
                                     {
                                         if (CancelFlag == 1) break;
                                         ArchiveFileInfo fileInfo = FileList[j];
-                                        OLMMessageInfo TempMessage = CatchData.ReadMapiInformation(fileInfo, fileInfo.FileName);                                       
+                                        OLMMessageInfo TempMessage = olmReader.ReadMapiInformation(fileInfo, fileInfo.FileName);                                       
                                         if (TempMessage.messagetype == "message")
                                         {                                            
                                             MapiMessage message;
 
                                             if (SoftwareAs.ToLower() != "scan" && i > 29) break;
 
-                                            message = CatchData.ConvertMessage(TempMessage);
+                                            message = olmReader.ConvertMessage(TempMessage);
                                             if (SelectedExtension == "MSG")
                                             {
                                                 message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg");
@@ -467,7 +467,7 @@ namespace GardeLin
                                                     
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
 
-                                                    Aspose.Email.Mapi.MapiContact message = CatchData.ConvertToVCard(ContactInfo);
+                                                    Aspose.Email.Mapi.MapiContact message = olmReader.ConvertToVCard(ContactInfo);
                                                     if (SelectedExtension == "MSG")
                                                     {
                                                         message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg", ContactSaveFormat.Msg);
@@ -509,7 +509,7 @@ namespace GardeLin
                                                 foreach (AppointmentInfoData appointment in TempMessage.appointmentList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    Aspose.Email.Mapi.MapiCalendar message = CatchData.ConvertToaspose(appointment);
+                                                    Aspose.Email.Mapi.MapiCalendar message = olmReader.ConvertToCalendar(appointment);
                                                     if (SelectedExtension == "MSG")
                                                     {
                                                         message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg", AppointmentSaveFormat.Msg);
@@ -551,7 +551,7 @@ namespace GardeLin
                                                 foreach (TaskInfoData tasklist in TempMessage.taskList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    var message = CatchData.ConvertToTask(tasklist);
+                                                    var message = olmReader.ConvertToTask(tasklist);
                                                     if (SelectedExtension == "MSG")
                                                     {
                                                         message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg", TaskSaveFormat.Msg);
@@ -588,7 +588,7 @@ namespace GardeLin
                                                 foreach (NoteInfoData notelist in TempMessage.noteList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
-                                                    var message = CatchData.ConvertToNote(notelist);
+                                                    var message = olmReader.ConvertToNote(notelist);
                                                     if (SelectedExtension == "MSG")
                                                     {
                                                         message.Save(extractFolder + "\\" + (fileNo++).ToString() + ".msg", NoteSaveFormat.Msg);
@@ -698,7 +698,7 @@ namespace GardeLin
                                     {
                                         if (CancelFlag == 1) break;
                                         ArchiveFileInfo fileInfo = FileList[j];
-                                        OLMMessageInfo TempMessage = CatchData.ReadMapiInformation(fileInfo, fileInfo.FileName);
+                                        OLMMessageInfo TempMessage = olmReader.ReadMapiInformation(fileInfo, fileInfo.FileName);
 
                                         if (TempMessage.messagetype == "message")
                                         {
@@ -706,7 +706,7 @@ namespace GardeLin
                                         
                                             try
                                             {
-                                                MapiMessage message = CatchData.ConvertMessage(TempMessage);
+                                                MapiMessage message = olmReader.ConvertMessage(TempMessage);
                                            
                                                 string rootDir = tempPath + "\\" + i.ToString() + ".eml";
 
@@ -1282,11 +1282,11 @@ namespace GardeLin
                 }
             }
             ExportItemIndex = ExportItems;
-            CatchData = new OutlookConvertorLib.OlmConvertor();
-            CatchData.SetTempPath(tempPath);
-            CatchData.SetFileInfoListEx(olmfileInfo);
-            CatchData.SetFolderInfoListEx(olmfolderInfo);
-            CatchData.SetZipFile(zipfile);
+            olmReader = new OutlookConvertorLib.OlmConvertor();
+            olmReader.SetTempPath(tempPath);
+            olmReader.SetFileInfoListEx(olmfileInfo);
+            olmReader.SetFolderInfoListEx(olmfolderInfo);
+            olmReader.SetZipFile(zipfile);
         }
         public string tempPath { get; set; }
 

@@ -236,7 +236,7 @@ namespace GardeLin
                                                             }
                                                             else
                                                             {
-                                                                MapiCalendar Msg = olmReader.ConvertToaspose(clsVariable);
+                                                                MapiCalendar Msg = olmReader.ConvertToCalendar(clsVariable);
                                                                 pst.AddMapiMessageItem(Msg);
                                                                 i++;
                                                                 if (LBLCurrentEvent.InvokeRequired)
@@ -542,7 +542,7 @@ namespace GardeLin
                                                             }
                                                             else
                                                             {
-                                                                MapiCalendar Msg = olmReader.ConvertToaspose(clsVariable);
+                                                                MapiCalendar Msg = olmReader.ConvertToCalendar(clsVariable);
                                                                 if (DestinationOptions == ".msg")
                                                                 {
                                                                     Msg.Save(orgpath + "\\" + fileNo++ + ".msg", Aspose.Email.Calendar.AppointmentSaveFormat.Msg);

@@ -63,7 +63,7 @@ namespace GardeLin.Tests
 
             OLMMessageInfo calendar = Read(TestOlm.Sample(), "Calendar.xml", out reader);
             Assert.Equal("appointment", calendar.messagetype);
-            MapiCalendar review = reader.ConvertToaspose(calendar.appointmentList.Single());
+            MapiCalendar review = reader.ConvertToCalendar(calendar.appointmentList.Single());
             Assert.Equal("Design review", review.Subject);
             Assert.Equal("Room 4", review.Location);
             Assert.Equal(new System.DateTime(2024, 5, 2, 14, 30, 0), review.EndDate);

@@ -194,7 +194,7 @@ namespace OutlookConvertorLib
 			return contact;
 		}
 
-		public MapiCalendar ConvertToaspose(AppointmentInfoData data)
+		public MapiCalendar ConvertToCalendar(AppointmentInfoData data)
 		{
 			MapiCalendar calendar = new MapiCalendar();
 			calendar.Subject = data.OPFCalendarEventCopySummary ?? "";
@@ -257,7 +257,7 @@ namespace OutlookConvertorLib
 		/// An HTML calendar description made fit to go inside a preview page: the inner HTML of its body,
 		/// without head, style and script parts nor html/body tags. Plain text comes back unchanged; null gives "".
 		/// </summary>
-		public string MyChecking(string html)
+		public string GetPreviewHtml(string html)
 		{
 			if (html == null)
 				return "";
@@ -273,7 +273,7 @@ namespace OutlookConvertorLib
 		/// Deletes the files the previous preview left in the temp folder (only the files right in it;
 		/// files in use stay). The archive and the entry lists are left as they are: the program keeps reading them.
 		/// </summary>
-		public void DisposeAll(SevenZipExtractor zip)
+		public void DeletePreviewFiles(SevenZipExtractor zip)
 		{
 			if (string.IsNullOrEmpty(tempPath) || !Directory.Exists(tempPath))
 				return;
