@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace GardeLin
 {
@@ -256,12 +255,10 @@ namespace GardeLin
 
         public List<OLMEmailAddress> OPFContactCopyDefaultEmailAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyDefaultEmailAddress_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyDefaultEmailAddress_ = value;
@@ -270,12 +267,10 @@ namespace GardeLin
 
         public List<OLMEmailAddress> OPFContactCopyDefaultIMAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyDefaultIMAddress_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyDefaultIMAddress_ = value;
@@ -284,12 +279,10 @@ namespace GardeLin
 
         public List<OLMEmailAddress> OPFContactCopyEmailAddressList
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyEmailAddressList_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyEmailAddressList_ = value;
@@ -298,12 +291,10 @@ namespace GardeLin
 
         public List<OLMEmailAddress> OPFContactCopyEmailAddressList1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyEmailAddressList1_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyEmailAddressList1_ = value;
@@ -312,12 +303,10 @@ namespace GardeLin
 
         public List<OLMEmailAddress> OPFContactCopyEmailAddressList2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyEmailAddressList2_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyEmailAddressList2_ = value;
@@ -326,12 +315,10 @@ namespace GardeLin
 
         public List<OLMEmailAddress> OPFContactCopyIMAddressList
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyIMAddressList_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyIMAddressList_ = value;
@@ -340,12 +327,10 @@ namespace GardeLin
 
         public string OPFContactCopyDueDateTime
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyDueDateTime_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyDueDateTime_ = value;
@@ -354,12 +339,10 @@ namespace GardeLin
 
         public string OPFContactCopyStartDateTime
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyStartDateTime_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyStartDateTime_ = value;
@@ -368,12 +351,10 @@ namespace GardeLin
 
         public string OPFContactCopyAnniversary
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyAnniversary_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyAnniversary_ = value;
@@ -382,12 +363,10 @@ namespace GardeLin
 
         public string OPFContactCopyAssistantPhone
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyAssistantPhone_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyAssistantPhone_ = value;
@@ -396,12 +375,10 @@ namespace GardeLin
 
         public string OPFContactCopyAstrologySign
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyAstrologySign_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyAstrologySign_ = value;
@@ -410,12 +387,10 @@ namespace GardeLin
 
         public string OPFContactCopyBloodType
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBloodType_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBloodType_ = value;
@@ -424,12 +399,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessFax
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessFax_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessFax_ = value;
@@ -438,12 +411,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessHomePage
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessHomePage_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessHomePage_ = value;
@@ -452,12 +423,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessPhone2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessPhone2_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessPhone2_ = value;
@@ -466,12 +435,10 @@ namespace GardeLin
 
         public string OPFContactCanDelete
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCanDelete_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCanDelete_ = value;
@@ -480,12 +447,10 @@ namespace GardeLin
 
         public string OPFContactCanEdit
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCanEdit_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCanEdit_ = value;
@@ -494,12 +459,10 @@ namespace GardeLin
 
         public string OPFContactCopyAge
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyAge_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyAge_ = value;
@@ -508,12 +471,10 @@ namespace GardeLin
 
         public string OPFContactCopyBirthday
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBirthday_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBirthday_ = value;
@@ -522,12 +483,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessCity
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessCity_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessCity_ = value;
@@ -536,12 +495,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessCompany
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessCompany_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessCompany_ = value;
@@ -550,12 +507,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessPhone
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessPhone_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessPhone_ = value;
@@ -564,12 +519,10 @@ namespace GardeLin
 
         public string OPFContactCopyCellPhone
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCellPhone_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCellPhone_ = value;
@@ -578,12 +531,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessCountry
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessCountry_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessCountry_ = value;
@@ -592,12 +543,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessDepartment
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessDepartment_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessDepartment_ = value;
@@ -606,12 +555,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessOffice
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessOffice_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessOffice_ = value;
@@ -620,12 +567,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessState
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessState_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessState_ = value;
@@ -634,12 +579,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessStreetAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessStreetAddress_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessStreetAddress_ = value;
@@ -648,12 +591,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessTitle
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessTitle_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessTitle_ = value;
@@ -662,12 +603,10 @@ namespace GardeLin
 
         public string OPFContactCopyBusinessZip
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyBusinessZip_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyBusinessZip_ = value;
@@ -676,12 +615,10 @@ namespace GardeLin
 
         public string OPFContactCopyContactImage
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyContactImage_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyContactImage_ = value;
@@ -690,12 +627,10 @@ namespace GardeLin
 
         public string OPFContactCopyDisplayName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyDisplayName_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyDisplayName_ = value;
@@ -704,12 +639,10 @@ namespace GardeLin
 
         public string OPFContactCopyFirstName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyFirstName_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyFirstName_ = value;
@@ -718,12 +651,10 @@ namespace GardeLin
 
         public string OPFContactCopyLastName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyLastName_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyLastName_ = value;
@@ -732,12 +663,10 @@ namespace GardeLin
 
         public string OPFContactCopyModDate
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyModDate_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyModDate_ = value;
@@ -746,12 +675,10 @@ namespace GardeLin
 
         public string OPFContactCopyNotes
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyNotes_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyNotes_ = value;
@@ -760,12 +687,10 @@ namespace GardeLin
 
         public string OPFContactCopyNotesPlain
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyNotesPlain_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyNotesPlain_ = value;
@@ -774,12 +699,10 @@ namespace GardeLin
 
         public string OPFContactGetFlagStatus
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactGetFlagStatus_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactGetFlagStatus_ = value;
@@ -788,12 +711,10 @@ namespace GardeLin
 
         public string OPFContactIsJapaneseContact
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactIsJapaneseContact_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactIsJapaneseContact_ = value;
@@ -802,12 +723,10 @@ namespace GardeLin
 
         public string OPFContactType
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactType_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactType_ = value;
@@ -816,12 +735,10 @@ namespace GardeLin
 
         public string OPFContactCopyHomeCity
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyHomeCity_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyHomeCity_ = value;
@@ -830,12 +747,10 @@ namespace GardeLin
 
         public string OPFContactCopyHomeCountry
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyHomeCountry_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyHomeCountry_ = value;
@@ -844,12 +759,10 @@ namespace GardeLin
 
         public string OPFContactCopyHomeState
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyHomeState_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyHomeState_ = value;
@@ -858,12 +771,10 @@ namespace GardeLin
 
         public string OPFContactCopyHomeStreetAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyHomeStreetAddress_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyHomeStreetAddress_ = value;
@@ -872,12 +783,10 @@ namespace GardeLin
 
         public string OPFContactCopyHomeZip
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyHomeZip_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyHomeZip_ = value;
@@ -886,12 +795,10 @@ namespace GardeLin
 
         public string OPFContactCopyChildren
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyChildren_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyChildren_ = value;
@@ -900,12 +807,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustom1Data
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustom1Data_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustom1Data_ = value;
@@ -914,12 +819,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustom2Data
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustom2Data_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustom2Data_ = value;
@@ -928,12 +831,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustom3Data
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustom3Data_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustom3Data_ = value;
@@ -942,12 +843,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustom4Data
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustom4Data_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustom4Data_ = value;
@@ -956,12 +855,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustom5Data
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustom5Data_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustom5Data_ = value;
@@ -970,12 +867,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustomDate1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustomDate1_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustomDate1_ = value;
@@ -984,12 +879,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustomDate2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustomDate2_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustomDate2_ = value;
@@ -998,12 +891,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustomDate3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustomDate3_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustomDate3_ = value;
@@ -1012,12 +903,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustomPhone1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustomPhone1_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustomPhone1_ = value;
@@ -1026,12 +915,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustomPhone2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustomPhone2_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustomPhone2_ = value;
@@ -1040,12 +927,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustomPhone3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustomPhone3_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustomPhone3_ = value;
@@ -1054,12 +939,10 @@ namespace GardeLin
 
         public string OPFContactCopyCustomPhone4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyCustomPhone4_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyCustomPhone4_ = value;
@@ -1068,12 +951,10 @@ namespace GardeLin
 
         public string OPFContactCopyFuriganaChildrensNames
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyFuriganaChildrensNames_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyFuriganaChildrensNames_ = value;
@@ -1082,12 +963,10 @@ namespace GardeLin
 
         public string OPFContactCopyHomeFax
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyHomeFax_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyHomeFax_ = value;
@@ -1096,12 +975,10 @@ namespace GardeLin
 
         public string OPFContactCopyHomePhone
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyHomePhone_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyHomePhone_ = value;
@@ -1110,12 +987,10 @@ namespace GardeLin
 
         public string OPFContactCopyHomePhone2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyHomePhone2_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyHomePhone2_ = value;
@@ -1124,12 +999,10 @@ namespace GardeLin
 
         public string OPFContactCopyHomeWebPage
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyHomeWebPage_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyHomeWebPage_ = value;
@@ -1138,12 +1011,10 @@ namespace GardeLin
 
         public string OPFContactCopyInterests
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyInterests_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyInterests_ = value;
@@ -1152,12 +1023,10 @@ namespace GardeLin
 
         public string OPFContactCopyMiddleName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyMiddleName_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyMiddleName_ = value;
@@ -1166,12 +1035,10 @@ namespace GardeLin
 
         public string OPFContactCopyNickName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyNickName_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyNickName_ = value;
@@ -1180,12 +1047,10 @@ namespace GardeLin
 
         public string OPFContactCopyOtherCity
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyOtherCity_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyOtherCity_ = value;
@@ -1194,12 +1059,10 @@ namespace GardeLin
 
         public string OPFContactCopyOtherCountry
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyOtherCountry_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyOtherCountry_ = value;
@@ -1208,12 +1071,10 @@ namespace GardeLin
 
         public string OPFContactCopyOtherFax
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyOtherFax_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyOtherFax_ = value;
@@ -1222,12 +1083,10 @@ namespace GardeLin
 
         public string OPFContactCopyOtherPhone
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyOtherPhone_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyOtherPhone_ = value;
@@ -1236,12 +1095,10 @@ namespace GardeLin
 
         public string OPFContactCopyOtherState
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyOtherState_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyOtherState_ = value;
@@ -1250,12 +1107,10 @@ namespace GardeLin
 
         public string OPFContactCopyOtherStreetAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyOtherStreetAddress_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyOtherStreetAddress_ = value;
@@ -1264,12 +1119,10 @@ namespace GardeLin
 
         public string OPFContactCopyOtherZip
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyOtherZip_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyOtherZip_ = value;
@@ -1278,12 +1131,10 @@ namespace GardeLin
 
         public string OPFContactCopyPager
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyPager_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyPager_ = value;
@@ -1292,12 +1143,10 @@ namespace GardeLin
 
         public string OPFContactCopyRadioPhone
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyRadioPhone_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyRadioPhone_ = value;
@@ -1306,12 +1155,10 @@ namespace GardeLin
 
         public string OPFContactCopySetNameSuffix
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopySetNameSuffix_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopySetNameSuffix_ = value;
@@ -1320,12 +1167,10 @@ namespace GardeLin
 
         public string OPFContactCopySpousesName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopySpousesName_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopySpousesName_ = value;
@@ -1334,12 +1179,10 @@ namespace GardeLin
 
         public string OPFContactCopyTitle
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCopyTitle_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCopyTitle_ = value;
@@ -1348,12 +1191,10 @@ namespace GardeLin
 
         public string OPFContactCustomData5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCustomData5_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCustomData5_ = value;
@@ -1362,12 +1203,10 @@ namespace GardeLin
 
         public string OPFContactCustomData6
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCustomData6_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCustomData6_ = value;
@@ -1376,12 +1215,10 @@ namespace GardeLin
 
         public string OPFContactCustomData7
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCustomData7_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCustomData7_ = value;
@@ -1390,12 +1227,10 @@ namespace GardeLin
 
         public string OPFContactCustomData8
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactCustomData8_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactCustomData8_ = value;
@@ -1404,19 +1239,16 @@ namespace GardeLin
 
         public string OPFContactMainPhone
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
             	return this.OPFContactMainPhone_;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
             	this.OPFContactMainPhone_ = value;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ContactInfoData()
         {
         }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Text;
 using System.IO;
 using System.Security.Cryptography;
-using System.Runtime.CompilerServices;
 using Microsoft.Win32;
 using System.Xml;
 using MRG.Controls.UI;
@@ -16,7 +15,6 @@ namespace GardeLin
 {
     public partial class Form1 : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveAsOPFContact(clsMessageHeader clsMessageHeader)
         {
             ContactInfoData objCont = clsMessageHeader.contactInfoData;

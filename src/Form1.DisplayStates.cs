@@ -19,12 +19,6 @@ namespace GardeLin
 
 			public Form1 form;
 
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			public SubjectDisplayState()
-			{
-			}
-
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public void ShowSubject()
 			{
 				form.lblStatus.Text = msg.szSubject;
@@ -39,12 +33,6 @@ namespace GardeLin
 
 			public Form1 form;
 
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			public AttachmentDisplayState()
-			{
-			}
-
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public void AddAttachmentItem()
 			{
 				form.lvAttachments.Items.Add(attachmentName, form.fileIcons.AddFileIcon(destinationPath));

@@ -7,7 +7,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -21,7 +20,6 @@ namespace GardeLin
     {
         #region Olm
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadOlmFile_DoWork(object sender, DoWorkEventArgs e)
         {
             Form1.LoadOlmState loadState = new Form1.LoadOlmState();
@@ -80,7 +78,6 @@ namespace GardeLin
             MessageBox.Show(Strings.Instance.Get(12462), this.pd.pd_title);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadOlmFile(string fileName, TreeNode rootNode)
         {
             this.OLMFile(fileName);
@@ -90,7 +87,6 @@ namespace GardeLin
             this.olmLoaded = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsOS64Bit()
         {
             if (IntPtr.Size == 8)
@@ -101,7 +97,6 @@ namespace GardeLin
                 return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static Form1.IsWow64ProcessDelegate GetIsWow64ProcessDelegate()
         {
             IntPtr hModule = Form1.LoadLibrary(Strings.Instance.Get(12548));
@@ -114,7 +109,6 @@ namespace GardeLin
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsWow64Process()
         {
             Form1.IsWow64ProcessDelegate isWow64Process = Form1.GetIsWow64ProcessDelegate();
@@ -126,7 +120,6 @@ namespace GardeLin
             return Wow64Process;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void OLMFile(string filename)
         {
             try
@@ -153,7 +146,6 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReadOLMFile()
         {
             try
@@ -210,7 +202,6 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ExtractFolderInfo(TreeNode RootNode)
         {
             foreach (OLMFolderInfo olmFolderInfo in this.olmfolderInfo)
@@ -225,7 +216,6 @@ namespace GardeLin
             }
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddFolderPath(TreeNode rootNode, string folderPath, char pathSeparator, OLMFolderInfo folderInfo)
         {
             Form1.FolderPathState pathState = new Form1.FolderPathState();
@@ -285,7 +275,6 @@ namespace GardeLin
             }
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetFolderImageIndex(string folderName, string folderPath)
         {
             int num = 0;
@@ -314,7 +303,6 @@ namespace GardeLin
             return num;
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetFolderType(string folderName)
         {
             string str = Strings.Instance.Get(2084);
@@ -345,7 +333,6 @@ namespace GardeLin
             return str;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyEmailLicense()
         {
             try
@@ -365,7 +352,6 @@ namespace GardeLin
         }
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BrowseOlmFile_Click(object sender, EventArgs e)
         {
             try
@@ -421,7 +407,6 @@ namespace GardeLin
             }
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FolderTree_AfterCheck(object sender, TreeViewEventArgs e)
         {
             this.FolderTree.Invoke(new MethodInvoker(this.BeginTreeUpdate));

@@ -5,20 +5,17 @@ using GardeLin.Res;
 using System.IO;
 using System.Text;
 using MarkupConverter;
-using System.Runtime.CompilerServices;
 
 namespace GardeLin
 {
     public partial class Form1 : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string ConvertRtfToHtml(string reminderTimeStr)
         {
             MarkupConverter1 converter = new MarkupConverter1();
             return converter.ConvertRtfToHtml(reminderTimeStr);         
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void olvItems_SelectedIndexChanged(object sender, EventArgs e)
         {
             olmReader.SetFolderInfoListEx(olmfolderInfo);
@@ -52,7 +49,6 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void loadNoteEvent(clsMessageHeader mh)
         {
             NoteInfoData noteInfoData = mh.noteInfoData;
@@ -102,7 +98,6 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void loadTaskEvent(clsMessageHeader mh)
         {
             TaskInfoData taskInfoData = mh.taskInfoData;
@@ -187,7 +182,6 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void loadCalendarEvent(clsMessageHeader mh)
         {
             AppointmentInfoData apptInfoData = mh.appointmentInfoData;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -106,7 +105,6 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowOlmLoaded()
         {
             this.progressBar.Value = 0;
@@ -118,14 +116,12 @@ namespace GardeLin
         }
 
         // Before a new OLM: the folder tree is emptied,
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearFolderTree()
         {
             this.FolderTree.Nodes.Clear();
         }
 
         // the lists behind it are new and the previous archive is closed,
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ResetArchive()
         {
             this.olmfileInfo = new List<OLMFileInfo>();
@@ -138,7 +134,6 @@ namespace GardeLin
         }
 
         // and the item list, its files and the attachments are cleared.
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearItemList()
         {
             this.FileList = new List<ArchiveFileInfo>();
@@ -146,7 +141,6 @@ namespace GardeLin
             this.lvAttachments.Items.Clear();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void EraseDirectory(string path, bool recursive)
         {
             try
@@ -159,20 +153,17 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BeginTreeUpdate()
         {
             this.FolderTree.BeginUpdate();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void EndTreeUpdate()
         {
             this.FolderTree.EndUpdate();
         }
 
         // Checks or unchecks every folder below the node.
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckChildNodes(TreeNode treeNode, bool nodeChecked)
         {
             foreach (TreeNode node in treeNode.Nodes)
@@ -183,32 +174,27 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string bnqwEWdpXh(string text)
         {
             return Encoding.UTF8.GetString(Convert.FromBase64String(text));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string AYHwA0jylc(string text)
         {
             return Encoding.UTF8.GetString(Convert.FromBase64String(text));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void loadAppointment(clsMessageHeader mh)
         {
             this.loadCalendarEvent(mh);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void loadTask(clsMessageHeader mh)
         {
             this.loadTaskEvent(mh);
         }
 
         // Selecting a folder lists its items: row n is FileList[n], the files handed to RightExportItems.
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FolderTree_AfterSelect(object sender, TreeViewEventArgs e)
         {
             List<clsMessageHeader> rows = new List<clsMessageHeader>();
@@ -230,7 +216,6 @@ namespace GardeLin
         }
 
         // A file holding several items (contacts, calendar, tasks, notes) shows its first item.
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private clsMessageHeader GetMessageHeader(OLMMessageInfo info)
         {
             clsMessageHeader mh = new clsMessageHeader();
@@ -268,7 +253,6 @@ namespace GardeLin
             return mh;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExport_Click(object sender, EventArgs e)
         {
             if (this.zipfile == null)
@@ -286,7 +270,6 @@ namespace GardeLin
             saveData.ShowDialog(this);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExportItems_Click(object sender, EventArgs e)
         {
             if (this.zipfile == null || this.FolderTree.SelectedNode == null)
@@ -315,7 +298,6 @@ namespace GardeLin
 
         public readonly ImageList ImageList = new ImageList();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int AddFileIcon(string path)
         {
             string extension = Path.GetExtension(path).ToLowerInvariant();

@@ -1,7 +1,6 @@
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.IO.Compression;
 using System.Security.Cryptography;
@@ -13,18 +12,15 @@ namespace GardeLin
 {
     public partial class SaveData : System.Windows.Forms.Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void BeginTreeUpdate()
         {
             this.tvDirectory.BeginUpdate();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void EndTreeUpdate()
         {
             this.tvDirectory.EndUpdate();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ResetControls()
         {
             this.grpSplit.Enabled = true;

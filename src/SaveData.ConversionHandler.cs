@@ -7,7 +7,6 @@ using System.Security.AccessControl;
 using System.Text;
 using System.IO;
 using System.Management;
-using System.Runtime.CompilerServices;
 using MRG.Controls.UI;
 using System.Xml.Linq;
 
@@ -16,7 +15,6 @@ namespace GardeLin
     public partial class SaveData : Form
     {
         // Convert html to text
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ConvertHtmlToText(string source)
         {
             var result = source
@@ -181,20 +179,17 @@ namespace GardeLin
         }
 
         // Exclude all special character from data
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string RemoveSpecialCharacters(string str)
         {
             return Regex.Replace(str, "[^a-zA-Z0-9_]+", "", RegexOptions.Compiled);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string DecodeBase64(string encodedText)
         {
             byte[] decodedBytes = System.Convert.FromBase64String(encodedText);
             return System.Text.Encoding.UTF8.GetString(decodedBytes);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetFirstItemText(object value)
         {
             if (value == null)
@@ -205,7 +200,6 @@ namespace GardeLin
             return ((object[])value)[0].ToString();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TreeNode GetNodeFromPath(TreeNodeCollection nodes, string path)
         {
             TreeNode result = null;
@@ -228,7 +222,6 @@ namespace GardeLin
         }
 
         // Browse Button
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnBrowse_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
@@ -249,7 +242,6 @@ namespace GardeLin
         }
 
         // Method for Create & Get PST Path
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string getPSTPath(string SelectedFolder)
         {
             if (chkNumberPstName.Checked)
@@ -280,7 +272,6 @@ namespace GardeLin
         }
 
         //  "Back" Button	
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnBack_Click(object sender, EventArgs e)
         {
             DialogResult dialogResult = MessageBox.Show("Exporting is still going on do you want to stop the process?", pd.pd_title, MessageBoxButtons.YesNo);
@@ -302,7 +293,6 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveData_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
@@ -318,7 +308,6 @@ namespace GardeLin
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetSourceTypeIndex(string sourceName, string txtfilename)
         {
             int result = 0;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Aspose.Email.Storage.Pst;
@@ -38,13 +37,11 @@ namespace GardeLin
         private List<ExportDataOption> exportOptions = new List<ExportDataOption>();
         private OutlookConvertorLib.OlmConvertor olmReader;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbDestinationOptions_SelectedIndexChanged(object sender, EventArgs e)
         {
             DestinationOptions = cmbDestinationOptions.Text;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnConvert_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(DestinationDrive))
@@ -58,7 +55,6 @@ namespace GardeLin
         }
 
         // A folder is exported when it is checked and so is every folder above it.
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool isParentFolderChecked(TreeNode node)
         {
             if (node.Parent == null || node.Parent.Parent == null)
@@ -66,7 +62,6 @@ namespace GardeLin
             return node.Checked && isParentFolderChecked(node.Parent);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private List<ArchiveFileInfo> GetMsgFiles(string folderPath)
         {
             List<ArchiveFileInfo> files = new List<ArchiveFileInfo>();
@@ -78,7 +73,6 @@ namespace GardeLin
             return files;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool isValidTime(DateTime value, DateTime from, DateTime to)
         {
             return value.Date >= from.Date && value.Date <= to.Date;

@@ -9,12 +9,10 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Runtime.CompilerServices;
 namespace GardeLin
 {
     public partial class SaveData : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void LoadData(object sender, DoWorkEventArgs doWorkEventArgs)
         {
             bool IsDateFilterApply;

@@ -13,7 +13,6 @@ namespace GardeLin
 {
 	public partial class SaveData : Form
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private int GetLength(string text)
 		{
 			int i = 0;
@@ -27,7 +26,6 @@ namespace GardeLin
 			return i;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private string RemoveCharacters(string text)
 		{
 			text = text.Replace(Strings.Instance.Get(1632), "");
@@ -42,7 +40,6 @@ namespace GardeLin
 			return text.Replace(Strings.Instance.Get(1674), string.Empty);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool ByteArrayToFile(string _FileName, byte[] _ByteArray)
 		{
 			bool result;
@@ -62,7 +59,6 @@ namespace GardeLin
 			return result;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private FolderInfo GetOrCreateFolder(string folderPath)
 		{
 			try
@@ -108,7 +104,6 @@ namespace GardeLin
 			return this.currentFolder;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void CreatePST(string Path, string PSTStoreName)
 		{
 			if (this.chkNumberPstName.Checked)
@@ -146,7 +141,6 @@ namespace GardeLin
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void ReleaseStore()
 		{
 			try
@@ -158,7 +152,6 @@ namespace GardeLin
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public string AddFolder(string folderPath, string FolderType)
 		{
 			string[] array = folderPath.Split(new char[]
@@ -252,7 +245,6 @@ namespace GardeLin
 			return this.storeinfo.RootFolder.RetrieveFullPath();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private string CreateMimeFile(string fileName, string reserved, string body, string bodyFormat, string attachments, string from, string to, string cc, string bcc, string date, string subject)
 		{
 			string @in = "";
@@ -517,7 +509,6 @@ namespace GardeLin
 			return fileName;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static string ReadFileText(string path)
 		{
 			string text = "";

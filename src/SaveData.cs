@@ -12,7 +12,6 @@ namespace GardeLin
     public partial class SaveData : Form
     {
         #region User defined method
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void LoadSourceEmails(string foldertype)
         {
             int imageindex = 10;
@@ -272,13 +271,11 @@ namespace GardeLin
         #endregion
 
         #region User Events
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void Export_Click(object sender, EventArgs e)
         {
             splitOption = "email";
@@ -356,39 +353,33 @@ namespace GardeLin
             tvDirectory.ExpandAll();
 
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void Export_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "email";
             grpDateRange.Enabled = true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitbymail_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "maildataspilt";
             grpDateRange.Enabled = false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitbyTask_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "taskdataspilt";
             grpDateRange.Enabled = false;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitBYContact_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "contactdataspilt";
             grpDateRange.Enabled = false;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitByNotes_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "notesdataspilt";
             grpDateRange.Enabled = false;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitByFolder_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "foldersplitting";
@@ -402,26 +393,22 @@ namespace GardeLin
                 grpSplitSize.Enabled = false;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbYes_CheckedChanged(object sender, EventArgs e)
         {
 
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitByNone_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "nosplitting";
             grpDateRange.Enabled = false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void rbSplitByYear_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "yearbasedsplitting";
             grpDateRange.Enabled = false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void cmnudnoNumber_KeyPress(object sender, EventArgs e)
         {
             try
@@ -442,25 +429,21 @@ namespace GardeLin
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void tvDirectory_AfterCheck(object sender, EventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void tvDirectory_NodeMouseClick(object sender, EventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbSplitByYearMonth_CheckedChanged_1(object sender, EventArgs e)
         {
             splitOption = "yearmonthbasedsplitting";
             grpDateRange.Enabled = false;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OLVExportoption_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
             OLVListItem itemAsOlvListItem = e.Item as OLVListItem;
@@ -475,7 +458,6 @@ namespace GardeLin
                 OLVExportoption.UncheckObjects(items);
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OLVExportoption_SelectedIndexChanged(object sender, EventArgs e)
         {
             OLVListItem itemAsOlvListItem = OLVExportoption.SelectedItem;
@@ -502,7 +484,6 @@ namespace GardeLin
         }
         #endregion
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
