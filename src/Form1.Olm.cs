@@ -32,11 +32,10 @@ namespace GardeLin
                 {
                     if (this.FolderTree.InvokeRequired)
                     {
-                        TreeView treeView = this.FolderTree;
                         Form1.LoadingStartState loadingStart = new Form1.LoadingStartState();
                         loadingStart.state = loadState;
                         loadingStart.imageIndex = 0;
-                        treeView.Invoke(new MethodInvoker(loadingStart.ShowLoading));
+                        this.FolderTree.Invoke(new MethodInvoker(loadingStart.ShowLoading));
                     }
                     else
                     {
@@ -135,11 +134,10 @@ namespace GardeLin
             {
                 if (this.FolderTree.InvokeRequired)
                 {
-                    TreeView treeView = this.FolderTree;
                     Form1.ErrorDisplayState errorDisplay = new Form1.ErrorDisplayState();
                     errorDisplay.ex = ex;
                     errorDisplay.form = this;
-                    treeView.Invoke(new MethodInvoker(errorDisplay.ShowError));
+                    this.FolderTree.Invoke(new MethodInvoker(errorDisplay.ShowError));
                 }
                 else
                     this.lblStatus.Text = ex.Message;
@@ -206,11 +204,10 @@ namespace GardeLin
         {
             foreach (OLMFolderInfo olmFolderInfo in this.olmfolderInfo)
             {
-                string str = olmFolderInfo.FolderPath;
-                string path = str.Replace('/', '\\');
-                string path1 = path.Replace(Strings.Instance.Get(12640), "");
-                string path2 = path1.Replace(Strings.Instance.Get(12694), "");
-                string replace = path2.Replace(Strings.Instance.Get(12754), Strings.Instance.Get(1226));
+                string path = olmFolderInfo.FolderPath.Replace('/', '\\');
+                path = path.Replace(Strings.Instance.Get(12640), "");
+                path = path.Replace(Strings.Instance.Get(12694), "");
+                string replace = path.Replace(Strings.Instance.Get(12754), Strings.Instance.Get(1226));
                 olmFolderInfo.FolderTreePath = replace;
                 this.AddFolderPath(RootNode, replace, '\\', olmFolderInfo);
             }
@@ -228,8 +225,7 @@ namespace GardeLin
             pathState.subPathAgg = string.Empty;
             if (this.FolderTree.InvokeRequired)
             {
-                TreeView treeView = this.FolderTree;
-                treeView.Invoke(new MethodInvoker(pathState.AddFolderPath));
+                this.FolderTree.Invoke(new MethodInvoker(pathState.AddFolderPath));
             }
             else
             {
@@ -378,8 +374,8 @@ namespace GardeLin
                     this.FolderTree.Invoke(new MethodInvoker(this.ResetArchive));
                 else
                     this.ResetArchive();
-                if (((Control)this.olvItems).InvokeRequired)
-                    ((Control)this.olvItems).Invoke(new MethodInvoker(this.ClearItemList));
+                if (this.olvItems.InvokeRequired)
+                    this.olvItems.Invoke(new MethodInvoker(this.ClearItemList));
                 else
                     this.ClearItemList();
                 try

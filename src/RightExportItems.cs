@@ -146,7 +146,7 @@ namespace GardeLin
                                 path = path.Replace("sent", "");
                                 path = path.Replace("delete items", "");
                                 AddFolder(path, "");
-                                rootobj = AddFolder(path.ToString());
+                                rootobj = AddFolder(path);
                                 try
                                 {
                                     if (progressBar2.InvokeRequired)
@@ -194,13 +194,13 @@ namespace GardeLin
                                                     progressBar2.Value = i;
                                                     if (message.Subject != null)
                                                     {
-                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                     }
                                                 });
                                             }
                                             else if (message.Subject != null)
                                             {      
-                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                             }
                                         }
                                         else if (TempMessage.messagetype == "contact")
@@ -231,14 +231,14 @@ namespace GardeLin
                                                         {
                                                             progressBar2.Value = i;
                                                             if (message.Subject != null)
-                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                         });
                                                     }
                                                     else
                                                     {
                                                         progressBar2.Value = i;
                                                         if (message.Subject != null)
-                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                     }
                                                 }
                                             }
@@ -260,14 +260,14 @@ namespace GardeLin
                                                         {
                                                             progressBar2.Value = i;
                                                             if (message.Subject != null)
-                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                         });
                                                     }
                                                     else
                                                     {
                                                         progressBar2.Value = i;
                                                         if (message.Subject != null)
-                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                     }
                                                 }
                                             }
@@ -289,14 +289,14 @@ namespace GardeLin
                                                         {
                                                             progressBar2.Value = i;
                                                             if (message.Subject != null)
-                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                         });
                                                     }
                                                     else
                                                     {
                                                         progressBar2.Value = i;
                                                         if (message.Subject != null)
-                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                     }
                                                 }
                                             }
@@ -318,14 +318,14 @@ namespace GardeLin
                                                         {
                                                             progressBar2.Value = i;
                                                             if (message.Subject != null)
-                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                                lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                         });
                                                     }
                                                     else
                                                     {
                                                         progressBar2.Value = i;
                                                         if (message.Subject != null)
-                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                     }
                                                 }
                                             }
@@ -434,7 +434,7 @@ namespace GardeLin
                                                     progressBar2.Value = i;
                                                     if (message.Subject != null)
                                                     {
-                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                     }
                                                 });
                                             }
@@ -442,7 +442,7 @@ namespace GardeLin
                                             {
                                                 if (message.Subject != null)
                                                 {
-                                                    lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                    lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                 }
                                             }
                                         }
@@ -723,7 +723,7 @@ namespace GardeLin
                                                         progressBar2.Value = i;
                                                         if (message.Subject != null)
                                                         {
-                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                            lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                         }
                                                     });
                                                 }
@@ -731,7 +731,7 @@ namespace GardeLin
                                                 {
                                                     if (message.Subject != null)
                                                     {
-                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject.ToString() + "...";
+                                                        lblinfo.Text = "Item in Process:" + i + " | Subject: " + message.Subject + "...";
                                                     }
                                                 }
                                             }
@@ -1100,7 +1100,6 @@ namespace GardeLin
             if (Value == null)
                 return "";
 
-            Type type = Value.GetType();
             return (((Object[])Value)[0]).ToString();
         }
 

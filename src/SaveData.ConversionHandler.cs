@@ -196,7 +196,6 @@ namespace GardeLin
             {
                 return "";
             }
-            value.GetType();
             return ((object[])value)[0].ToString();
         }
 

@@ -68,7 +68,7 @@ namespace GardeLin
                                     if (!_current.FolderPath.Contains("olm_recently_deleted") & !string.IsNullOrEmpty(path))
                                     {
                                         AddFolder(path, "");
-                                        pst = GetOrCreateFolder(path.ToString());
+                                        pst = GetOrCreateFolder(path);
 
                                         try
                                         {
@@ -86,8 +86,7 @@ namespace GardeLin
                                             };
                                             mailFolder = _current.FolderPath;
 
-                                            List<SevenZip.ArchiveFileInfo> MsgFileList = new List<SevenZip.ArchiveFileInfo>();
-                                            MsgFileList = GetMsgFiles(mailFolder);
+                                            List<SevenZip.ArchiveFileInfo> MsgFileList = GetMsgFiles(mailFolder);
                                             int i = 0;
 
                                             if (progBar.InvokeRequired)
@@ -138,12 +137,11 @@ namespace GardeLin
                                                             LBLCurrentEvent.Invoke((MethodInvoker)delegate
                                                             {
                                                                 if (Msg.Subject != null)
-                                                                    if (Msg.Subject.ToString() != null)
-                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
                                                             });
                                                         else if (Msg.Subject != null)
                                                         {
-                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject + "<BR>";
                                                         }
                                                     }
                                                 }
@@ -165,7 +163,7 @@ namespace GardeLin
                                                         {
                                                             path = path + "/Contacts";
                                                             AddFolder(path, "contact");
-                                                            pst = GetOrCreateFolder(path.ToString());
+                                                            pst = GetOrCreateFolder(path);
                                                         }
                                                         foreach (ContactInfoData clsVariable in tempMessage.ContactInfo)
                                                         {
@@ -184,14 +182,14 @@ namespace GardeLin
                                                                     {
                                                                         progBar.Value = i;
                                                                         if (Msg.Subject != null)
-                                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject + "<BR>";
                                                                     });
                                                                 else
                                                                 {
                                                                     progBar.Value = i;
                                                                     if (Msg.Subject != null)
                                                                     {
-                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject + "<BR>";
                                                                     }
                                                                 }
                                                             }
@@ -205,9 +203,9 @@ namespace GardeLin
                                                     {
                                                         path = path + "/Calendar";
                                                         AddFolder(path, "appointment");
-                                                        pst = GetOrCreateFolder(path.ToString());
+                                                        pst = GetOrCreateFolder(path);
                                                     }
-                                                    if ((tempMessage.appointmentList) != null)
+                                                    if (tempMessage.appointmentList != null)
                                                     {
                                                         if (LBLCurrentEvent.InvokeRequired)
                                                             LBLCurrentEvent.Invoke((MethodInvoker)delegate
@@ -246,7 +244,7 @@ namespace GardeLin
 
                                                                             if (Msg.Subject != null)
                                                                             {
-                                                                                LBLCurrentEvent.Text = "Appointment " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                                LBLCurrentEvent.Text = "Appointment " + i + " : " + Msg.Subject + "<BR>";
                                                                             }
                                                                         }
                                                                         catch { }
@@ -259,7 +257,7 @@ namespace GardeLin
 
                                                                         if (Msg.Subject != null)
                                                                         {
-                                                                            LBLCurrentEvent.Text = "Appointment " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                            LBLCurrentEvent.Text = "Appointment " + i + " : " + Msg.Subject + "<BR>";
                                                                         }
                                                                     }
                                                                     catch { }
@@ -271,7 +269,7 @@ namespace GardeLin
                                                 else if (tempMessage.messagetype == "contacttask")
                                                 {
                                                     i = 0;
-                                                    if ((tempMessage.taskList) != null)
+                                                    if (tempMessage.taskList != null)
                                                     {
                                                         foreach (TaskInfoData clsVariable in tempMessage.taskList)
                                                         {
@@ -289,14 +287,14 @@ namespace GardeLin
                                                                     {
                                                                         progBar.Value = i;
                                                                         if (Msg.Subject != null)
-                                                                            LBLCurrentEvent.Text = "Task " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                            LBLCurrentEvent.Text = "Task " + i + " : " + Msg.Subject + "<BR>";
                                                                     });
                                                                 else
                                                                 {
                                                                     progBar.Value = i;
                                                                     if (Msg.Subject != null)
                                                                     {
-                                                                        LBLCurrentEvent.Text = "Task " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        LBLCurrentEvent.Text = "Task " + i + " : " + Msg.Subject + "<BR>";
                                                                     }
                                                                 }
                                                             }
@@ -307,7 +305,7 @@ namespace GardeLin
                                                 else if (tempMessage.messagetype == "stickynote")
                                                 {
                                                     i = 0;
-                                                    if ((tempMessage.noteList) != null)
+                                                    if (tempMessage.noteList != null)
                                                     {
                                                         foreach (NoteInfoData clsVariable in tempMessage.noteList)
                                                         {
@@ -326,14 +324,14 @@ namespace GardeLin
                                                                     {
                                                                         progBar.Value = i;
                                                                         if (Msg.Subject != null)
-                                                                            LBLCurrentEvent.Text = "Note " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                            LBLCurrentEvent.Text = "Note " + i + " : " + Msg.Subject + "<BR>";
                                                                     });
                                                                 else
                                                                 {
                                                                     progBar.Value = i;
                                                                     if (Msg.Subject != null)
                                                                     {
-                                                                        LBLCurrentEvent.Text = "Note " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        LBLCurrentEvent.Text = "Note " + i + " : " + Msg.Subject + "<BR>";
                                                                     }
                                                                 }
                                                             }
@@ -389,8 +387,7 @@ namespace GardeLin
                                             };
                                             mailFolder = _current.FolderPath;
 
-                                            List<SevenZip.ArchiveFileInfo> MsgFileList = new List<SevenZip.ArchiveFileInfo>();
-                                            MsgFileList = GetMsgFiles(mailFolder);
+                                            List<SevenZip.ArchiveFileInfo> MsgFileList = GetMsgFiles(mailFolder);
                                             int i = 0;
                                             int fileNo = 0;
 
@@ -464,11 +461,11 @@ namespace GardeLin
                                                             LBLCurrentEvent.Invoke((MethodInvoker)delegate
                                                             {
                                                                 if (Msg.Subject != null)
-                                                                    LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                    LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject + "<BR>";
                                                             });
                                                         else if (Msg.Subject != null)
                                                         {
-                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                            LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject + "<BR>";
                                                         }
                                                     }
                                                 }
@@ -530,7 +527,7 @@ namespace GardeLin
                                                 }
                                                 else if (tempMessage.messagetype == "appointment")
                                                 {
-                                                    if ((tempMessage.appointmentList) != null)
+                                                    if (tempMessage.appointmentList != null)
                                                     {
                                                         foreach (AppointmentInfoData clsVariable in tempMessage.appointmentList)
                                                         {
@@ -578,7 +575,7 @@ namespace GardeLin
                                                 }
                                                 else if (tempMessage.messagetype == "contacttask")
                                                 {
-                                                    if ((tempMessage.taskList) != null)
+                                                    if (tempMessage.taskList != null)
                                                     {
                                                         foreach (TaskInfoData clsVariable in tempMessage.taskList)
                                                         {
@@ -619,7 +616,7 @@ namespace GardeLin
                                                 }
                                                 else if (tempMessage.messagetype == "stickynote")
                                                 {
-                                                    if ((tempMessage.noteList) != null)
+                                                    if (tempMessage.noteList != null)
                                                     {
                                                         foreach (NoteInfoData clsVariable in tempMessage.noteList)
                                                         {
@@ -735,8 +732,7 @@ namespace GardeLin
                                             };
                                             mailFolder = _current.FolderPath;
 
-                                            List<SevenZip.ArchiveFileInfo> MsgFileList = new List<SevenZip.ArchiveFileInfo>();
-                                            MsgFileList = GetMsgFiles(mailFolder);
+                                            List<SevenZip.ArchiveFileInfo> MsgFileList = GetMsgFiles(mailFolder);
                                             int i = 0;
 
                                             if (progBar.InvokeRequired)
@@ -789,11 +785,11 @@ namespace GardeLin
                                                                 LBLCurrentEvent.Invoke((MethodInvoker)delegate
                                                                 {
                                                                     if (Msg.Subject != null)
-                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                        LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject + "<BR>";
                                                                 });
                                                             else if (Msg.Subject != null)
                                                             {
-                                                                LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject.ToString() + "<BR>";
+                                                                LBLCurrentEvent.Text = "Message " + i + " : " + Msg.Subject + "<BR>";
                                                             }
                                                         }
                                                         catch { }

@@ -68,10 +68,9 @@ namespace GardeLin
 					System.IO.Path.DirectorySeparatorChar
 				});
 				FolderInfo folderInfo = this.storeinfo.RootFolder;
-				string[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < array.Length; i++)
 				{
-					string a = array2[i];
+					string a = array[i];
 					if (this.storeinfo != null)
 					{
 						try
@@ -179,10 +178,9 @@ namespace GardeLin
 				FolderType = Strings.Instance.Get(876);
 			}
 			FolderInfo folderInfo = this.storeinfo.RootFolder;
-			string[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			for (int i = 0; i < array.Length; i++)
 			{
-				string text = array2[i];
+				string text = array[i];
 				if (this.storeinfo != null)
 				{
 					try
@@ -265,10 +263,9 @@ namespace GardeLin
 							if (!(text == ""))
 							{
 								string[] array2 = Regex.Split(text, Strings.Instance.Get(1638));
-								int num = 0;
+								int num = array2.Length;
 								string text2 = "";
 								string text3 = "";
-								num = array2.Length;
 								if (num == 1)
 								{
 									mainEntity.To.Add(new MailboxAddress(text));
@@ -279,8 +276,7 @@ namespace GardeLin
 									{
 										text2 = array2[0];
 										text3 = array2[1];
-										string text4 = text3.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
-										text3 = text4;
+										text3 = text3.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
 									}
 									if (text2 == text3)
 									{
@@ -311,8 +307,7 @@ namespace GardeLin
 							if (!(text5 == ""))
 							{
 								string[] array4 = Regex.Split(text5, Strings.Instance.Get(1638));
-								int num2 = 0;
-								num2 = array4.Length;
+								int num2 = array4.Length;
 								if (num2 == 1)
 								{
 									mainEntity.From.Add(new MailboxAddress(text5));
@@ -325,8 +320,7 @@ namespace GardeLin
 									{
 										text7 = array4[0];
 										text8 = array4[1];
-										string text4 = text8.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
-										text8 = text4;
+										text8 = text8.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
 									}
 									if (text7 == text8)
 									{
@@ -357,8 +351,7 @@ namespace GardeLin
 							if (!(text10 == ""))
 							{
 								string[] array6 = Regex.Split(text10, Strings.Instance.Get(1638));
-								int num3 = 0;
-								num3 = array6.Length;
+								int num3 = array6.Length;
 								if (num3 == 1)
 								{
 									mainEntity.Cc.Add(new MailboxAddress(text10));
@@ -371,8 +364,7 @@ namespace GardeLin
 									{
 										text12 = array6[0];
 										text13 = array6[1];
-										string text4 = text13.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
-										text13 = text4;
+										text13 = text13.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
 									}
 									if (text12 == text13)
 									{
@@ -403,8 +395,7 @@ namespace GardeLin
 							if (!(text15 == ""))
 							{
 								string[] array8 = Regex.Split(text15, Strings.Instance.Get(1638));
-								int num4 = 0;
-								num4 = array8.Length;
+								int num4 = array8.Length;
 								if (num4 == 1)
 								{
 									mainEntity.Bcc.Add(new MailboxAddress(text15));
@@ -417,8 +408,7 @@ namespace GardeLin
 									{
 										text17 = array8[0];
 										text18 = array8[1];
-										string text4 = text18.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
-										text18 = text4;
+										text18 = text18.Replace(Strings.Instance.Get(1644), Strings.Instance.Get(1674));
 									}
 									if (text17 == text18)
 									{
