@@ -10,10 +10,10 @@ namespace GardeLin
 {
     public partial class Form1 : Form
     {
-        private string ConvertRtfToHtml(string reminderTimeStr)
+        private string ConvertRtfToHtml(string rtf)
         {
             MarkupConverter1 converter = new MarkupConverter1();
-            return converter.ConvertRtfToHtml(reminderTimeStr);         
+            return converter.ConvertRtfToHtml(rtf);         
         }
 
         private void olvItems_SelectedIndexChanged(object sender, EventArgs e)

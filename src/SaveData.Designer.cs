@@ -17,7 +17,7 @@ namespace GardeLin
         private RadioButton rbExport;
         private RadioButton rbSplitbymail;
         private RadioButton rbSplitbyTask;
-        private RadioButton rbSplitBYContact;
+        private RadioButton rbSplitByContact;
         private RadioButton rbSplitByNotes;
         private RadioButton rbSplitByFolder;
         private RadioButton rbSplitByNone;
@@ -136,9 +136,9 @@ namespace GardeLin
             this.rbSplitByNone = NewRadioButton(this.grpSplit, "rbSplitByNone", "No split", 104, 16, this.rbSplitByNone_CheckedChanged);
             this.rbSplitByFolder = NewRadioButton(this.grpSplit, "rbSplitByFolder", "By folder", 200, 16, this.rbSplitByFolder_CheckedChanged);
             this.rbSplitByYear = NewRadioButton(this.grpSplit, "rbSplitByYear", "By year", 296, 16, this.rbSplitByYear_CheckedChanged);
-            this.rbSplitByYearMonth = NewRadioButton(this.grpSplit, "rbSplitByYearMonth", "Year/month", 392, 16, this.rbSplitByYearMonth_CheckedChanged_1);
+            this.rbSplitByYearMonth = NewRadioButton(this.grpSplit, "rbSplitByYearMonth", "Year/month", 392, 16, this.rbSplitByYearMonth_CheckedChanged);
             this.rbSplitbymail = NewRadioButton(this.grpSplit, "rbSplitbymail", "Mail", 8, 42, this.rbSplitbymail_CheckedChanged);
-            this.rbSplitBYContact = NewRadioButton(this.grpSplit, "rbSplitBYContact", "Contacts", 104, 42, this.rbSplitBYContact_CheckedChanged);
+            this.rbSplitByContact = NewRadioButton(this.grpSplit, "rbSplitByContact", "Contacts", 104, 42, this.rbSplitByContact_CheckedChanged);
             this.rbSplitbyTask = NewRadioButton(this.grpSplit, "rbSplitbyTask", "Tasks", 200, 42, this.rbSplitbyTask_CheckedChanged);
             this.rbSplitByNotes = NewRadioButton(this.grpSplit, "rbSplitByNotes", "Notes", 296, 42, this.rbSplitByNotes_CheckedChanged);
             this.rbExport.Checked = true;
@@ -268,7 +268,7 @@ namespace GardeLin
             this.Name = "SaveData";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Export";
-            this.Load += new System.EventHandler(this.Export_Click);
+            this.Load += new System.EventHandler(this.SaveData_Load);
             this.FormClosing += new FormClosingEventHandler(this.SaveData_FormClosing);
             this.ResumeLayout(false);
         }

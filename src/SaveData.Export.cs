@@ -1,6 +1,5 @@
 using Aspose.Email.Storage.Pst;
 using Aspose.Email.Mapi;
-using SD = System.Data;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -20,7 +19,7 @@ namespace GardeLin
             {
                 try
                 {
-                    int textFileSize1 = 1;
+                    int olmFileSize = 1;
                     if (btnConvert.InvokeRequired)
                         btnConvert.Invoke((MethodInvoker)delegate
                         {
@@ -28,7 +27,7 @@ namespace GardeLin
                             btnCheckAll.Enabled = false;
                             btnSelectSourceOLM.Enabled = false;
                             btnDestinationFolder.Enabled = false;
-                            textFileSize1 = Convert.ToInt32(txtOLMFileSize.Text);
+                            olmFileSize = Convert.ToInt32(txtOLMFileSize.Text);
                             pctWaitingProgress.Visible = true;
                             progressSpinner1.Active = true;
                         });
@@ -38,7 +37,7 @@ namespace GardeLin
                         btnCheckAll.Enabled = false;
                         btnSelectSourceOLM.Enabled = false;
                         btnDestinationFolder.Enabled = false;
-                        textFileSize1 = Convert.ToInt32(txtOLMFileSize.Text);
+                        olmFileSize = Convert.ToInt32(txtOLMFileSize.Text);
                         pctWaitingProgress.Visible = true;
                         progressSpinner1.Active = true;
                     }
@@ -663,8 +662,8 @@ namespace GardeLin
                                         }
                                         try
                                         {
-                                            int fileCount2 = Directory.GetFiles(orgpath, "*.*", SearchOption.AllDirectories).Length;
-                                            if (fileCount2 == 0)
+                                            int fileCount = Directory.GetFiles(orgpath, "*.*", SearchOption.AllDirectories).Length;
+                                            if (fileCount == 0)
                                             {
                                                 if (Directory.Exists(orgpath))
                                                 {

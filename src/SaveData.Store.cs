@@ -471,20 +471,20 @@ namespace GardeLin
 				}
 				try
 				{
-					MimeEntity mimeEntity2 = mainEntity.ChildEntities.Add();
+					MimeEntity bodyEntity = mainEntity.ChildEntities.Add();
 					if (bodyFormat == Strings.Instance.Get(2152))
 					{
-						mimeEntity2.ContentType = MediaType_enum.Text_plain;
-						mimeEntity2.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-						mimeEntity2.ContentDisposition = ContentDisposition_enum.Inline;
-						mimeEntity2.DataText = body;
+						bodyEntity.ContentType = MediaType_enum.Text_plain;
+						bodyEntity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+						bodyEntity.ContentDisposition = ContentDisposition_enum.Inline;
+						bodyEntity.DataText = body;
 					}
 					else if (bodyFormat == Strings.Instance.Get(1200))
 					{
-						mimeEntity2.ContentType = MediaType_enum.Text_html;
-						mimeEntity2.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-						mimeEntity2.ContentDisposition = ContentDisposition_enum.Inline;
-						mimeEntity2.DataText = body;
+						bodyEntity.ContentType = MediaType_enum.Text_html;
+						bodyEntity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+						bodyEntity.ContentDisposition = ContentDisposition_enum.Inline;
+						bodyEntity.DataText = body;
 					}
 				}
 				catch

@@ -276,7 +276,7 @@ namespace GardeLin
             this.Close();
         }
 
-        void Export_Click(object sender, EventArgs e)
+        void SaveData_Load(object sender, EventArgs e)
         {
             splitOption = "email";
             LoadSourceEmails("mail");
@@ -370,7 +370,7 @@ namespace GardeLin
             splitOption = "taskdataspilt";
             grpDateRange.Enabled = false;
         }
-        void rbSplitBYContact_CheckedChanged(object sender, EventArgs e)
+        void rbSplitByContact_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "contactdataspilt";
             grpDateRange.Enabled = false;
@@ -439,7 +439,7 @@ namespace GardeLin
 
         }
 
-        private void rbSplitByYearMonth_CheckedChanged_1(object sender, EventArgs e)
+        private void rbSplitByYearMonth_CheckedChanged(object sender, EventArgs e)
         {
             splitOption = "yearmonthbasedsplitting";
             grpDateRange.Enabled = false;
