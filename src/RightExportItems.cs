@@ -1184,22 +1184,22 @@ namespace GardeLin
         #endregion
 
         #region cancel
-        private void MyAccount_CheckedChanged(object sender, EventArgs e)
+        private void EMLX_CheckedChanged(object sender, EventArgs e)
         {
             SelectedExtension = "EMLX";
         }
 
-        private void OST_CheckedChanged(object sender, EventArgs e)
+        private void EML_CheckedChanged(object sender, EventArgs e)
         {
             SelectedExtension = "EML";
         }
 
-        private void Eml_CheckedChanged(object sender, EventArgs e)
+        private void MSG_CheckedChanged(object sender, EventArgs e)
         {
             SelectedExtension = "MSG";
         }
 
-        private void EMLX_CheckedChanged(object sender, EventArgs e)
+        private void HTML_CheckedChanged(object sender, EventArgs e)
         {
             SelectedExtension = "HTML";
         }
@@ -1243,7 +1243,7 @@ namespace GardeLin
 
         }
 
-        private void ButtonClicked(object sender, EventArgs e)
+        private void AllItems_CheckedChanged(object sender, EventArgs e)
         {
             List<int> ExportItems = new List<int>();
             int i = 0;
@@ -1257,7 +1257,7 @@ namespace GardeLin
             ExportItemIndex = ExportItems;
         }
 
-        private void ItemChecked(object sender, EventArgs e)
+        private void SelectedItems_CheckedChanged(object sender, EventArgs e)
         {
             List<int> ExportItems = new List<int>();
             ListView.SelectedIndexCollection indexes = objectListView1.SelectedIndices;
@@ -1297,7 +1297,7 @@ namespace GardeLin
 
         public List<OLMFolderInfo> olmfolderInfo { get; set; }
 
-        private void CheckboxChecked(object sender, EventArgs e)
+        private void CheckedItems_CheckedChanged(object sender, EventArgs e)
         {
             List<int> ExportItems = new List<int>();
             IList indexes = objectListView1.CheckedObjects;
@@ -1406,7 +1406,7 @@ namespace GardeLin
             this.rbEML.TabIndex = 2;
             this.rbEML.Text = "Save as EML";
             this.rbEML.UseVisualStyleBackColor = true;
-            this.rbEML.CheckedChanged += new System.EventHandler(this.OST_CheckedChanged);
+            this.rbEML.CheckedChanged += new System.EventHandler(this.EML_CheckedChanged);
             // 
             // rbMSG
             // 
@@ -1417,7 +1417,7 @@ namespace GardeLin
             this.rbMSG.TabIndex = 3;
             this.rbMSG.Text = "Save as MSG";
             this.rbMSG.UseVisualStyleBackColor = true;
-            this.rbMSG.CheckedChanged += new System.EventHandler(this.Eml_CheckedChanged);
+            this.rbMSG.CheckedChanged += new System.EventHandler(this.MSG_CheckedChanged);
             // 
             // OutputDir
             // 
@@ -1451,7 +1451,7 @@ namespace GardeLin
             this.rbHTML.TabIndex = 6;
             this.rbHTML.Text = "Save as HTML";
             this.rbHTML.UseVisualStyleBackColor = true;
-            this.rbHTML.CheckedChanged += new System.EventHandler(this.EMLX_CheckedChanged);
+            this.rbHTML.CheckedChanged += new System.EventHandler(this.HTML_CheckedChanged);
             // 
             // rbMBOX
             // 
@@ -1473,7 +1473,7 @@ namespace GardeLin
             this.rbEMLX.TabIndex = 4;
             this.rbEMLX.Text = "Save as EMLX";
             this.rbEMLX.UseVisualStyleBackColor = true;
-            this.rbEMLX.CheckedChanged += new System.EventHandler(this.MyAccount_CheckedChanged);
+            this.rbEMLX.CheckedChanged += new System.EventHandler(this.EMLX_CheckedChanged);
             // 
             // grpOutput
             // 
@@ -1602,7 +1602,7 @@ namespace GardeLin
             this.rbCheckedItems.Text = "Checked Items";
             this.rbCheckedItems.UseVisualStyleBackColor = true;
             this.rbCheckedItems.Visible = false;
-            this.rbCheckedItems.CheckedChanged += new System.EventHandler(this.CheckboxChecked);
+            this.rbCheckedItems.CheckedChanged += new System.EventHandler(this.CheckedItems_CheckedChanged);
             // 
             // rbAllItems
             // 
@@ -1615,7 +1615,7 @@ namespace GardeLin
             this.rbAllItems.TabStop = true;
             this.rbAllItems.Text = "All Items";
             this.rbAllItems.UseVisualStyleBackColor = true;
-            this.rbAllItems.CheckedChanged += new System.EventHandler(this.ButtonClicked);
+            this.rbAllItems.CheckedChanged += new System.EventHandler(this.AllItems_CheckedChanged);
             // 
             // rbSelectedItems
             // 
@@ -1626,7 +1626,7 @@ namespace GardeLin
             this.rbSelectedItems.TabIndex = 0;
             this.rbSelectedItems.Text = "Selected Items";
             this.rbSelectedItems.UseVisualStyleBackColor = true;
-            this.rbSelectedItems.CheckedChanged += new System.EventHandler(this.ItemChecked);
+            this.rbSelectedItems.CheckedChanged += new System.EventHandler(this.SelectedItems_CheckedChanged);
             // 
             // pnlLoading
             // 
