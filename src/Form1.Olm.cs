@@ -22,7 +22,7 @@ namespace GardeLin
 
         private void LoadOlmFile_DoWork(object sender, DoWorkEventArgs e)
         {
-            Form1.LoadOlmState loadState = new Form1.LoadOlmState();
+            LoadOlmState loadState = new LoadOlmState();
             loadState.form = this;
             loadState.Node = null;
             EraseDirectory(this.tempPath, true);
@@ -32,7 +32,7 @@ namespace GardeLin
                 {
                     if (this.FolderTree.InvokeRequired)
                     {
-                        Form1.LoadingStartState loadingStart = new Form1.LoadingStartState();
+                        LoadingStartState loadingStart = new LoadingStartState();
                         loadingStart.state = loadState;
                         loadingStart.imageIndex = 0;
                         this.FolderTree.Invoke(new MethodInvoker(loadingStart.ShowLoading));
@@ -90,27 +90,27 @@ namespace GardeLin
         {
             if (IntPtr.Size == 8)
                 return true;
-            if (IntPtr.Size != 4 || !Form1.IsWow64Process())
+            if (IntPtr.Size != 4 || !IsWow64Process())
                 return false;
             else
                 return true;
         }
 
-        private static Form1.IsWow64ProcessDelegate GetIsWow64ProcessDelegate()
+        private static IsWow64ProcessDelegate GetIsWow64ProcessDelegate()
         {
-            IntPtr hModule = Form1.LoadLibrary(Strings.Instance.Get(12548));
+            IntPtr hModule = LoadLibrary(Strings.Instance.Get(12548));
             if (hModule != IntPtr.Zero)
             {
-                IntPtr procAddress = Form1.GetProcAddress(hModule, Strings.Instance.Get(12568));
+                IntPtr procAddress = GetProcAddress(hModule, Strings.Instance.Get(12568));
                 if (procAddress != IntPtr.Zero)
-                    return (Form1.IsWow64ProcessDelegate)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(Form1.IsWow64ProcessDelegate));
+                    return (IsWow64ProcessDelegate)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(IsWow64ProcessDelegate));
             }
             return null;
         }
 
         private static bool IsWow64Process()
         {
-            Form1.IsWow64ProcessDelegate isWow64Process = Form1.GetIsWow64ProcessDelegate();
+            IsWow64ProcessDelegate isWow64Process = GetIsWow64ProcessDelegate();
             if (isWow64Process == null)
                 return false;
             bool Wow64Process;
@@ -124,7 +124,7 @@ namespace GardeLin
             try
             {
                 string directoryName = Path.GetDirectoryName(Application.ExecutablePath);
-                if (Form1.IsOS64Bit())
+                if (IsOS64Bit())
                     SevenZipCompressor.SetLibraryPath(directoryName + Strings.Instance.Get(12600));
                 else
                     SevenZipCompressor.SetLibraryPath(directoryName + Strings.Instance.Get(12622));
@@ -134,7 +134,7 @@ namespace GardeLin
             {
                 if (this.FolderTree.InvokeRequired)
                 {
-                    Form1.ErrorDisplayState errorDisplay = new Form1.ErrorDisplayState();
+                    ErrorDisplayState errorDisplay = new ErrorDisplayState();
                     errorDisplay.ex = ex;
                     errorDisplay.form = this;
                     this.FolderTree.Invoke(new MethodInvoker(errorDisplay.ShowError));
@@ -155,7 +155,7 @@ namespace GardeLin
                 IEnumerator<ArchiveFileInfo> enumerator = this.zipfile.ArchiveFileData.GetEnumerator();
                 try
                 {
-                    Form1.EntryDisplayState entryDisplay = new Form1.EntryDisplayState();
+                    EntryDisplayState entryDisplay = new EntryDisplayState();
                     entryDisplay.form = this;
                     while (enumerator.MoveNext())
                     {
@@ -215,7 +215,7 @@ namespace GardeLin
         
         private void AddFolderPath(TreeNode rootNode, string folderPath, char pathSeparator, OLMFolderInfo folderInfo)
         {
-            Form1.FolderPathState pathState = new Form1.FolderPathState();
+            FolderPathState pathState = new FolderPathState();
             pathState.treeView = rootNode;
             pathState.path = folderPath;
             pathState.pathSeparator = pathSeparator;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GardeLin;
 using GardeLin.Res;
 using System.IO;
 using System.Text;
