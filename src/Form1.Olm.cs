@@ -216,7 +216,7 @@ namespace GardeLin
         private void AddFolderPath(TreeNode rootNode, string folderPath, char pathSeparator, OLMFolderInfo folderInfo)
         {
             FolderPathState pathState = new FolderPathState();
-            pathState.treeView = rootNode;
+            pathState.rootNode = rootNode;
             pathState.path = folderPath;
             pathState.pathSeparator = pathSeparator;
             pathState.tempFolder = folderInfo;
@@ -235,13 +235,13 @@ namespace GardeLin
                     if (str != "")
                     {
                         pathState.subPathAgg = pathState.subPathAgg + str + pathState.pathSeparator;
-                        TreeNode[] nodes = pathState.treeView.Nodes.Find(pathState.subPathAgg, true);
+                        TreeNode[] nodes = pathState.rootNode.Nodes.Find(pathState.subPathAgg, true);
                         if (nodes.Length == 0)
                         {
                             if (pathState.lastNode == null)
                             {
                                 int Imgindex = GetFolderImageIndex(str, str);
-                                TreeNode treeNode = pathState.treeView.Nodes.Add(pathState.subPathAgg, str, Imgindex, Imgindex);
+                                TreeNode treeNode = pathState.rootNode.Nodes.Add(pathState.subPathAgg, str, Imgindex, Imgindex);
                                 treeNode.Checked = true;
                                 pathState.lastNode = treeNode;
                                 clsFolderList clsFolderList = new clsFolderList();

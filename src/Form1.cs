@@ -84,7 +84,7 @@ namespace GardeLin
 
         private sealed class FolderPathState
         {
-            public TreeNode treeView;
+            public TreeNode rootNode;
 
             public string path;
 
@@ -101,7 +101,7 @@ namespace GardeLin
             // On the tree's own thread AddFolderPath takes its else branch.
             public void AddFolderPath()
             {
-                form.AddFolderPath(treeView, path, pathSeparator, tempFolder);
+                form.AddFolderPath(rootNode, path, pathSeparator, tempFolder);
             }
         }
 
