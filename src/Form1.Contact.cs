@@ -752,10 +752,11 @@ namespace GardeLin
                     stbContact.AppendLine();
                 }
                 string strFilePath = tempPath + @"\contact.Xml";
-                StreamWriter swContactWriter = new StreamWriter(strFilePath);
-                string strContactXml = stbContact.ToString();
-                swContactWriter.Write(strContactXml);
-                swContactWriter.Close();
+                using (StreamWriter swContactWriter = new StreamWriter(strFilePath))
+                {
+                    string strContactXml = stbContact.ToString();
+                    swContactWriter.Write(strContactXml);
+                }
                 if (File.Exists(strFilePath))
                 {
                     webContact.Url = new Uri(strFilePath);

@@ -23,6 +23,7 @@ namespace GardeLin
         private void LoadOlmFile_DoWork(object sender, DoWorkEventArgs e)
         {
             LoadOlmState loadState = new LoadOlmState();
+            Exception loadError = null;
             loadState.form = this;
             loadState.Node = null;
             EraseDirectory(this.tempPath, true);
@@ -53,8 +54,9 @@ namespace GardeLin
                     this.ApplyEmailLicense();
                     this.LoadOlmFile(this.olmFilePath, loadState.Node);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    loadError = ex;
                 }
             }
             try
@@ -74,7 +76,7 @@ namespace GardeLin
             catch
             {
             }
-            MessageBox.Show(Strings.Instance.Get(12462), this.pd.pd_title);
+            MessageBox.Show(loadError == null ? Strings.Instance.Get(12462) : loadError.Message, this.pd.pd_title);
         }
 
         private void LoadOlmFile(string fileName, TreeNode rootNode)
@@ -141,6 +143,7 @@ namespace GardeLin
                 }
                 else
                     this.lblStatus.Text = ex.Message;
+                throw;
             }
         }
 
@@ -197,6 +200,7 @@ namespace GardeLin
             }
             catch
             {
+                throw;
             }
         }
 

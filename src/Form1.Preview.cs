@@ -85,10 +85,11 @@ namespace GardeLin
                 }
 
                 string strTempPath = tempPath + Strings.Instance.Get(18782);
-                StreamWriter strm = new StreamWriter(strTempPath);
-                string strContent = summary.ToString();
-                strm.Write(strContent);
-                strm.Close();
+                using (StreamWriter strm = new StreamWriter(strTempPath))
+                {
+                    string strContent = summary.ToString();
+                    strm.Write(strContent);
+                }
 
                 if (System.IO.File.Exists(strTempPath))
                 {
@@ -169,10 +170,11 @@ namespace GardeLin
                     }
                 }
                 string strTempPath = tempPath + Strings.Instance.Get(18782);
-                StreamWriter strm = new StreamWriter(strTempPath);
-                string strContent = summary.ToString();
-                strm.Write(strContent);
-                strm.Close();
+                using (StreamWriter strm = new StreamWriter(strTempPath))
+                {
+                    string strContent = summary.ToString();
+                    strm.Write(strContent);
+                }
 
                 if (System.IO.File.Exists(strTempPath))
                 {
@@ -380,10 +382,11 @@ namespace GardeLin
 
 
                 string strTempPath = tempPath + Strings.Instance.Get(18782);
-                StreamWriter strm = new StreamWriter(strTempPath);
-                string strContent = summary.ToString();
-                strm.Write(strContent);
-                strm.Close();
+                using (StreamWriter strm = new StreamWriter(strTempPath))
+                {
+                    string strContent = summary.ToString();
+                    strm.Write(strContent);
+                }
 
                 if (System.IO.File.Exists(strTempPath))
                 {

@@ -22,6 +22,21 @@ namespace GardeLin.Tests
         }
 
         [Fact]
+        public void OpeningAFileThatIsNoArchiveReportsAnErrorAndNoSuccess()
+        {
+            using (MainWindow window = new MainWindow(TestOlm.Sample()))
+            {
+                string broken = System.IO.Path.Combine(window.Temp.Sub("broken"), "broken.olm");
+                System.IO.File.WriteAllText(broken, "not an archive");
+                window.Messages.Clear();
+                window.Open(broken);
+                Assert.Null(window.Node("Inbox"));
+                Assert.DoesNotContain("The OLM file has been loaded successfully.", window.Messages);
+                Assert.Single(window.Messages);
+            }
+        }
+
+        [Fact]
         public void UncheckingAFolderUnchecksItsSubfolders()
         {
             using (MainWindow window = new MainWindow(TestOlm.Sample()))
