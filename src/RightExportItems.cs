@@ -206,19 +206,19 @@ namespace GardeLin
                                         else if (TempMessage.messagetype == "contact")
                                         {
                                             i = 0;
-                                            if (progressBar2.InvokeRequired)
-                                            {
-                                                progressBar2.Invoke((MethodInvoker)delegate ()
-                                                {
-                                                    progressBar2.Maximum = TempMessage.ContactInfo.Count;
-                                                });
-                                            }
-                                            else
-                                            {
-                                                progressBar2.Maximum = TempMessage.ContactInfo.Count;
-                                            }
                                             if (TempMessage.ContactInfo != null)
                                             {
+                                                if (progressBar2.InvokeRequired)
+                                                {
+                                                    progressBar2.Invoke((MethodInvoker)delegate ()
+                                                    {
+                                                        progressBar2.Maximum = TempMessage.ContactInfo.Count;
+                                                    });
+                                                }
+                                                else
+                                                {
+                                                    progressBar2.Maximum = TempMessage.ContactInfo.Count;
+                                                }
                                                 foreach (ContactInfoData ContactInfo in TempMessage.ContactInfo)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
@@ -448,19 +448,19 @@ namespace GardeLin
                                         }
                                         else if (TempMessage.messagetype == "contact")
                                         {
-                                            if (progressBar2.InvokeRequired)
-                                            {
-                                                progressBar2.Invoke((MethodInvoker)delegate ()
-                                                {
-                                                    progressBar2.Maximum = TempMessage.ContactInfo.Count;
-                                                });
-                                            }
-                                            else
-                                            {
-                                                progressBar2.Maximum = TempMessage.ContactInfo.Count;
-                                            }
                                             if (TempMessage.ContactInfo != null)
                                             {
+                                                if (progressBar2.InvokeRequired)
+                                                {
+                                                    progressBar2.Invoke((MethodInvoker)delegate ()
+                                                    {
+                                                        progressBar2.Maximum = TempMessage.ContactInfo.Count;
+                                                    });
+                                                }
+                                                else
+                                                {
+                                                    progressBar2.Maximum = TempMessage.ContactInfo.Count;
+                                                }
                                                 i = 0;
                                                 foreach (ContactInfoData ContactInfo in TempMessage.ContactInfo)
                                                 {
@@ -823,11 +823,11 @@ namespace GardeLin
             try
             {
                 // Open file for writing
-                System.IO.FileStream _FileStream =new System.IO.FileStream(_FileName, System.IO.FileMode.Create,System.IO.FileAccess.Write);
-                // Writes a block of bytes to this stream using data from a byte array.
-                _FileStream.Write(_ByteArray, 0, _ByteArray.Length);
-                // close file stream
-                _FileStream.Close();
+                using (System.IO.FileStream _FileStream =new System.IO.FileStream(_FileName, System.IO.FileMode.Create,System.IO.FileAccess.Write))
+                {
+                    // Writes a block of bytes to this stream using data from a byte array.
+                    _FileStream.Write(_ByteArray, 0, _ByteArray.Length);
+                } // closes the file stream
                 
                 return true;
             }
@@ -871,6 +871,7 @@ namespace GardeLin
                         }
                         catch
                         {
+                            throw;
                         }
                     }
                 }
@@ -878,6 +879,7 @@ namespace GardeLin
             }
             catch
             {
+                throw;
             }
             return rootobj;
         }
@@ -1007,11 +1009,11 @@ namespace GardeLin
                     }
                     catch
                     {
-
+                        throw;
                     }
                 }
             }
-            return storeinfo.RootFolder.RetrieveFullPath();
+            return parentFolder.RetrieveFullPath();
         }
 
         static string ConvertToString(string path)
@@ -1020,17 +1022,16 @@ namespace GardeLin
             StreamReader objPSR;
             char cChar;
             int index = 0;
-            objPSR = new StreamReader(path, System.Text.Encoding.UTF8, true);
-            do
+            using (objPSR = new StreamReader(path, System.Text.Encoding.UTF8, true))
             {
-                cChar = (char)objPSR.Read();
-                if (Convert.ToInt32(cChar) != 0)
-                    data = data + cChar;
-                index++;
+                while (!objPSR.EndOfStream)
+                {
+                    cChar = (char)objPSR.Read();
+                    if (Convert.ToInt32(cChar) != 0)
+                        data = data + cChar;
+                    index++;
+                }
             }
-            while (!objPSR.EndOfStream);
-            objPSR.Close();
-            objPSR.Dispose();
             return data;
         }
 

@@ -279,7 +279,7 @@ namespace GardeLin
                 CancelFlag = 1;
                 try
                 {
-                    if (thread.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString() && thread != null)
+                    if (thread != null && thread.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString())
                     {
                         thread.Suspend();
                         start = null;
@@ -296,7 +296,7 @@ namespace GardeLin
         {
             try
             {
-                if (thread.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString() && thread != null)
+                if (thread != null && thread.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString())
                 {
                     thread.Suspend();
                     start = null;

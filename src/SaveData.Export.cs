@@ -68,6 +68,7 @@ namespace GardeLin
                                     {
                                         AddFolder(path, "");
                                         pst = GetOrCreateFolder(path);
+                                        FolderInfo folderPst = pst;
 
                                         try
                                         {
@@ -127,7 +128,7 @@ namespace GardeLin
                                                         }
                                                         if (!IsDateFilterApply)
                                                         {
-                                                            pst.AddMessage(Msg);
+                                                            folderPst.AddMessage(Msg);
                                                         }
 
                                                         i++;
@@ -147,22 +148,21 @@ namespace GardeLin
                                                 else if (tempMessage.messagetype == "contact")
                                                 {
                                                     i = 0;
-                                                    if (LBLCurrentEvent.InvokeRequired)
-                                                        LBLCurrentEvent.Invoke((MethodInvoker)delegate
-                                                        {
-                                                            progBar.Maximum = tempMessage.ContactInfo.Count;
-                                                        });
-                                                    else
-                                                    {
-                                                        progBar.Maximum = tempMessage.ContactInfo.Count;
-                                                    }
                                                     if (tempMessage.ContactInfo != null)
                                                     {
+                                                        if (LBLCurrentEvent.InvokeRequired)
+                                                            LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                            {
+                                                                progBar.Maximum = tempMessage.ContactInfo.Count;
+                                                            });
+                                                        else
+                                                        {
+                                                            progBar.Maximum = tempMessage.ContactInfo.Count;
+                                                        }
                                                         if (pst.ContainerClass != "IPF.Contact")
                                                         {
-                                                            path = path + "/Contacts";
-                                                            AddFolder(path, "contact");
-                                                            pst = GetOrCreateFolder(path);
+                                                            AddFolder(path + "/Contacts", "contact");
+                                                            pst = GetOrCreateFolder(path + "/Contacts");
                                                         }
                                                         foreach (ContactInfoData clsVariable in tempMessage.ContactInfo)
                                                         {
@@ -200,9 +200,8 @@ namespace GardeLin
                                                     i = 0;
                                                     if (pst.ContainerClass != "IPF.Appointment")
                                                     {
-                                                        path = path + "/Calendar";
-                                                        AddFolder(path, "appointment");
-                                                        pst = GetOrCreateFolder(path);
+                                                        AddFolder(path + "/Calendar", "appointment");
+                                                        pst = GetOrCreateFolder(path + "/Calendar");
                                                     }
                                                     if (tempMessage.appointmentList != null)
                                                     {
@@ -279,7 +278,7 @@ namespace GardeLin
                                                             else
                                                             {
                                                                 MapiTask Msg = olmReader.ConvertToTask(clsVariable);
-                                                                pst.AddMapiMessageItem(Msg);
+                                                                folderPst.AddMapiMessageItem(Msg);
                                                                 i++;
                                                                 if (LBLCurrentEvent.InvokeRequired)
                                                                     LBLCurrentEvent.Invoke((MethodInvoker)delegate
@@ -315,7 +314,7 @@ namespace GardeLin
                                                             else
                                                             {
                                                                 MapiNote Msg = olmReader.ConvertToNote(clsVariable);
-                                                                pst.AddMapiMessageItem(Msg);
+                                                                folderPst.AddMapiMessageItem(Msg);
                                                                 i++;
 
                                                                 if (LBLCurrentEvent.InvokeRequired)
@@ -470,17 +469,17 @@ namespace GardeLin
                                                 }
                                                 else if (tempMessage.messagetype == "contact")
                                                 {
-                                                    if (LBLCurrentEvent.InvokeRequired)
-                                                        LBLCurrentEvent.Invoke((MethodInvoker)delegate
-                                                        {
-                                                            progBar.Maximum = tempMessage.ContactInfo.Count;
-                                                        });
-                                                    else
-                                                    {
-                                                        progBar.Maximum = tempMessage.ContactInfo.Count;
-                                                    }
                                                     if (tempMessage.ContactInfo != null)
                                                     {
+                                                        if (LBLCurrentEvent.InvokeRequired)
+                                                            LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                            {
+                                                                progBar.Maximum = tempMessage.ContactInfo.Count;
+                                                            });
+                                                        else
+                                                        {
+                                                            progBar.Maximum = tempMessage.ContactInfo.Count;
+                                                        }
                                                         i = 0;
                                                         foreach (ContactInfoData clsVariable in tempMessage.ContactInfo)
                                                         {
@@ -706,7 +705,7 @@ namespace GardeLin
                                     if (!_current.FolderPath.Contains("olm_recently_deleted") & !string.IsNullOrEmpty(path))
                                     {
                                         string orgpath;
-                                        orgpath = DestinationDrive + "\\" + path;
+                                        orgpath = DestinationDrive + "\\" + string.Join("\\", Array.ConvertAll(path.Split('\\'), part => RemoveCharacters(part).TrimEnd('.')));
                                         Directory.CreateDirectory(orgpath);
                                         string dirName = new DirectoryInfo(orgpath).Name;
                                         MBoxFile = orgpath + "\\" + dirName + ".mbox";

@@ -46,9 +46,10 @@ namespace GardeLin
 			FileStream fileStream;
 			try
 			{
-				fileStream = new System.IO.FileStream(_FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-				fileStream.Write(_ByteArray, 0, _ByteArray.Length);
-				fileStream.Close();
+				using (fileStream = new System.IO.FileStream(_FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+				{
+					fileStream.Write(_ByteArray, 0, _ByteArray.Length);
+				}
 				result = true;
 			}
 			catch (System.Exception exception)
@@ -92,6 +93,7 @@ namespace GardeLin
 						}
 						catch
 						{
+							throw;
 						}
 					}
 				}
@@ -99,6 +101,7 @@ namespace GardeLin
 			}
 			catch
 			{
+				throw;
 			}
 			return this.currentFolder;
 		}
@@ -106,10 +109,6 @@ namespace GardeLin
 		public void CreatePST(string Path, string PSTStoreName)
 		{
 			if (this.chkNumberPstName.Checked)
-			{
-				PSTStoreName = this.pstStoreName;
-			}
-			else
 			{
 				PSTStoreName = this.pstStoreName;
 			}
@@ -237,10 +236,11 @@ namespace GardeLin
 					}
 					catch
 					{
+						throw;
 					}
 				}
 			}
-			return this.storeinfo.RootFolder.RetrieveFullPath();
+			return folderInfo.RetrieveFullPath();
 		}
 
 		private string CreateMimeFile(string fileName, string reserved, string body, string bodyFormat, string attachments, string from, string to, string cc, string bcc, string date, string subject)
@@ -251,7 +251,7 @@ namespace GardeLin
 				Mime mime = new Mime();
 				MimeEntity mainEntity = mime.MainEntity;
 				mainEntity.To = new AddressList();
-				to.Trim();
+				to = to.Trim();
 				if (to != "")
 				{
 					try
@@ -299,7 +299,7 @@ namespace GardeLin
 					try
 					{
 						mainEntity.From = new AddressList();
-						from.Trim();
+						from = from.Trim();
 						string[] array3 = Regex.Split(from, Strings.Instance.Get(150));
 						for (int j = 0; j < array3.Length; j++)
 						{
@@ -343,7 +343,7 @@ namespace GardeLin
 					try
 					{
 						mainEntity.Cc = new AddressList();
-						cc.Trim();
+						cc = cc.Trim();
 						string[] array5 = Regex.Split(cc, Strings.Instance.Get(150));
 						for (int j = 0; j < array5.Length; j++)
 						{
@@ -387,7 +387,7 @@ namespace GardeLin
 					try
 					{
 						mainEntity.Bcc = new AddressList();
-						bcc.Trim();
+						bcc = bcc.Trim();
 						string[] array7 = Regex.Split(bcc, Strings.Instance.Get(150));
 						for (int j = 0; j < array7.Length; j++)
 						{
@@ -504,19 +504,18 @@ namespace GardeLin
 			string text = "";
 			char value = '\0';
 			int num = 0;
-			StreamReader streamReader = new System.IO.StreamReader(path, System.Text.Encoding.UTF8, true);
-			do
+			using (StreamReader streamReader = new System.IO.StreamReader(path, System.Text.Encoding.UTF8, true))
 			{
-				value = (char)streamReader.Read();
-				if (System.Convert.ToInt32(value) != 0)
+				while (!streamReader.EndOfStream)
 				{
-					text += value;
+					value = (char)streamReader.Read();
+					if (System.Convert.ToInt32(value) != 0)
+					{
+						text += value;
+					}
+					num++;
 				}
-				num++;
 			}
-			while (!streamReader.EndOfStream);
-			streamReader.Close();
-			streamReader.Dispose();
 			return text;
 		}
 	}

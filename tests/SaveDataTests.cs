@@ -60,6 +60,22 @@ namespace GardeLin.Tests
         }
 
         [Fact]
+        public void ToPstTheContactsAndAppointmentsOfAMailFolderGoIntoTheirOwnSubfoldersAndLaterMailIntoIt()
+        {
+            TestOlm olm = new TestOlm().Folder(TestOlm.Mail + "Inbox")
+                .File(TestOlm.Mail + "Inbox/Contacts.xml", "<contacts><contact><OPFContactCopyDisplayName>Dora Lind</OPFContactCopyDisplayName></contact></contacts>")
+                .File(TestOlm.Mail + "Inbox/Calendar.xml", "<appointments><appointment><OPFCalendarEventCopySummary>Design review</OPFCalendarEventCopySummary>" +
+                    "<OPFCalendarEventCopyStartTime>2024-05-02T13:00:00</OPFCalendarEventCopyStartTime><OPFCalendarEventCopyEndTime>2024-05-02T14:30:00</OPFCalendarEventCopyEndTime></appointment></appointments>")
+                .Message("Inbox", "Quarterly report");
+            using (MainWindow window = new MainWindow(olm))
+            using (ZipArchive pst = ZipFile.OpenRead(Path.Combine(Export(window, ".pst"), "anna.pst")))
+            {
+                string[] items = pst.Entries.Select(e => e.FullName).Where(n => n.EndsWith(".msg")).ToArray();
+                Assert.Equal(new[] { "Inbox/0001.msg", "Inbox/Calendar/0001.msg", "Inbox/Contacts/0001.msg" }, items.Select(n => n.Substring(n.IndexOf("Inbox/"))).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
         public void NumberedPstNamesEndInTheirNumber()
         {
             using (MainWindow window = new MainWindow(TestOlm.Sample()))
