@@ -48,7 +48,10 @@ namespace GardeLin
                         {
                             try
                             {
-                                _current.TreeNode.Checked = isParentFolderChecked(_current.TreeNode);
+                                // on .NET Framework setting Checked raises AfterCheck, which checks all subfolders again, even when the value does not change
+                                bool folderChecked = isParentFolderChecked(_current.TreeNode);
+                                if (_current.TreeNode.Checked != folderChecked)
+                                    _current.TreeNode.Checked = folderChecked;
                             }
                             catch { }
 
@@ -269,6 +272,15 @@ namespace GardeLin
                                                     i = 0;
                                                     if (tempMessage.taskList != null)
                                                     {
+                                                        if (LBLCurrentEvent.InvokeRequired)
+                                                            LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                            {
+                                                                progBar.Maximum = tempMessage.taskList.Count;
+                                                            });
+                                                        else
+                                                        {
+                                                            progBar.Maximum = tempMessage.taskList.Count;
+                                                        }
                                                         foreach (TaskInfoData clsVariable in tempMessage.taskList)
                                                         {
                                                             if (SoftwareAs.ToLower() != "premium" && i > 29)
@@ -305,6 +317,15 @@ namespace GardeLin
                                                     i = 0;
                                                     if (tempMessage.noteList != null)
                                                     {
+                                                        if (LBLCurrentEvent.InvokeRequired)
+                                                            LBLCurrentEvent.Invoke((MethodInvoker)delegate
+                                                            {
+                                                                progBar.Maximum = tempMessage.noteList.Count;
+                                                            });
+                                                        else
+                                                        {
+                                                            progBar.Maximum = tempMessage.noteList.Count;
+                                                        }
                                                         foreach (NoteInfoData clsVariable in tempMessage.noteList)
                                                         {
                                                             if (SoftwareAs.ToLower() != "premium" && i > 29)

@@ -76,6 +76,22 @@ namespace GardeLin.Tests
         }
 
         [Fact]
+        public void ToPstEveryTaskAndNoteOfALongList()
+        {
+            TestOlm olm = new TestOlm()
+                .Folder(TestOlm.Account + "Tasks").File(TestOlm.Account + "Tasks/Tasks.xml",
+                    "<tasks>" + string.Concat(Enumerable.Range(1, 6).Select(n => "<task><OPFTaskCopyName>Task " + n + "</OPFTaskCopyName></task>")) + "</tasks>")
+                .Folder(TestOlm.Account + "Notes").File(TestOlm.Account + "Notes/Notes.xml",
+                    "<notes>" + string.Concat(Enumerable.Range(1, 6).Select(n => "<note><OPFNoteCopyTitle>Note " + n + "</OPFNoteCopyTitle></note>")) + "</notes>");
+            using (MainWindow window = new MainWindow(olm))
+            using (ZipArchive pst = ZipFile.OpenRead(Path.Combine(Export(window, ".pst"), "anna.pst")))
+            {
+                Assert.Equal(6, pst.Entries.Count(e => e.FullName.EndsWith(".msg") && e.FullName.Contains("Tasks/")));
+                Assert.Equal(6, pst.Entries.Count(e => e.FullName.EndsWith(".msg") && e.FullName.Contains("Notes/")));
+            }
+        }
+
+        [Fact]
         public void NumberedPstNamesEndInTheirNumber()
         {
             using (MainWindow window = new MainWindow(TestOlm.Sample()))
