@@ -248,6 +248,17 @@ namespace GardeLin
                                             i = 0;
                                             if (TempMessage.appointmentList != null)
                                             {
+                                                if (progressBar2.InvokeRequired)
+                                                {
+                                                    progressBar2.Invoke((MethodInvoker)delegate ()
+                                                    {
+                                                        progressBar2.Maximum = TempMessage.appointmentList.Count;
+                                                    });
+                                                }
+                                                else
+                                                {
+                                                    progressBar2.Maximum = TempMessage.appointmentList.Count;
+                                                }
                                                 foreach (AppointmentInfoData appointment in TempMessage.appointmentList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
@@ -277,6 +288,17 @@ namespace GardeLin
                                             i = 0;
                                             if (TempMessage.taskList != null)
                                             {
+                                                if (progressBar2.InvokeRequired)
+                                                {
+                                                    progressBar2.Invoke((MethodInvoker)delegate ()
+                                                    {
+                                                        progressBar2.Maximum = TempMessage.taskList.Count;
+                                                    });
+                                                }
+                                                else
+                                                {
+                                                    progressBar2.Maximum = TempMessage.taskList.Count;
+                                                }
                                                 foreach (TaskInfoData tasklist in TempMessage.taskList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
@@ -306,6 +328,17 @@ namespace GardeLin
                                             i = 0;
                                             if (TempMessage.noteList != null)
                                             {
+                                                if (progressBar2.InvokeRequired)
+                                                {
+                                                    progressBar2.Invoke((MethodInvoker)delegate ()
+                                                    {
+                                                        progressBar2.Maximum = TempMessage.noteList.Count;
+                                                    });
+                                                }
+                                                else
+                                                {
+                                                    progressBar2.Maximum = TempMessage.noteList.Count;
+                                                }
                                                 foreach (NoteInfoData notelist in TempMessage.noteList)
                                                 {
                                                     if (SoftwareAs.ToLower() != "scan" && i > 29) break;
@@ -653,7 +686,7 @@ namespace GardeLin
                                 path = path.Replace("outbox", "");
                                 path = path.Replace("sent", "");
                                 path = path.Replace("delete items", "");
-                                String extractFolder = SelectedOutput + "\\" + path;
+                                String extractFolder = SelectedOutput + "\\" + getValidFolderName(path);
 
                                 System.IO.Directory.CreateDirectory(extractFolder);
 
@@ -815,7 +848,7 @@ namespace GardeLin
             validName = validName.Replace("|", "");
             validName = validName.Replace("\"", "");
             validName = validName.Replace("file path","");
-            return validName;
+            return validName.TrimEnd('.');
         }
 
         public Boolean ByteArrayToFile(string _FileName, byte[] _ByteArray)

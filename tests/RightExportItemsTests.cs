@@ -71,6 +71,17 @@ namespace GardeLin.Tests
         }
 
         [Fact]
+        public void AllItemsToPstKeepsEveryAppointmentOfALongCalendar()
+        {
+            TestOlm olm = TestOlm.Sample().File(TestOlm.Account + "Calendar/More.xml", "<appointments>" + string.Concat(Enumerable.Range(1, 6).Select(n =>
+                "<appointment><OPFCalendarEventCopySummary>Meeting " + n + "</OPFCalendarEventCopySummary><OPFCalendarEventCopyStartTime>2024-05-0" + n +
+                "T13:00:00</OPFCalendarEventCopyStartTime><OPFCalendarEventCopyEndTime>2024-05-0" + n + "T14:00:00</OPFCalendarEventCopyEndTime></appointment>")) + "</appointments>");
+            using (MainWindow window = new MainWindow(olm))
+            using (ZipArchive pst = ZipFile.OpenRead(Path.Combine(Export(window, "rbPST", "rbAllItems", "Calendar"), "anna.pst")))
+                Assert.Equal(7, pst.Entries.Count(e => e.FullName.EndsWith(".msg")));
+        }
+
+        [Fact]
         public void AllItemsToMsgKeepsEveryContactOfSeveralContactFiles()
         {
             TestOlm olm = TestOlm.Sample().File(TestOlm.Account + "Contacts/More.xml",
